@@ -1,0 +1,8 @@
+namespace Pelnetor.SDK.Common.Core
+{
+    public enum Hemisphere
+    {
+        North,
+        South
+    }
+}

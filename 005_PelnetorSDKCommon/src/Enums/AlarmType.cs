@@ -1,0 +1,10 @@
+namespace Pelnetor.SDK.Common.Enums
+{
+    public enum AlarmType
+    {
+        None,
+        Follow,
+        Alarm,
+        AlarmAndFollow,
+    }
+}

@@ -1,0 +1,10 @@
+namespace Pelnetor.SDK.Common.Enums
+{
+    public enum AlarmUpdateType
+    {
+        Raise,
+        Clear,
+        Acknowledge,
+        Silence
+    }
+}

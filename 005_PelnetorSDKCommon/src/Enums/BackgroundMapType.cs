@@ -1,0 +1,9 @@
+namespace Pelnetor.SDK.Common.Enums
+{
+    public enum BackgroundMapType
+    {
+        None,
+        OpenStreetMap,
+        GoogleMap
+    }
+}

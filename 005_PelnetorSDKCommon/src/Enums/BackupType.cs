@@ -1,0 +1,8 @@
+namespace Pelnetor.SDK.Common.Enums
+{
+    public enum BackupType
+    {
+        Scheduled,
+        BackupCreated
+    }
+}

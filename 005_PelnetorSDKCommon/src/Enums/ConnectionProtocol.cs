@@ -1,0 +1,8 @@
+namespace Pelnetor.SDK.Common.Enums
+{
+    public enum ConnectionProtocol
+    {
+        UDP = 1,
+        TCP = 2,
+    }
+}

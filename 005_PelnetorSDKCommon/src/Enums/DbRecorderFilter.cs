@@ -1,0 +1,9 @@
+namespace Pelnetor.SDK.Common.Enums
+{
+    public enum DbRecorderFilter
+    {
+        All,
+        Debris,
+        Other
+    }
+}

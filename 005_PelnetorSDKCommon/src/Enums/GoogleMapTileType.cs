@@ -1,0 +1,12 @@
+namespace Pelnetor.SDK.Common.Enums
+{
+    public enum GoogleMapTileType
+    {
+        Default,
+        Terrain,
+        AlteredRoadmap,
+        SatelliteOnly,
+        TerrainOnly,
+        Hybrid
+    }
+}

@@ -1,0 +1,12 @@
+namespace Pelnetor.SDK.Common.Enums
+{
+    public enum LicenseableItemTypes
+    {
+        Machine,
+        Plugin,
+        Application,
+        Package,
+        Maintenance,
+        SiteTrackerLicence
+    }
+}

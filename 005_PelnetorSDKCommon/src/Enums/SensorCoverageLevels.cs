@@ -1,0 +1,9 @@
+namespace Pelnetor.SDK.Common.Enums
+{
+    public enum SensorCoverageLevels
+    {
+        None,
+        Partial,
+        Full
+    }
+}

@@ -1,0 +1,8 @@
+namespace Pelnetor.SDK.Common.Enums
+{
+    public enum ServerAvailability
+    {
+        Available,
+        Unavailable
+    }
+}

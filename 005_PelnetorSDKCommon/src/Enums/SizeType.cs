@@ -1,0 +1,10 @@
+namespace Pelnetor.SDK.Common.Enums
+{
+    public enum SizeType
+    {
+        Hidden, 
+        Small,
+        Medium,
+        Large
+    }
+}

@@ -1,0 +1,10 @@
+namespace Pelnetor.SDK.Common.Enums
+{
+    public enum ThreatTypes
+    {
+        Unknown,
+        Friend,
+        Warning,
+        Threat
+    }
+}

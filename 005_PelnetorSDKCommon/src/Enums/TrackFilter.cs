@@ -1,0 +1,9 @@
+namespace Pelnetor.SDK.Common.Enums
+{
+    public enum TrackFilter
+    {
+        All,
+        BreakingRule,
+        Alarm
+    }
+}

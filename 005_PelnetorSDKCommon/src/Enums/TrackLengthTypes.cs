@@ -1,0 +1,13 @@
+using Pelnetor.SDK.Interfaces.Attributes;
+
+namespace Pelnetor.SDK.Common.Enums
+{
+    public enum TrackLengthTypes
+    {
+        Diagonal,
+        Range,
+        Azimuth,
+        [HideValue]
+        Normalised
+    }
+}

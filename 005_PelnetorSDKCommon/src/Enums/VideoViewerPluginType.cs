@@ -1,0 +1,8 @@
+namespace Pelnetor.SDK.Common.Enums
+{
+    public enum VideoViewerPluginType
+    {
+        VLC = 1,
+        FFMPEG = 2
+    }
+}

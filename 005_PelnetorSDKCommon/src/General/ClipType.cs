@@ -1,0 +1,10 @@
+namespace Pelnetor.SDK.Common.General
+{
+    public enum ClipType
+    {
+        ctIntersection,
+        ctUnion,
+        ctDifference,
+        ctXor
+    };
+}

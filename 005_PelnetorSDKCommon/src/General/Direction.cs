@@ -1,0 +1,8 @@
+namespace Pelnetor.SDK.Common.General
+{
+    internal enum Direction
+    {
+        dRightToLeft,
+        dLeftToRight
+    };
+}

@@ -1,0 +1,8 @@
+namespace Pelnetor.SDK.Common.General
+{
+    internal enum EdgeSide
+    {
+        esLeft,
+        esRight
+    };
+}

@@ -1,0 +1,9 @@
+namespace Pelnetor.SDK.Common.General
+{
+    public enum JoinType
+    {
+        jtSquare,
+        jtRound,
+        jtMiter
+    };
+}

@@ -1,0 +1,10 @@
+namespace Pelnetor.SDK.Common.General
+{
+    public enum PolyFillType
+    {
+        pftEvenOdd,
+        pftNonZero,
+        pftPositive,
+        pftNegative
+    };
+}

@@ -1,0 +1,8 @@
+namespace Pelnetor.SDK.Common.General
+{
+    public enum PolyType
+    {
+        ptSubject,
+        ptClip
+    }
+}

@@ -1,0 +1,9 @@
+namespace Pelnetor.SDK.Common.Interfaces
+{
+    public enum CameraLatchState
+    {
+        Unlatched,
+        Latched,
+        Unlatching
+    }
+}

@@ -1,0 +1,8 @@
+namespace Pelnetor.SDK.Common.Interfaces
+{
+    public enum CameraZoomMode
+    {
+        Automatic,
+        Manual
+    }
+}

@@ -1,0 +1,32 @@
+using Pelnetor.SDK.Interfaces.Interfaces;
+using Pelnetor.SDK.Common.Core;
+using System;
+
+namespace Pelnetor.SDK.Common.Interfaces;
+
+/// <summary>
+/// Defines a generic interface for a user entity type
+/// </summary>
+public interface IUserDetails : ISimpleEntity
+{
+    /// <summary>
+    ///     The UserGroup ID the user is in
+    /// </summary>
+    Guid UserGroupId { get; set; }
+
+    /// <summary>
+    /// The user's name to display in the client
+    /// </summary>
+    string DisplayName { get; set; }
+
+    /// <summary>
+    ///     User settings
+    /// </summary>
+    UserSettings Settings { get; set; }
+
+    /// <summary>
+    /// A Version intentionally separate from IDbVersionedObject.DbVersion, 
+    /// to be used to invalidate tokens in user sessions.
+    /// </summary>
+    Guid VersionId { get; set; }
+}

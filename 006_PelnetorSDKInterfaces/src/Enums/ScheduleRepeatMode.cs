@@ -1,0 +1,13 @@
+namespace Pelnetor.SDK.Interfaces.Enums
+{
+   /// <summary>
+   /// How often a schedule repeats.
+   /// </summary>
+   public enum ScheduleRepeatMode
+   {
+      Once,
+      Daily,
+      Weekly,
+      Monthly
+   }
+}

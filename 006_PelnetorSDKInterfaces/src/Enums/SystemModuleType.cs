@@ -1,0 +1,39 @@
+namespace Pelnetor.SDK.Interfaces.Enums
+{
+   using System;
+
+   /// <summary>
+   /// Bit flags naming module kinds; values must stay single bits so they can be combined.
+   /// </summary>
+   [Flags]
+   public enum SystemModuleType : uint
+   {
+      None = 0x0,
+      ManagementServer = 0x1,
+      TrackEngine = 0x2,
+      ClientUi = 0x4,
+      ToolManager = 0x8,
+      Simulator = 0x10,
+      VideoClient = 0x20,
+
+      Highways = 0x40, 
+      Security = 0x80, 
+
+      WebClientUI = 0x100,
+      CameraController = 0x200,
+      ScoutClientUI = 0x400,
+
+      /// <summary>
+      /// ThirdParty is 0x8000.
+      /// </summary>
+      ThirdParty = 1 << 15,   // Room for expansion
+
+      /// <summary>
+      /// IntegrationClient and ImageServer sit above ThirdParty and are not part of All.
+      /// </summary>
+      IntegrationClient = 0x00010000,
+      ImageServer = 0x00020000,
+
+      All = ManagementServer | TrackEngine | ClientUi | ToolManager | Simulator | VideoClient | Highways | Security | WebClientUI | CameraController | ScoutClientUI | ThirdParty,
+   }
+}

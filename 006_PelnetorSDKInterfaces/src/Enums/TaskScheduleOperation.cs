@@ -1,0 +1,11 @@
+namespace Pelnetor.SDK.Interfaces.Enums
+{
+   /// <summary>
+   /// Whether the task runs inside or outside the schedule window.
+   /// </summary>
+   public enum TaskScheduleOperation
+   {
+      Inside,
+      Outside
+   }
+}
