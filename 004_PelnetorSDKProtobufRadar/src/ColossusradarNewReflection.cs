@@ -400,7 +400,7 @@ namespace Pelnetor.SDK.Protobuf.Radar {
 
   /// <summary>
   /// Stored hardware settings message. Each field is written only when it differs from its default
-  /// (0, 0F or Unreported).
+  /// (0, 0F, Flat or Normal).
   /// </summary>
   public sealed class NVRamContents : pb::IMessage<NVRamContents> {
     private static readonly pb::MessageParser<NVRamContents> _parser = new pb::MessageParser<NVRamContents>(() => new NVRamContents());
@@ -495,7 +495,7 @@ namespace Pelnetor.SDK.Protobuf.Radar {
 
     /// <summary>Field number for the "Lenstype" field.</summary>
     public const int LenstypeFieldNumber = 5;
-    private global::Pelnetor.SDK.Protobuf.Radar.LensTypes lenstype_ = global::Pelnetor.SDK.Protobuf.Radar.LensTypes.Unreported;
+    private global::Pelnetor.SDK.Protobuf.Radar.LensTypes lenstype_ = global::Pelnetor.SDK.Protobuf.Radar.LensTypes.Flat;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::Pelnetor.SDK.Protobuf.Radar.LensTypes Lenstype {
       get { return lenstype_; }
@@ -506,7 +506,7 @@ namespace Pelnetor.SDK.Protobuf.Radar {
 
     /// <summary>Field number for the "Orientation" field.</summary>
     public const int OrientationFieldNumber = 6;
-    private global::Pelnetor.SDK.Protobuf.Radar.OrientationTypes orientation_ = global::Pelnetor.SDK.Protobuf.Radar.OrientationTypes.Unreported;
+    private global::Pelnetor.SDK.Protobuf.Radar.OrientationTypes orientation_ = global::Pelnetor.SDK.Protobuf.Radar.OrientationTypes.Normal;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::Pelnetor.SDK.Protobuf.Radar.OrientationTypes Orientation {
       get { return orientation_; }
@@ -618,8 +618,8 @@ namespace Pelnetor.SDK.Protobuf.Radar {
       if (Digitalboard != 0) hash ^= Digitalboard.GetHashCode();
       if (Frontend != 0) hash ^= Frontend.GetHashCode();
       if (Daughterboard != 0) hash ^= Daughterboard.GetHashCode();
-      if (Lenstype != global::Pelnetor.SDK.Protobuf.Radar.LensTypes.Unreported) hash ^= Lenstype.GetHashCode();
-      if (Orientation != global::Pelnetor.SDK.Protobuf.Radar.OrientationTypes.Unreported) hash ^= Orientation.GetHashCode();
+      if (Lenstype != global::Pelnetor.SDK.Protobuf.Radar.LensTypes.Flat) hash ^= Lenstype.GetHashCode();
+      if (Orientation != global::Pelnetor.SDK.Protobuf.Radar.OrientationTypes.Normal) hash ^= Orientation.GetHashCode();
       if (Poefitted != 0) hash ^= Poefitted.GetHashCode();
       if (Heaterfitted != 0) hash ^= Heaterfitted.GetHashCode();
       // A zero Bossangle is skipped, but -0.0F != 0F is false in C#, so -0.0F is also skipped
@@ -661,13 +661,13 @@ namespace Pelnetor.SDK.Protobuf.Radar {
         output.WriteRawTag(32);
         output.WriteInt32(Daughterboard);
       }
-      // Unreported is the default value, so it is never written. A reader that finds this field
-      // absent takes it to be Unreported.
-      if (Lenstype != global::Pelnetor.SDK.Protobuf.Radar.LensTypes.Unreported) {
+      // Flat (Normal for orientation) is the default value, so it is never written. A reader that finds this field
+      // absent takes it to be that default.
+      if (Lenstype != global::Pelnetor.SDK.Protobuf.Radar.LensTypes.Flat) {
         output.WriteRawTag(40);
         output.WriteEnum((int) Lenstype);
       }
-      if (Orientation != global::Pelnetor.SDK.Protobuf.Radar.OrientationTypes.Unreported) {
+      if (Orientation != global::Pelnetor.SDK.Protobuf.Radar.OrientationTypes.Normal) {
         output.WriteRawTag(48);
         output.WriteEnum((int) Orientation);
       }
@@ -719,10 +719,10 @@ namespace Pelnetor.SDK.Protobuf.Radar {
       if (Daughterboard != 0) {
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(Daughterboard);
       }
-      if (Lenstype != global::Pelnetor.SDK.Protobuf.Radar.LensTypes.Unreported) {
+      if (Lenstype != global::Pelnetor.SDK.Protobuf.Radar.LensTypes.Flat) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Lenstype);
       }
-      if (Orientation != global::Pelnetor.SDK.Protobuf.Radar.OrientationTypes.Unreported) {
+      if (Orientation != global::Pelnetor.SDK.Protobuf.Radar.OrientationTypes.Normal) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Orientation);
       }
       if (Poefitted != 0) {
@@ -756,7 +756,7 @@ namespace Pelnetor.SDK.Protobuf.Radar {
       if (other == null) {
         return;
       }
-      // Only non-default values overwrite. A source that holds 0 or Unreported leaves this
+      // Only non-default values overwrite. A source that holds 0, Flat or Normal leaves this
       // message's current value in place, so merging cannot reset a field to zero.
       if (other.Radar != 0) {
         Radar = other.Radar;
@@ -770,10 +770,10 @@ namespace Pelnetor.SDK.Protobuf.Radar {
       if (other.Daughterboard != 0) {
         Daughterboard = other.Daughterboard;
       }
-      if (other.Lenstype != global::Pelnetor.SDK.Protobuf.Radar.LensTypes.Unreported) {
+      if (other.Lenstype != global::Pelnetor.SDK.Protobuf.Radar.LensTypes.Flat) {
         Lenstype = other.Lenstype;
       }
-      if (other.Orientation != global::Pelnetor.SDK.Protobuf.Radar.OrientationTypes.Unreported) {
+      if (other.Orientation != global::Pelnetor.SDK.Protobuf.Radar.OrientationTypes.Normal) {
         Orientation = other.Orientation;
       }
       if (other.Poefitted != 0) {

@@ -268,7 +268,7 @@ namespace Pelnetor.SDK.Protobuf.Spx {
 
     /// <summary>Field number for the "ATIDIRECTIONALMODE" field.</summary>
     public const int AtidirectionalmodeFieldNumber = 14;
-    private global::Pelnetor.SDK.Protobuf.Spx.ATIDirectionMode atidirectionalmode_ = global::Pelnetor.SDK.Protobuf.Spx.ATIDirectionMode.Disabled;
+    private global::Pelnetor.SDK.Protobuf.Spx.ATIDirectionMode atidirectionalmode_ = global::Pelnetor.SDK.Protobuf.Spx.ATIDirectionMode.None;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::Pelnetor.SDK.Protobuf.Spx.ATIDirectionMode Atidirectionalmode {
       get { return atidirectionalmode_; }
@@ -957,7 +957,7 @@ namespace Pelnetor.SDK.Protobuf.Spx {
       if (Coastagemin != 0) hash ^= Coastagemin.GetHashCode();
       if (Coastscans != 0) hash ^= Coastscans.GetHashCode();
       if (Exclude != 0) hash ^= Exclude.GetHashCode();
-      if (Atidirectionalmode != global::Pelnetor.SDK.Protobuf.Spx.ATIDirectionMode.Disabled) hash ^= Atidirectionalmode.GetHashCode();
+      if (Atidirectionalmode != global::Pelnetor.SDK.Protobuf.Spx.ATIDirectionMode.None) hash ^= Atidirectionalmode.GetHashCode();
       if (Atidirection != 0D) hash ^= pbc::ProtobufEqualityComparers.BitwiseDoubleEqualityComparer.GetHashCode(Atidirection);
       if (Atidirectionerror != 0D) hash ^= pbc::ProtobufEqualityComparers.BitwiseDoubleEqualityComparer.GetHashCode(Atidirectionerror);
       if (Minplotrangesize != 0D) hash ^= pbc::ProtobufEqualityComparers.BitwiseDoubleEqualityComparer.GetHashCode(Minplotrangesize);
@@ -1024,7 +1024,7 @@ namespace Pelnetor.SDK.Protobuf.Spx {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
-      // Fields holding the default (empty string, 0, 0D, Disabled) are not written at all. A
+      // Fields holding the default (empty string, 0, 0D, None) are not written at all. A
       // reader therefore cannot tell "set to zero" from "never set", and both read back as the
       // default.
       if (Id.Length != 0) {
@@ -1081,9 +1081,9 @@ namespace Pelnetor.SDK.Protobuf.Spx {
         output.WriteRawTag(104);
         output.WriteInt32(Exclude);
       }
-      // Disabled is the enum's zero default, so that mode is never put on the wire. It reads back
-      // as Disabled because that is the field initialiser's value.
-      if (Atidirectionalmode != global::Pelnetor.SDK.Protobuf.Spx.ATIDirectionMode.Disabled) {
+      // None is the enum's zero default, so that mode is never put on the wire. It reads back
+      // as None because that is the field initialiser's value.
+      if (Atidirectionalmode != global::Pelnetor.SDK.Protobuf.Spx.ATIDirectionMode.None) {
         output.WriteRawTag(112);
         output.WriteEnum((int) Atidirectionalmode);
       }
@@ -1356,7 +1356,7 @@ namespace Pelnetor.SDK.Protobuf.Spx {
       if (Exclude != 0) {
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(Exclude);
       }
-      if (Atidirectionalmode != global::Pelnetor.SDK.Protobuf.Spx.ATIDirectionMode.Disabled) {
+      if (Atidirectionalmode != global::Pelnetor.SDK.Protobuf.Spx.ATIDirectionMode.None) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Atidirectionalmode);
       }
       if (Atidirection != 0D) {
@@ -1531,7 +1531,7 @@ namespace Pelnetor.SDK.Protobuf.Spx {
         return;
       }
       // Only non-default values in other overwrite this instance. Merging cannot reset a field to
-      // 0, "" or Disabled; to do that, assign the property directly.
+      // 0, "" or None; to do that, assign the property directly.
       if (other.Id.Length != 0) {
         Id = other.Id;
       }
@@ -1571,7 +1571,7 @@ namespace Pelnetor.SDK.Protobuf.Spx {
       if (other.Exclude != 0) {
         Exclude = other.Exclude;
       }
-      if (other.Atidirectionalmode != global::Pelnetor.SDK.Protobuf.Spx.ATIDirectionMode.Disabled) {
+      if (other.Atidirectionalmode != global::Pelnetor.SDK.Protobuf.Spx.ATIDirectionMode.None) {
         Atidirectionalmode = other.Atidirectionalmode;
       }
       if (other.Atidirection != 0D) {
