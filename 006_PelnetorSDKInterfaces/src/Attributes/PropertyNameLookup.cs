@@ -11,6 +11,7 @@ namespace Pelnetor.SDK.Interfaces.Attributes
       PropertyCheck = 0x1,
       FilteredPropertyCheck = 0x2,
       All = PropertyCheck | FilteredPropertyCheck,
+      Count = 0x4,
    }
 
 

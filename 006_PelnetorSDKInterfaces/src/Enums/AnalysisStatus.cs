@@ -12,6 +12,7 @@ namespace Pelnetor.SDK.Interfaces.Enums
       System = 0,
       FalseAlarm = 1,
       ConfirmedAlarm = 2,
-      Archive = 3
+      Archive = 3,
+      Unknown = 4
    }
 }

@@ -9,6 +9,7 @@ namespace Pelnetor.SDK.Interfaces.Enums
       Connecting,
       Connected,
       Registered,
-      Faulted
+      Faulted,
+      Disconnecting = 5
    }
 }

@@ -30,6 +30,7 @@ namespace Pelnetor.SDK.Interfaces.Enums
 
       LicenceRequest = 500,
       InstallLicence = 510,
+      QueryLicenceInformation = 520,
       LicencedModulesRequest = 600,
 
       TopologyRequest = 700,
@@ -108,6 +109,8 @@ namespace Pelnetor.SDK.Interfaces.Enums
       CameraManualOverrideCommand = 4750,
 
       CameraPositionUpdatedCommand = 4800,
+      GoToTarget = 4810,
+      CommandedRotation = 4820,
 
       CameraEditCommand = 4900,
       CameraHeightMapEditCommand = 4910,

@@ -8,6 +8,8 @@ namespace Pelnetor.SDK.Interfaces.Enums
       Deleted,
       Lost,
       Stale,
+      Expired = Stale,
+      External = Stale,
       DeletedProvisional
    }
 }

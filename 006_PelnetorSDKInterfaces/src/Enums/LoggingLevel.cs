@@ -12,6 +12,8 @@ namespace Pelnetor.SDK.Interfaces.Enums
       Audit,
       Debug,
       Info,
-      Error
+      Error,
+      Critical = 5,
+      Warning = 6
    }
 }

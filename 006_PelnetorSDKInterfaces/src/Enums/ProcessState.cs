@@ -8,6 +8,7 @@ namespace Pelnetor.SDK.Interfaces.Enums
       Stopped,
       Starting,
       Started,
+      Processing = Started,
       Stopping
    }
 }

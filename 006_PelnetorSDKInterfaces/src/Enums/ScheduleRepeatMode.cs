@@ -6,6 +6,7 @@ namespace Pelnetor.SDK.Interfaces.Enums
    public enum ScheduleRepeatMode
    {
       Once,
+      None = Once,
       Daily,
       Weekly,
       Monthly

@@ -6,7 +6,14 @@ namespace Pelnetor.SDK.Interfaces.Enums
    public enum SightingStatus
    {
       Deleted,
+      Expired = Deleted,
+      Closed = Deleted,
       Provisional,
-      Established
+      Potential = Provisional,
+      TrackOnly = Provisional,
+      Established,
+      Alive = Established,
+      Published = Established,
+      Missed = 3
    }
 }

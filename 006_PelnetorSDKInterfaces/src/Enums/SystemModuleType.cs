@@ -9,11 +9,14 @@ namespace Pelnetor.SDK.Interfaces.Enums
    public enum SystemModuleType : uint
    {
       None = 0x0,
+      COMMON = None,
+      COMMON_SINGLE = None,
       ManagementServer = 0x1,
       TrackEngine = 0x2,
       ClientUi = 0x4,
       ToolManager = 0x8,
       Simulator = 0x10,
+      Simulation = Simulator,
       VideoClient = 0x20,
 
       Highways = 0x40, 
@@ -22,6 +25,10 @@ namespace Pelnetor.SDK.Interfaces.Enums
       WebClientUI = 0x100,
       CameraController = 0x200,
       ScoutClientUI = 0x400,
+      Map = 0x800,
+      XSeries = 0x1000,
+      LocalSensorModule = 0x2000,
+      MessageBroker = 0x4000,
 
       /// <summary>
       /// ThirdParty is 0x8000.
@@ -33,6 +40,7 @@ namespace Pelnetor.SDK.Interfaces.Enums
       /// </summary>
       IntegrationClient = 0x00010000,
       ImageServer = 0x00020000,
+      MobileServer = 0x00040000,
 
       All = ManagementServer | TrackEngine | ClientUi | ToolManager | Simulator | VideoClient | Highways | Security | WebClientUI | CameraController | ScoutClientUI | ThirdParty,
    }

@@ -8,6 +8,7 @@ namespace Pelnetor.SDK.Interfaces.Enums
       None,
       Fingerprint,
       CertificateServerOnly,
-      Certificate
+      Certificate,
+      Simple = 4
    }
 }

@@ -7,8 +7,11 @@ namespace Pelnetor.SDK.Interfaces.Enums
    {
       Time,
       DayTime,
+      Day = DayTime,
       NightTime,
       CivilDayTime,
-      CivilNightTime
+      DayWithWideningTwilight = CivilDayTime,
+      CivilNightTime,
+      NightWithWideningTwilight = CivilNightTime
    }
 }

@@ -6,6 +6,8 @@ namespace Pelnetor.SDK.Interfaces.Enums
    public enum TaskScheduleOperation
    {
       Inside,
-      Outside
+      Active = Inside,
+      Outside,
+      Exclude = Outside
    }
 }

@@ -7,7 +7,9 @@ namespace Pelnetor.SDK.Interfaces.Enums
    {
       Sensor,
       Iff,
+      I_Friend_Foe = Iff,
       DroneSensor,
-      Camera
+      Camera,
+      ExternalTracker = Camera
    }
 }

@@ -12,6 +12,7 @@ namespace Pelnetor.SDK.Interfaces.Enums
       Unknown = 0,
       User = 1,
       Engineer = 2,
-      Administrator = 3
+      Administrator = 3,
+      MCC = 4
    }
 }
