@@ -11,6 +11,8 @@ namespace Pelnetor.Stubs.Devices
         // Each stand-in listens on 127.0.0.1 when constructed and stops when disposed; the int? is --port (null = its default).
         static readonly Dictionary<string, Func<int?, IDisposable>> Devices = new Dictionary<string, Func<int?, IDisposable>>
         {
+            ["radar"] = port => new ColossusRadar(port ?? 6317),
+            ["ims"] = port => new ImsServer(port ?? 0),
         };
 
         public static int Main(string[] args)

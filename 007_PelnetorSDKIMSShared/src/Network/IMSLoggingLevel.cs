@@ -11,6 +11,7 @@ namespace Pelnetor.SDK.IMS.Shared.Network
         Debug,
         Info,
         Error,
-        Critical
+        Critical,
+        Warn
     }
 }

@@ -102,8 +102,8 @@ namespace Pelnetor.SDK.IMS.Shared.Network
             {
                 // The socket is closed on failure and is recreated on the next call.
                 Stop();
-                // Don't raise erroneous exceptions on windows socket closed remotely 10054
-                if (e is SocketException se && se.ErrorCode == 10054)
+                // Don't raise erroneous exceptions on socket closed remotely (10054 on windows, refused on linux)
+                if (e is SocketException se && se.SocketErrorCode is SocketError.ConnectionReset or SocketError.ConnectionRefused)
                 {
                     return Memory<byte>.Empty;
                 }
