@@ -4,6 +4,7 @@ using System.Reflection;
 using Pelnetor.SDK.Common.Extensions;
 using Pelnetor.SDK.Common.Interfaces;
 using Pelnetor.SDK.Interfaces.Interfaces;
+using Pelnetor.SDK.Interfaces.Enums;
 
 namespace Pelnetor.SDK.Common
 {
@@ -66,12 +67,12 @@ namespace Pelnetor.SDK.Common
                 {
                     IsNew = true;
                     Settings = new T();
-                    _logger.Log($"Config file: {configPath} not found. Using default settings.", this, LoggingLevel.Informational);
+                    _logger.Log($"Config file: {configPath} not found. Using default settings.", this, LoggingLevel.Info);
                 }
                 else
                 {
                     IsNew = false;
-                    _logger.Log($"Successfully loaded config file from {configPath}", this, LoggingLevel.Informational);
+                    _logger.Log($"Successfully loaded config file from {configPath}", this, LoggingLevel.Info);
                 }
 
                 IsLoaded = true;
@@ -99,7 +100,7 @@ namespace Pelnetor.SDK.Common
             {
                 // IsNew only clears on a successful write; a failed save leaves it as it was.
                 IsNew = false;
-                _logger.Log($"Successfully saved config file to {configPath}", this, LoggingLevel.Informational);
+                _logger.Log($"Successfully saved config file to {configPath}", this, LoggingLevel.Info);
                 return true;
             }
 

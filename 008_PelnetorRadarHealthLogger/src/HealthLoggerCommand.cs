@@ -106,9 +106,9 @@ public sealed class HealthLoggerCommand : Command<HealthLoggerCommand.Settings>
         logoTable.AddColumns("", "");
         logoTable.AddEmptyRow();
         logoTable.UpdateCell(0, 0, new FigletText("Radar")
-            .Color(new Color(21, 60, 141)).Alignment(Justify.Right));
+            .Color(new Color(21, 60, 141)).Justify(Justify.Right));
         logoTable.UpdateCell(0, 1, new FigletText("Health")
-            .Color(new Color(147, 199, 66)).Alignment(Justify.Left));
+            .Color(new Color(147, 199, 66)).Justify(Justify.Left));
         AnsiConsole.Write(logoTable);
         
         radarTcpClient.Connect(settings.IpAddress, settings.Port);
@@ -172,7 +172,7 @@ public sealed class HealthLoggerCommand : Command<HealthLoggerCommand.Settings>
             
             // Counters add one per bad or warning reading in every packet, so a reading that stays
             // bad for several packets is counted each time, not once per episode.
-            _unhealthyCounter += _lastHealthInfos.Where(h => h.Status == HealthStatus.Bad).Count();
+            _unhealthyCounter += _lastHealthInfos.Where(h => h.Status == HealthStatus.Unhealthy).Count();
             _warningCounter += _lastHealthInfos.Where(h => h.Status == HealthStatus.Warning).Count();
             _newHealthDataAvailable = true;
         }
@@ -198,7 +198,7 @@ public sealed class HealthLoggerCommand : Command<HealthLoggerCommand.Settings>
             }
 
             using var file = File.AppendText(loggingFilename);
-            if (radarHealthData != HealthStatus.Good)
+            if (radarHealthData != HealthStatus.Healthy)
             {
                 file.WriteLine(GetCsvHealthData());
                 file.Flush();
@@ -340,9 +340,9 @@ public sealed class HealthLoggerCommand : Command<HealthLoggerCommand.Settings>
     {
         return status switch
         {
-            HealthStatus.Good => "green",
+            HealthStatus.Healthy => "green",
             HealthStatus.Warning => "yellow",
-            HealthStatus.Bad => "red",
+            HealthStatus.Unhealthy => "red",
             _ => "white"
         };
     }
@@ -362,9 +362,9 @@ public sealed class HealthLoggerCommand : Command<HealthLoggerCommand.Settings>
     {
         return status switch
         {
-            HealthStatus.Good => "Healthy",
+            HealthStatus.Healthy => "Healthy",
             HealthStatus.Warning => $"Warning [white]([/][yellow]{warningCounter}[/][white]/[/][red]{unhealthyCounter}[/][white])[/]",
-            HealthStatus.Bad => $"Unhealthy [white]([/][yellow]{warningCounter}[/][white]/[/][red]{unhealthyCounter}[/][white])[/]",
+            HealthStatus.Unhealthy => $"Unhealthy [white]([/][yellow]{warningCounter}[/][white]/[/][red]{unhealthyCounter}[/][white])[/]",
             _ => "Unknown"
         };
     }

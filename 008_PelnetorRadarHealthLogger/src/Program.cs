@@ -14,7 +14,7 @@ namespace Pelnetor.RadarHealthLogger
             {
                 // Without this handler, unhandled errors are not caught here; with it, they are
                 // printed shortened and the process exits with -1.
-                configuration.SetExceptionHandler((ex) =>
+                configuration.SetExceptionHandler((ex, _) =>
                 {
                     AnsiConsole.WriteException(ex, ExceptionFormats.ShortenEverything);
                     return -1;

@@ -15,6 +15,7 @@ using Pelnetor.SDK.Cryptography.Core;
 using Pelnetor.SDK.Interfaces.Attributes;
 using Pelnetor.SDK.Interfaces.Enums;
 using Pelnetor.SDK.Interfaces.Interfaces;
+using ITimer = Pelnetor.SDK.Common.Interfaces.ITimer;
 
 namespace Pelnetor.SDK.Common.Core
 {
@@ -22,7 +23,7 @@ namespace Pelnetor.SDK.Common.Core
     /// Collects registrations into one builder and builds the container once; after Build, every
     /// register call and a second Build throw.
     /// </summary>
-    public class DependencyInjectorImmutable : IDependencyInjector, IGalvazaContainer, IGalvazaServiceBuilderBase
+    public class DependencyInjectorImmutable : IDependencyInjector, IGalvazaContainer, IGalvazaServiceBuilder
     {
         private readonly ILogger _logger;
         private IContainer _container;
@@ -294,6 +295,27 @@ namespace Pelnetor.SDK.Common.Core
             else
             {
                 _builder.RegisterType<TImplementer>().Named<TInterface>(name).As<TInterface>();
+            }
+        }
+
+        /// <summary>
+        /// The reflection form used by PluginLoader; a name also registers the plain interface.
+        /// </summary>
+        public void RegisterType(Type tInterface, Type tImplementer, string name = null, bool singleInstance = false)
+        {
+            if (_container != null)
+            {
+                _logger.Log($"RegisterType, container already built [{name}] - [{tImplementer}] as [{tInterface}]", this, LoggingLevel.Error);
+                throw new ArgumentException($"RegisterType, container already built [{name}] - [{tImplementer}] as [{tInterface}]");
+            }
+            var registration = _builder.RegisterType(tImplementer).As(tInterface);
+            if (name != null)
+            {
+                registration.Named(name, tInterface);
+            }
+            if (singleInstance)
+            {
+                registration.SingleInstance();
             }
         }
 

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using Pelnetor.SDK.Common.Interfaces;
 using Pelnetor.SDK.Interfaces.Interfaces;
+using ITimer = Pelnetor.SDK.Common.Interfaces.ITimer;
 
 namespace Pelnetor.SDK.Common.Core
 {

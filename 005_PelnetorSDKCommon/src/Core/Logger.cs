@@ -11,6 +11,7 @@ using NLog.Layouts;
 using NLog.Targets;
 using NLog.Targets.Wrappers;
 using LogLevel = NLog.LogLevel;
+using ILogger = Pelnetor.SDK.Interfaces.Interfaces.ILogger;
 
 namespace Pelnetor.SDK.Common.Core
 {
@@ -207,12 +208,12 @@ namespace Pelnetor.SDK.Common.Core
                 case LoggingLevel.Info:
                     return LogLevel.Info;
                 case LoggingLevel.Error:
-                    return LogLevel.Info;
+                    return LogLevel.Error;
                 case LoggingLevel.Debug:
                     return LogLevel.Debug;
                 case LoggingLevel.Critical:
                     return LogLevel.Error;
-                case LoggingLevel.Verbose:
+                case LoggingLevel.Trace:
                     return LogLevel.Trace;
                 default:
                     return LogLevel.Info;
@@ -267,7 +268,7 @@ namespace Pelnetor.SDK.Common.Core
                 Name = "logfile",
                 Layout = layout,
                 FileName = FilePathHelper.GetMachineFilenamePath("${logger}_${event-context:item=galvazaLogLevel}.txt", "Logs"),
-                ArchiveFileName = FilePathHelper.GetMachineFilenamePath("${logger}_${event-context:item=galvazaLogLevel}.{#####}.txt", "Logs\\Archives"),
+                ArchiveFileName = FilePathHelper.GetMachineFilenamePath("${logger}_${event-context:item=galvazaLogLevel}.{#####}.txt", System.IO.Path.Combine("Logs", "Archives")),
                 ArchiveAboveSize = 6000000,
                 ArchiveEvery = FileArchivePeriod.Day,
                 ArchiveNumbering = ArchiveNumberingMode.Sequence,

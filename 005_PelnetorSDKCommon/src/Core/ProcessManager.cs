@@ -7,6 +7,7 @@ using System.Threading;
 using Pelnetor.SDK.Common.Interfaces;
 using Pelnetor.SDK.Interfaces.Enums;
 using Pelnetor.SDK.Interfaces.Interfaces;
+using ITimer = Pelnetor.SDK.Common.Interfaces.ITimer;
 
 namespace Pelnetor.SDK.Common.Core
 {
@@ -42,9 +43,8 @@ namespace Pelnetor.SDK.Common.Core
             _logger = logger;
             _processName = processName;
             _arguments = arguments;
-            // The file name is path + "\" + process name, so path must not end with a backslash or
-            // the separator is doubled.
-            _processInfo = new ProcessStartInfo(path + @"\" + _processName, arguments)
+            // The file name is the process name in the path folder.
+            _processInfo = new ProcessStartInfo(Path.Combine(path, _processName), arguments)
                            {
                                UseShellExecute = false,
                                CreateNoWindow = true,
@@ -112,7 +112,7 @@ namespace Pelnetor.SDK.Common.Core
             _running = false;
             _restartCheckTimer.Stop();
 
-            _logger.Log($"Process stopping [{_processName}:{_processId}] [{_arguments}]...", this, LoggingLevel.Medium);
+            _logger.Log($"Process stopping [{_processName}:{_processId}] [{_arguments}]...", this, LoggingLevel.Info);
 
             var count = 0;
             // The wait is polled every 500 ms up to _stopExitCount times. With the default of 10
@@ -121,7 +121,7 @@ namespace Pelnetor.SDK.Common.Core
             {
                 Thread.Sleep(500);
                 count++;
-                _logger.Log($"Process Waiting for [{_processName}:{_processId}] [{_arguments}] to quit [{count}]...", this, LoggingLevel.Medium);
+                _logger.Log($"Process Waiting for [{_processName}:{_processId}] [{_arguments}] to quit [{count}]...", this, LoggingLevel.Info);
             }
 
             if (_processRunner.HasExited)
@@ -132,7 +132,7 @@ namespace Pelnetor.SDK.Common.Core
                 return;
             }
 
-            _logger.Log($"Process kill [{_processName}:{_processId}] [{_arguments}]...", this, LoggingLevel.High);
+            _logger.Log($"Process kill [{_processName}:{_processId}] [{_arguments}]...", this, LoggingLevel.Error);
 
             _processRunner?.Kill();
 
@@ -143,14 +143,14 @@ namespace Pelnetor.SDK.Common.Core
         {
             if (!File.Exists(_processInfo.FileName))
             {
-                _logger.Log($"Process file not found [{_processName}:{_processId}] [{_arguments}].\r\nPath: [{_processInfo.FileName}]", this, LoggingLevel.High);
+                _logger.Log($"Process file not found [{_processName}:{_processId}] [{_arguments}].\r\nPath: [{_processInfo.FileName}]", this, LoggingLevel.Error);
                 return false;
             }
 
             // The previous named handle is closed before a new handle with the same name is
             // created.
             _eventWaitHandle?.Close();
-            _eventWaitHandle = new EventWaitHandle(false, EventResetMode.ManualReset, _eventName);
+            _eventWaitHandle = new EventWaitHandle(false, EventResetMode.ManualReset, RuntimeInformation.IsOSPlatform(OSPlatform.Windows) ? _eventName : null);
 
             try
             {
@@ -172,14 +172,14 @@ namespace Pelnetor.SDK.Common.Core
 
                 _processRunner.BeginOutputReadLine();
 
-                _logger.Log($"Process Started [{_processName}:{_processId}] [{_arguments}]", this, LoggingLevel.Medium);
+                _logger.Log($"Process Started [{_processName}:{_processId}] [{_arguments}]", this, LoggingLevel.Info);
                 OnProcessStarted?.Invoke(this, EventArgs.Empty);
 
                 return true;
             }
             catch (Exception e)
             {
-                _logger.Log($"Process Failed to start [{_processName}:{_processId}] [{_arguments}].\r\nPath: [{_processInfo.FileName}]\r\n{e.Message}", this, LoggingLevel.High);
+                _logger.Log($"Process Failed to start [{_processName}:{_processId}] [{_arguments}].\r\nPath: [{_processInfo.FileName}]\r\n{e.Message}", this, LoggingLevel.Error);
                 return false;
             }
         }
@@ -193,7 +193,7 @@ namespace Pelnetor.SDK.Common.Core
             // it.
             var exitString = _processRunner.ExitCode == 0 ? "Stopping process..." : "Restarting...";
 
-            _logger.Log($"Process [{_processName}:{_processId}] exited with code [{_processRunner.ExitCode}] [{_arguments}]. {exitString}", this, LoggingLevel.Medium);
+            _logger.Log($"Process [{_processName}:{_processId}] exited with code [{_processRunner.ExitCode}] [{_arguments}]. {exitString}", this, LoggingLevel.Info);
 
             // This runs on every exit. A later StartProcess also cancels, and that call tolerates
             // a read that is already inactive.
@@ -205,7 +205,7 @@ namespace Pelnetor.SDK.Common.Core
 
         private void ProcessRunnerOutputDataReceivedHandler(object sender, OutputDataEventArgs e)
         {
-            _logger.Log($"Process [{_processId}] [{e.Data}]", this, LoggingLevel.Medium);
+            _logger.Log($"Process [{_processId}] [{e.Data}]", this, LoggingLevel.Info);
         }
 
         private void RestartProcess()
@@ -227,7 +227,7 @@ namespace Pelnetor.SDK.Common.Core
             if (_processRestartCount > _processRestartMaxAttempts)
             {
                 _restartCheckTimer.Stop();
-                _logger.Log($"Process restart limit reached [{_processName}:{_processId}] [{_arguments}] [{_processRestartCount}/{_processRestartMaxAttempts}]. Stopping", this, LoggingLevel.Medium);
+                _logger.Log($"Process restart limit reached [{_processName}:{_processId}] [{_arguments}] [{_processRestartCount}/{_processRestartMaxAttempts}]. Stopping", this, LoggingLevel.Info);
                 _running = false;
                 return;
             }
@@ -235,17 +235,17 @@ namespace Pelnetor.SDK.Common.Core
             // This blocks the Exited callback thread for _restartDelay ms, 5000 by default.
             Thread.Sleep(_restartDelay);
 
-            _logger.Log($"Process restarting [{_processName}:{_processId}] [{_arguments}] [{_processRestartCount}/{_processRestartMaxAttempts}]", this, LoggingLevel.Medium);
+            _logger.Log($"Process restarting [{_processName}:{_processId}] [{_arguments}] [{_processRestartCount}/{_processRestartMaxAttempts}]", this, LoggingLevel.Info);
             StartProcess();
 
             // The timer is started after every restart attempt, whether or not StartProcess
             // succeeded.
-            _restartCheckTimer.Start(_restartCheckDelay);
+            _restartCheckTimer.Start(_restartCheckDelay, -1);
         }
 
         private void RestartCheckTimerHandler(object state)
         {
-            _logger.Log($"Process reset restart count for [{_processName}:{_processId}] [{_arguments}]", this, LoggingLevel.Medium);
+            _logger.Log($"Process reset restart count for [{_processName}:{_processId}] [{_arguments}]", this, LoggingLevel.Info);
             _restartCheckTimer.Stop();
             _processRestartCount = 0;
         }

@@ -15,7 +15,7 @@ namespace Pelnetor.SDK.Common.Core
 {
     public class RadarLogger : IRadarLogger
     {
-        private Logger _nlogLogger;
+        private NLog.Logger _nlogLogger;
         private Target _asyncFileTarget;
 
         public RadarLogger()
@@ -65,14 +65,12 @@ namespace Pelnetor.SDK.Common.Core
         {
             switch (systemLoglevel)
             {
-                // Medium and Low both map to Info. Unknown values also fall back to Info.
-                case LoggingLevel.Medium:
-                    return LogLevel.Info;
-                case LoggingLevel.Low:
+                // Unknown values also fall back to Info.
+                case LoggingLevel.Info:
                     return LogLevel.Info;
                 case LoggingLevel.Debug:
                     return LogLevel.Debug;
-                case LoggingLevel.High:
+                case LoggingLevel.Error:
                     return LogLevel.Error;
                 case LoggingLevel.Trace:
                     return LogLevel.Trace;
@@ -133,7 +131,7 @@ namespace Pelnetor.SDK.Common.Core
             {
                 Name = logName,
                 FileName = FilePathHelper.GetMachineFilenamePath("${logger}_${event-context:item=radarInfo}.txt", "Logs"),
-                ArchiveFileName = FilePathHelper.GetMachineFilenamePath("${logger}_${event-context:item=radarInfo}.{#####}.txt", @"Logs\Archives"),
+                ArchiveFileName = FilePathHelper.GetMachineFilenamePath("${logger}_${event-context:item=radarInfo}.{#####}.txt", System.IO.Path.Combine("Logs", "Archives")),
                 ArchiveAboveSize = 6000000,
                 ArchiveEvery = FileArchivePeriod.Minute,
                 ArchiveNumbering = ArchiveNumberingMode.Sequence,

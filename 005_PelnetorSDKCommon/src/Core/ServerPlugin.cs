@@ -3,6 +3,7 @@ using Pelnetor.SDK.Common.Core.Performance;
 using Pelnetor.SDK.Common.Interfaces;
 using Pelnetor.SDK.Interfaces.Enums;
 using Pelnetor.SDK.Interfaces.Interfaces;
+using ITimer = Pelnetor.SDK.Common.Interfaces.ITimer;
 
 namespace Pelnetor.SDK.Common.Core
 {

@@ -72,7 +72,7 @@ namespace Pelnetor.SDK.Common.Core
             }
             catch (Exception e)
             {
-                logger.Log($"Failed to parse iCal data [{e.Message}]", typeof(SimpleICalParser), LoggingLevel.High);
+                logger.Log($"Failed to parse iCal data [{e.Message}]", typeof(SimpleICalParser), LoggingLevel.Error);
             }
 
             return null;

@@ -7,7 +7,6 @@ using Pelnetor.SDK.Common.Enums;
 using Pelnetor.SDK.Common.Interfaces;
 using Pelnetor.SDK.Common.Models;
 using Pelnetor.SDK.Interfaces.Attributes;
-using Pelnetor.SDK.Interfaces.Constants;
 using Pelnetor.SDK.Interfaces.Interfaces;
 
 namespace Pelnetor.SDK.Common.Core

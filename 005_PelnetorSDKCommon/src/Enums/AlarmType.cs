@@ -6,5 +6,6 @@ namespace Pelnetor.SDK.Common.Enums
         Follow,
         Alarm,
         AlarmAndFollow,
+        Test,
     }
 }

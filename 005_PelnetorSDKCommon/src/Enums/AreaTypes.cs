@@ -13,6 +13,10 @@ namespace Pelnetor.SDK.Common.Enums
         Exclusion = 4,
         Camera = 8,
         Alarm = 16,
-        StaticTargetDetection = 32
+        StaticTargetDetection = 32,
+        Home = 64,
+        SecondFloor = 128,
+        Floor = 256,
+        Vault = 512
     }
 }

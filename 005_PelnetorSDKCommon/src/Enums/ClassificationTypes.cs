@@ -24,6 +24,7 @@ namespace Pelnetor.SDK.Common.Enums
         Drone = 256,
         Helicopter = 512,
         [HideValue]
-        Any = 1023
+        Any = 1023,
+        Bird = 1024
     }
 }

@@ -5,5 +5,8 @@ namespace Pelnetor.SDK.Common.Enums
         Manual,
         Auto,
         None,
+        Convenient,
+        Silent,
+        Proximity,
     }
 }

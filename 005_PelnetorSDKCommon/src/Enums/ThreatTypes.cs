@@ -5,6 +5,7 @@ namespace Pelnetor.SDK.Common.Enums
         Unknown,
         Friend,
         Warning,
-        Threat
+        Threat,
+        Normal
     }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using Pelnetor.SDK.Common.Licensing;
+using Pelnetor.SDK.Common.Enums;
 
 namespace Pelnetor.SDK.Common.Extensions
 {

@@ -53,7 +53,12 @@ namespace Pelnetor.SDK.Common.Extensions
 		public static double Median(this IEnumerable<double> data)
 		{
 			var sorted = data.OrderBy(d => d).ToList();
-			return sorted.Count == 0 ? 0 : sorted[sorted.Count / 2];
+			if (sorted.Count == 0)
+			{
+				return 0;
+			}
+
+			return sorted.Count % 2 == 1 ? sorted[sorted.Count / 2] : (sorted[sorted.Count / 2 - 1] + sorted[sorted.Count / 2]) / 2;
 		}
 
 

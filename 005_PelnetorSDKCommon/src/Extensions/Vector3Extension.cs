@@ -206,7 +206,7 @@ namespace Pelnetor.SDK.Common.Extensions
 
                 if (scalar <= 1)
                 {
-                    distanceToLineSquared = Math.Pow(pointToPoint.X * previousPointToTrackVector.Y - pointToPoint.Y * previousPointToPointVector.X, 2) * oneOverMagnitudeSquared;
+                    distanceToLineSquared = Math.Pow(pointToPoint.X * previousPointToPointVector.Y - pointToPoint.Y * previousPointToPointVector.X, 2) * oneOverMagnitudeSquared;
                 }
                 else
                 {

@@ -67,7 +67,7 @@ namespace Pelnetor.SDK.Common.Extensions
         /// <summary>
         /// A missing file and any read or parse error both return null.
         /// </summary>
-        public static T FromXmlFile<T>(string filePath) where T : class
+        public static T FromXmlFile<T>(this string filePath) where T : class
         {
             try
             {

@@ -14,7 +14,7 @@ namespace Pelnetor.SDK.Common.General
         }
 
         /// <summary>
-        /// Defaults to status Inactive, a UTC timestamp of now, an update period of 6000 and an
+        /// Defaults to status Unknown, a UTC timestamp of now, an update period of 6000 and an
         /// empty health map.
         /// </summary>
         public HealthMessage(
@@ -33,7 +33,7 @@ namespace Pelnetor.SDK.Common.General
             HealthTime = DateTime.UtcNow;
             // A passed dictionary is stored as given, not copied.
             HealthInfo = healthInfo ?? new Dictionary<string, HealthInfo>();
-            Status = HealthStatus.Inactive;
+            Status = HealthStatus.Unknown;
             RelayId = relayId;
         }
 
@@ -43,7 +43,7 @@ namespace Pelnetor.SDK.Common.General
         internal HealthMessage(Guid moduleGuid, string name, DateTime hmDateTime, int updatePeriod) : this(moduleGuid, name, updatePeriod)
         {
             HealthTime = hmDateTime;
-            Status = HealthStatus.Inactive;
+            Status = HealthStatus.Unknown;
         }
 
         public Guid Id { get; set; }

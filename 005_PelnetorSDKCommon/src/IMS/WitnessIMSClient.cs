@@ -10,6 +10,7 @@ using Pelnetor.SDK.IMS.Shared.Network;
 using Pelnetor.SDK.Interfaces.Enums;
 using Pelnetor.SDK.Interfaces.Interfaces;
 using IMSLoggingLevel = Pelnetor.SDK.IMS.Shared.Network.IMSLoggingLevel;
+using ITimer = Pelnetor.SDK.Common.Interfaces.ITimer;
 
 namespace Pelnetor.SDK.Common.IMS
 {
@@ -60,6 +61,8 @@ namespace Pelnetor.SDK.Common.IMS
       // Add threaded queue as a listener for incoming requests
       _messageQueue.Start();
 
+      _client.Connect(_port);
+
       _cancellationTokenSource = new CancellationTokenSource();
       _receiveThread = new Thread(UdpReceive) { IsBackground = true };
       _receiveThread.Start();
@@ -91,6 +94,8 @@ namespace Pelnetor.SDK.Common.IMS
       // Unsubscribe the LogMessage handlers so no further messages are queued
       _pubSubManager.Unsubscribe<List<LogMessage>>(RadarLogMessageHandler);
       _pubSubManager.Unsubscribe<LogMessage>(LogMessageHandler);
+
+      _client.Stop();
 
       // Waits for the receive loop to leave before Stop returns.
       _receiveThread.Join();
@@ -127,7 +132,7 @@ namespace Pelnetor.SDK.Common.IMS
         case LoggingLevel.Info:
           level = IMSLoggingLevel.Info;
           break;
-        case LoggingLevel.Warn:
+        case LoggingLevel.Warning:
           level = IMSLoggingLevel.Warn;
           break;
         case LoggingLevel.Error:
@@ -147,6 +152,7 @@ namespace Pelnetor.SDK.Common.IMS
       // Create IMSUdpMessage
       var ledMessage = UdpMessagingHelper.CreateLoggingMessage(message.SourceId, level, message.Created, message.Source, message.Message);
       var data = ledMessage.ToRawData();
+      _client.SendDataAsync(data);
 
       // Restart the timer
       _keepAliveTimer.Start(5000, 0, null);

@@ -12,6 +12,8 @@ namespace Pelnetor.SDK.Common.Interfaces;
 /// </summary>
 public interface ITrackSighting : ITrackHistorySighting, IExpireable
 {
+    Guid Id { get; set; }
+
     TrackSettings Settings { get; set; }
 
     /// <summary>

@@ -5,7 +5,6 @@ using Pelnetor.SDK.Interfaces.Interfaces;
 #region
 
 using System.Collections.Generic;
-using GeoJSON.Text.Geometry;
 using Pelnetor.SDK.Common.Core;
 using Pelnetor.SDK.Common.Enums;
 

@@ -46,14 +46,20 @@ namespace Pelnetor.SDK.Common.Licensing
       licence = new Licence();
       try
       {
-        licence = XDocument.Parse(licenceString).FromXml<Licence>();
+        var parsed = XDocument.Parse(licenceString).FromXml<Licence>();
+        if (parsed == null)
+        {
+          return false;
+        }
+
+        licence = parsed;
       }
       catch (Exception)
       {
         return false;
       }
 
-      return licence != null;
+      return true;
     }
 
     public override string ToString()

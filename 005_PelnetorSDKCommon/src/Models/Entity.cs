@@ -1,9 +1,9 @@
 using System;
 using System.Xml.Serialization;
 using Pelnetor.SDK.Common.Core;
-using Interfaces = Pelnetor.SDK.Interfaces.Interfaces;
 
 namespace Pelnetor.SDK.Common.Models;
+using Interfaces = Pelnetor.SDK.Interfaces.Interfaces;
 
 /// <summary>
 /// Base record for stored entities. New entities start enabled.

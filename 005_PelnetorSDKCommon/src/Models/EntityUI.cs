@@ -1,10 +1,10 @@
 using Pelnetor.SDK.Common.Core;
 using Pelnetor.SDK.Common.General;
-using Interfaces = Pelnetor.SDK.Interfaces.Interfaces;
 using System;
 using Pelnetor.SDK.Common.Interfaces;
 
 namespace Pelnetor.SDK.Common.Models;
+using Interfaces = Pelnetor.SDK.Interfaces.Interfaces;
 
 public abstract class EntityUi : Entity, IEntityUi
 {

@@ -9,22 +9,22 @@ namespace Pelnetor.SDK.Common.Models
   /// </summary>
   public class Permissions : ICloneable
   {
-    public Permissions(UserRole defaultRole = UserRole.Operator)
+    public Permissions(UserRole defaultRole = UserRole.User)
     {
       // For every role other than Operator this is true.
-      AllowRadarData = defaultRole!=UserRole.Operator;
+      AllowRadarData = defaultRole!=UserRole.User;
       AllowResize = true;
       AllowPPIOpacity = true;
-      AllowPasswordChange = defaultRole != UserRole.Operator;
-      AllowAreaArmDisarm = defaultRole != UserRole.Operator;
+      AllowPasswordChange = defaultRole != UserRole.User;
+      AllowAreaArmDisarm = defaultRole != UserRole.User;
       AllowLivePanelToggle = true;
-      AllowLayerVisibilityToggle = defaultRole != UserRole.Operator;
-      AllowSettingHomePosition = defaultRole != UserRole.Operator;
+      AllowLayerVisibilityToggle = defaultRole != UserRole.User;
+      AllowSettingHomePosition = defaultRole != UserRole.User;
       AllowPlaybackTab = true;
       AllowAlarmAcknowledge = true;
-      AllowAlarmClear = defaultRole != UserRole.Operator;
-      AllowSystemProfileChange = defaultRole != UserRole.Operator;
-      AllowBreachLineArmDisarm = defaultRole != UserRole.Operator;
+      AllowAlarmClear = defaultRole != UserRole.User;
+      AllowSystemProfileChange = defaultRole != UserRole.User;
+      AllowBreachLineArmDisarm = defaultRole != UserRole.User;
       AllowUserToEditSettings=true;
       AllowManualCameraMove=true;
       AllowPPIUserPresets=true;

@@ -8,11 +8,11 @@ using System.Threading;
 using System.Threading.Tasks;
 using Pelnetor.SDK.Common.Core;
 using Pelnetor.SDK.Common.Interfaces;
-using Interfaces = Pelnetor.SDK.Interfaces.Interfaces;
 using Pelnetor.SDK.Interfaces.Enums;
 using Pelnetor.SDK.Interfaces.Events;
 
 namespace Pelnetor.SDK.Common.Networking;
+using Interfaces = Pelnetor.SDK.Interfaces.Interfaces;
 
 /// <summary>
 /// Base TCP server that accepts up to MaxClients connections and raises NewDataEvent for data any
@@ -102,11 +102,6 @@ public abstract class TCPServer<T, TU> where T : ITCPClientConnection<TU>, new()
         // Only the port constructor creates the listener early; otherwise it is built here from
         // the current Port.
         _listener ??= new TcpListener(_listenAddress, Port);
-
-        if (_listener.Server.LocalEndPoint is IPEndPoint ep)
-        {
-            BoundAddress = ep.Address.ToString();
-        }
 
         _acceptThread = new Thread(AcceptThread) { IsBackground = true };
         // Set before the thread starts, because HandleClientComms refuses every connection while
@@ -201,7 +196,7 @@ public abstract class TCPServer<T, TU> where T : ITCPClientConnection<TU>, new()
                 catch (Exception e)
                 {
                     Logger.Log($"Failed to send data to client: {client.ClientIPAddress}. Client connection will be closed: " + e.Message,
-                        level: LoggingLevel.Error, type: LoggingLevel.Debug);
+                        this, LoggingLevel.Error);
 
                     Disconnect(client);
                 }
@@ -218,6 +213,7 @@ public abstract class TCPServer<T, TU> where T : ITCPClientConnection<TU>, new()
             // Starting here instead of in Start means a bind failure shows up only as a log entry
             // and a Stop from this thread.
             _listener.Start(MaxClients);
+            BoundAddress = _listener.LocalEndpoint.ToString();
             Logger.Log($"{_name} - Waiting for pending connections (max limit: {MaxClients})", this, LoggingLevel.Debug);
         }
         catch (Exception e)
@@ -239,10 +235,10 @@ public abstract class TCPServer<T, TU> where T : ITCPClientConnection<TU>, new()
         {
 
             // Not an error
-            if (e is not SocketException se || se.ErrorCode != WsaCancelledBlockingErrorCode)
+            if (e is not SocketException se || (int)se.SocketErrorCode != WsaCancelledBlockingErrorCode)
             {
                 Logger.Log($"{_name} - Accept thread raised an exception: {e.Message}",
-                    level: LoggingLevel.Error, type: LoggingLevel.Debug);
+                    this, LoggingLevel.Error);
             }
         }
 
@@ -270,7 +266,7 @@ public abstract class TCPServer<T, TU> where T : ITCPClientConnection<TU>, new()
         {
             // The count is checked under the lock so concurrent Disconnects cannot let the limit
             // be exceeded.
-            if (_clients.Count < MaxClients)
+            if (MaxClients == 0 || _clients.Count < MaxClients)
             {
                 // Already been closed
                 if (!tcpClient.Connected)

@@ -1,9 +1,9 @@
 using System;
 using Pelnetor.SDK.Common.Interfaces;
-using Interfaces = Pelnetor.SDK.Interfaces.Interfaces;
 using Pelnetor.SDK.Interfaces.Enums;
 
 namespace Pelnetor.SDK.Common.Networking;
+using Interfaces = Pelnetor.SDK.Interfaces.Interfaces;
 
 /// <summary>
 /// Client stays default for disconnect notifications, because TCPServer raises those without naming

@@ -4,11 +4,11 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using Pelnetor.SDK.Common.Interfaces;
-using Interfaces = Pelnetor.SDK.Interfaces.Interfaces;
 using Pelnetor.SDK.Interfaces.Enums;
 using Pelnetor.SDK.Interfaces.Events;
 
 namespace Pelnetor.SDK.Common.Networking;
+using Interfaces = Pelnetor.SDK.Interfaces.Interfaces;
 
 /// <summary>
 /// Single UDP socket that both sends to and receives from one address. It joins a multicast group

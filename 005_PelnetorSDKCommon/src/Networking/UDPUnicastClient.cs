@@ -1,10 +1,10 @@
 using System;
 using System.Threading;
 using Pelnetor.SDK.Common.Interfaces;
-using Interfaces = Pelnetor.SDK.Interfaces.Interfaces;
 using Pelnetor.SDK.Interfaces.Enums;
 
 namespace Pelnetor.SDK.Common.Networking;
+using Interfaces = Pelnetor.SDK.Interfaces.Interfaces;
 
 /// <summary>
 /// UDP client connected to a single server address and port.

@@ -3,10 +3,10 @@ using System.Collections.Concurrent;
 using System.Linq;
 using System.Net;
 using Pelnetor.SDK.Common.Interfaces;
-using Interfaces = Pelnetor.SDK.Interfaces.Interfaces;
 using Pelnetor.SDK.Interfaces.Enums;
 
 namespace Pelnetor.SDK.Common.Networking;
+using Interfaces = Pelnetor.SDK.Interfaces.Interfaces;
 
 /// <summary>
 /// UDP server that remembers each sender and can send to all of them.

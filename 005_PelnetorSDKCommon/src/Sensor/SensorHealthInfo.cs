@@ -21,21 +21,21 @@ namespace Pelnetor.SDK.Common.Sensor
 
             switch (info.Status)
             {
-                case Protobuf.SensorHealthStatus.Unitialised:
+                case Protobuf.SensorHealthStatus.Unknown:
                     Status = HealthStatus.Unknown;
                     break;
                 case Protobuf.SensorHealthStatus.Healthy:
-                    Status = HealthStatus.Ok;
+                    Status = HealthStatus.Healthy;
                     break;
                 case Protobuf.SensorHealthStatus.Warning:
                     Status = HealthStatus.Warning;
                     break;
-                case Protobuf.SensorHealthStatus.Critical:
-                    Status = HealthStatus.Critical;
+                case Protobuf.SensorHealthStatus.Unhealthy:
+                    Status = HealthStatus.Unhealthy;
                     break;
                 // Any status value not listed above is reported as Critical, not Unknown.
                 default:
-                    Status = HealthStatus.Critical;
+                    Status = HealthStatus.Unhealthy;
                     break;
             }
 

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace Pelnetor.SDK.Common.Sensor
 {
-    public class TrackSensor : Models.Sensor, ITrackSensor
+    public class TrackSensor : Sensor, ITrackSensor
     {
         public TrackSensor()
         {

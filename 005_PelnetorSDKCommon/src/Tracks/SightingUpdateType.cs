@@ -8,6 +8,6 @@ namespace Pelnetor.SDK.Common.Tracks
     {
         Slave = 0,
         Master = 1,
-      
+        Agent = 2
     }
 }

@@ -370,7 +370,7 @@ namespace Pelnetor.SDK.Common.Tracks
                     Tag = sighting.Tag;
                     Flags |= TrackFlags.ForcedTag;
                 }
-                else if (string.IsNullOrEmpty(Tag))
+                else if (!string.IsNullOrEmpty(Tag))
                 {
                     sighting.Tag = Tag;
                 }

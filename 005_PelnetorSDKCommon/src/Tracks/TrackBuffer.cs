@@ -8,6 +8,7 @@ using Pelnetor.SDK.Interfaces;
 using Pelnetor.SDK.Common.Core;
 using Pelnetor.SDK.Interfaces.Enums;
 using Pelnetor.SDK.Interfaces.Interfaces;
+using ITimer = Pelnetor.SDK.Common.Interfaces.ITimer;
 
 namespace Pelnetor.SDK.Common.Tracks
 {
@@ -110,7 +111,7 @@ namespace Pelnetor.SDK.Common.Tracks
             _consolidatedTracks.Start();
 
             PubSubManager.Subscribe<T>(SightingHandler);
-            _logger.Log("Track Buffer - Started", this, LoggingLevel.Informational);
+            _logger.Log("Track Buffer - Started", this, LoggingLevel.Info);
             return true;
         }
 
@@ -118,7 +119,7 @@ namespace Pelnetor.SDK.Common.Tracks
         {
             PubSubManager.Unsubscribe<T>(SightingHandler);
             _consolidatedTracks.Stop();
-            _logger.Log("Track Buffer - Stopped", this, LoggingLevel.Informational);
+            _logger.Log("Track Buffer - Stopped", this, LoggingLevel.Info);
 
         }
 

@@ -18,21 +18,20 @@ namespace Pelnetor.SDK.Common.Core.Performance
             Description = perfCounter.Description;
             NeverSet = perfCounter.NeverSet;
 
-            // Both counter kinds store raw ticks divided by Stopwatch.Frequency; with Frequency
-            // 10,000,000, a value of 25,000 becomes 2.5 ms.
+            // Timer counters store Stopwatch ticks and time-difference counters TimeSpan ticks;
+            // each is divided by its own ticks per second, so 25,000 TimeSpan ticks become 2.5 ms.
             if (perfCounter is ITimerCounter || perfCounter is ITimeDifferenceCounter)
             {
+                double ticksPerSecond = perfCounter is ITimeDifferenceCounter ? TimeSpan.TicksPerSecond : Stopwatch.Frequency;
                 // Cast to double before dividing so sub-tick fractions survive; integer division
                 // would truncate to whole seconds.
-                LastValue = perfCounter.LastValue/(double) Stopwatch.Frequency*1000;
-                MaxValue = perfCounter.MaxValue/(double) Stopwatch.Frequency*1000;
+                LastValue = perfCounter.LastValue/ticksPerSecond*1000;
+                MaxValue = perfCounter.MaxValue/ticksPerSecond*1000;
                 // An unset counter's MinValue of long.MaxValue converts to a huge millisecond
                 // figure; check NeverSet before showing extremes.
-                MinValue = perfCounter.MinValue/(double) Stopwatch.Frequency*1000;
-                AverageValue = perfCounter.AverageValue/Stopwatch.Frequency*1000;
-                // TimeSpan ticks are 100 ns, so this conversion only matches milliseconds where
-                // Stopwatch.Frequency equals TimeSpan.TicksPerSecond.
-                Values = perfCounter.Values?.Select(v => v / Stopwatch.Frequency * 1000).ToList();
+                MinValue = perfCounter.MinValue/ticksPerSecond*1000;
+                AverageValue = perfCounter.AverageValue/ticksPerSecond*1000;
+                Values = perfCounter.Values?.Select(v => v / ticksPerSecond * 1000).ToList();
                 IsTimeValue = true;
             }
             else

@@ -1,0 +1,8 @@
+namespace Pelnetor.SDK.Common.Interfaces;
+
+/// <summary>
+/// An entity that holds other entities.
+/// </summary>
+public interface IEntityContainer
+{
+}
