@@ -10,7 +10,6 @@ using Pelnetor.SDK.Data.MongoDb;
 using Pelnetor.SDK.Data.MongoDb.Interfaces;
 using Pelnetor.SDK.Interfaces.Attributes;
 using Pelnetor.SDK.Interfaces.Enums;
-using Pelnetor.SDK.Interfaces.Extensions;
 using Pelnetor.SDK.Interfaces.Interfaces;
 
 namespace Pelnetor.Core.Upgrade.Versions

@@ -7,7 +7,6 @@ using Pelnetor.SDK.Common.Models;
 using Pelnetor.SDK.Core.Resources;
 using Pelnetor.SDK.Data.MongoDb;
 using Pelnetor.SDK.Data.MongoDb.Interfaces;
-using Pelnetor.SDK.Data.MongoDb.Models;
 using Pelnetor.SDK.Interfaces.Attributes;
 using Pelnetor.SDK.Interfaces.Enums;
 using Pelnetor.SDK.Interfaces.Interfaces;
@@ -15,7 +14,7 @@ using Pelnetor.SDK.Interfaces.Interfaces;
 namespace Pelnetor.Core.Upgrade.Versions
 {
     /// <summary>
-    /// Gives the default groups fixed IDs, which are found by their Name value.
+    /// Gives the default user accounts fixed IDs, which are found by their Name value.
     /// </summary>
     public class Upgrade00013 : UpgradeBase
     {
@@ -30,7 +29,7 @@ namespace Pelnetor.Core.Upgrade.Versions
         {
             bool success = this.RunUpgradeCommand(logger, () =>
             {
-                // Update all UserGroup collections replacing original ID with a fixed ID
+                // Update all StoredUserDetails documents of the default accounts replacing original ID with a fixed ID
                 foreach (BsonValue item in GetDocumentsFromType(dbclient, EntitiesCollection, StoredUserDetailsType))
                 {
                     BsonDocument itemBson = item.AsBsonDocument;
@@ -77,7 +76,7 @@ namespace Pelnetor.Core.Upgrade.Versions
                             {
                                 continue;
                             }
-                            // The network.client group is also set to read-only when it is given
+                            // The network.client account is also set to read-only when it is given
                             // its fixed ID.
                             itemBson.Remove(nameof(UserGroup.ReadOnly));
                             itemBson.Add(new BsonElement(nameof(UserGroup.ReadOnly), true));
@@ -85,7 +84,7 @@ namespace Pelnetor.Core.Upgrade.Versions
                             break;
                         // Any other name keeps its ID and only has IsSystemEntity set to false.
                         default:
-                            // Not a default group name, but should still be in an updated format for the other changes
+                            // Not a default account name, but should still be in an updated format for the other changes
                             itemBson.Remove(nameof(UserGroup.IsSystemEntity));
                             itemBson.Add(new BsonElement(nameof(UserGroup.IsSystemEntity), false));
                             UpdateDocument(dbclient, itemBson, originalId, EntitiesCollection);
@@ -93,7 +92,7 @@ namespace Pelnetor.Core.Upgrade.Versions
                     }
 
                     // The document is written under the new ID before the old one is deleted, so a
-                    // failure in between leaves a copy rather than losing the group.
+                    // failure in between leaves a copy rather than losing the account.
                     void SetIdRemoveOldId(BsonDocument itemBson2, Guid originalId2, Guid newId2)
                     {
                         itemBson2.Remove("_id");

@@ -78,7 +78,7 @@ namespace Pelnetor.Core.Upgrade.Versions
                                                                                             "BackgroundMapType"));
 
                         var backgroundMapElement = new BsonElement("BackgroundMapType",
-                                                                   BackgroundMapType.GoogleMaps);
+                                                                   BackgroundMapType.GoogleMap);
                         settingsBson.Add(backgroundMapElement);
                     }
 

@@ -14,7 +14,7 @@ namespace Pelnetor.Core.Upgrade.Versions
     /// Exported through MEF as an IUpgrade so the upgrade runner can discover this step without a
     /// direct reference.
     /// </summary>
-    [Export(typeof(IUpgrade))]
+    [Export(typeof(IVersionUpgrade))]
     [UpgradeVersion(4, 2)]
     public class Upgrade00019 : UpgradeBase
     {

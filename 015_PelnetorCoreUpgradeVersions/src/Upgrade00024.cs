@@ -3,6 +3,7 @@ using System.ComponentModel.Composition;
 using System.Linq;
 using MongoDB.Bson;
 using Pelnetor.SDK.Common.Attributes;
+using Pelnetor.SDK.Common.Enums;
 using Pelnetor.SDK.Data.MongoDb.Interfaces;
 using Pelnetor.SDK.Interfaces.Attributes;
 using Pelnetor.SDK.Interfaces.Enums;
@@ -12,7 +13,7 @@ using UpgradeMode = Pelnetor.SDK.Common.Attributes.UpgradeMode;
 
 namespace Pelnetor.Core.Upgrade.Versions
 {
-    [Export(typeof(IUpgrade))]
+    [Export(typeof(IVersionUpgrade))]
     [UpgradeVersion(4, 2)]
     public class Upgrade00024 : UpgradeBase
     {
@@ -38,7 +39,7 @@ namespace Pelnetor.Core.Upgrade.Versions
                     if (document.Elements.SingleOrDefault(element => element.Name == @"HeightOffsetMode").Value == null)
                     {
                         // Stored as the integer value of the enum, not as its name.
-                        document.Add(new BsonElement(@"HeightOffsetMode", (int)CameraHeightOffsetType.HeightOffset));
+                        document.Add(new BsonElement(@"HeightOffsetMode", (int)HeightOffsetModes.HeightOffsetLocal));
 
                         UpdateDocument(dbclient, document, key, @"Entities");
                     }

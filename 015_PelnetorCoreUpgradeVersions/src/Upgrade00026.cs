@@ -9,7 +9,7 @@ using UpgradeMode = Pelnetor.SDK.Common.Attributes.UpgradeMode;
 
 namespace Pelnetor.Core.Upgrade.Versions
 {
-    [Export(typeof(IUpgrade))]
+    [Export(typeof(IVersionUpgrade))]
     [UpgradeVersion(4, 2)]
     public class Upgrade00026 : UpgradeBase
     {

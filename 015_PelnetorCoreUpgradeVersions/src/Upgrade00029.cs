@@ -79,14 +79,14 @@ namespace Pelnetor.Core.Upgrade.Versions
 
                     var operatingMode = (SDK.Common.Interfaces.CameraOperatingMode)document.Elements.SingleOrDefault(element => element.Name == "OperatingMode").Value.AsInt32;
 
-                    // Normal mode maps to AlwaysHide and every other operating mode maps to
-                    // OnlyWhenActive.
+                    // Static mode maps to Hide and every other operating mode maps to
+                    // Automatic.
                     var fovVisibility = 
                         new BsonElement(
                             "FieldOfViewVisibility", 
-                            operatingMode == SDK.Common.Interfaces.CameraOperatingMode.Normal 
-                                                 ? SDK.Common.Enums.FieldOfViewVisibility.AlwaysHide 
-                                                 : SDK.Common.Enums.FieldOfViewVisibility.OnlyWhenActive);
+                            operatingMode == SDK.Common.Interfaces.CameraOperatingMode.Static 
+                                                 ? SDK.Common.Enums.FieldOfViewVisibility.Hide 
+                                                 : SDK.Common.Enums.FieldOfViewVisibility.Automatic);
                     document.Add(fovVisibility);
 
                     // The old flag is removed after the new element is added, and every camera

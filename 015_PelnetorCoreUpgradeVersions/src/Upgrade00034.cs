@@ -2,7 +2,6 @@ using MongoDB.Bson;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Pelnetor.Core.Upgrade.Abstract;
 using Pelnetor.SDK.Interfaces.Attributes;
 using Pelnetor.SDK.Interfaces.Interfaces;
 using Pelnetor.SDK.Data.MongoDb.Interfaces;

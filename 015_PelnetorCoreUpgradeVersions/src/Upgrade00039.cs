@@ -1,7 +1,6 @@
 using MongoDB.Bson;
 using System;
 using System.Collections.Generic;
-using Pelnetor.Core.Upgrade.Abstract;
 using Pelnetor.SDK.Interfaces.Attributes;
 using Pelnetor.SDK.Interfaces.Interfaces;
 using Pelnetor.SDK.Data.MongoDb.Interfaces;

@@ -76,7 +76,7 @@ namespace Pelnetor.Core.Upgrade.Versions
                         // The discriminator is written explicitly so the new document deserialises
                         // as a section configuration.
                         newConfigSectionSighting.SetElement(new BsonElement("_t", BsonValue.Create("TrafficAnalysisSectionConfiguration")));
-                        newConfigSectionSighting.SetElement(new BsonElement("SectionId", new BsonBinaryData(sectionId, GuidRepresentation.CSharpLegacy)));
+                        newConfigSectionSighting.SetElement(new BsonElement("SectionId", new BsonBinaryData(sectionId, GuidRepresentation.Standard)));
                         // The name counts as overridden only when the old entry carried a
                         // non-empty name; track length and size classifications always start out
                         // not overridden.

@@ -20,6 +20,14 @@ namespace Pelnetor.Core.Upgrade.Versions
     /// </summary>
     public abstract class UpgradeBase : IVersionUpgrade
     {
+        protected const string EntitiesCollection = "Entities";
+        protected const string StoredUserDetailsType = "StoredUserDetails";
+        protected const string PermissionSettingsType = "PermissionSettings";
+        protected const string UserGroupType = "UserGroup";
+        protected const string SecurityRuleConfigType = "SecurityRuleConfig";
+        protected const string RuleActionPermissionType = "RuleActionPermission";
+        protected const string TagConfigType = "TagConfig";
+
         private readonly Version _featureCompatabilityVersion;
         private readonly Dictionary<string, List<Func<ILogger, IMongoDbClient, ILanguageResourceManager, bool>>> _upgradeMethods;
 
@@ -79,7 +87,7 @@ namespace Pelnetor.Core.Upgrade.Versions
 
                 if (!result)
                 {
-                    logger.Log($"Upgrade to [{kvPair.Key}] version [{Version}] failed.", this, LoggingLevel.Fatal);
+                    logger.Log($"Upgrade to [{kvPair.Key}] version [{Version}] failed.", this, LoggingLevel.Critical);
                     continue;
                 }
 
@@ -127,7 +135,7 @@ namespace Pelnetor.Core.Upgrade.Versions
             }
             catch (Exception ex)
             {
-                logger.Log($"Core - Failed executing [{upgradeMethodName}] Version [{Version}] - Exception [{ex.Message}]", this, LoggingLevel.Fatal);
+                logger.Log($"Core - Failed executing [{upgradeMethodName}] Version [{Version}] - Exception [{ex.Message}]", this, LoggingLevel.Critical);
                 return false;
             }
 

@@ -22,14 +22,14 @@ namespace Pelnetor.Core.Upgrade.Versions
 
         /// <summary>
         /// Specifies the product mode in which core should be running for the upgrade method to execute.
-        /// Defaults to ProductModes.All if not specified.
+        /// Defaults to ProductModes.None (every mode) if not specified.
         /// </summary>
         public ProductModes ProductMode { get; }
 
         /// <summary>
         /// Order is unsigned, so an upgrade step can never declare a negative position.
         /// </summary>
-        public UpgradeMethodAttribute(string collection, uint order, ProductModes productMode = ProductModes.All)
+        public UpgradeMethodAttribute(string collection, uint order = 1, ProductModes productMode = ProductModes.None)
         {
             Collection = collection;
             Order = order;

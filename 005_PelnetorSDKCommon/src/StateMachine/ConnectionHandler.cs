@@ -82,7 +82,7 @@ public abstract class ConnectionHandler
 			.On(Events.Connect)
 			.Goto(States.Connecting).Execute(ConnectEntryHandler)
 			.On(Events.Disconnect)
-			.Goto(States.Disconnecting).Execute(DisconnectingEntryHandler);
+			.Goto(States.Disconnecting).Execute(DisconnectedEntryHandler);
 
 		machine.WithInitialState(States.Disconnected);
 

@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using Pelnetor.SDK.Messaging.Interfaces;
+
+namespace Pelnetor.SDK.Messaging.Messages
+{
+    /// <summary>
+    /// The details a camera reports: its media profile tokens and video streams.
+    /// </summary>
+    public class CameraDetailsCommand
+    {
+        public Guid CameraId { get; set; }
+
+        public List<string> MediaProfileTokens { get; set; } = new List<string>();
+
+        public List<string> RTSPStreams { get; set; } = new List<string>();
+
+        public ICameraDetails CameraDetails { get; set; }
+    }
+}
