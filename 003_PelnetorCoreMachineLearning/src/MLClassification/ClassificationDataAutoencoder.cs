@@ -5,7 +5,6 @@ using System.Linq;
 using Pelnetor.SDK.Common;
 using Pelnetor.SDK.Common.Extensions;
 using Pelnetor.SDK.Common.Interfaces;
-using Pelnetor.SDK.Core.Extensions;
 using Pelnetor.SDK.Interfaces.Interfaces;
 using ClassificationTypes = Pelnetor.SDK.Common.Enums.ClassificationTypes;
 using TrackFlags = Pelnetor.SDK.Common.Enums.TrackFlags;
@@ -50,7 +49,7 @@ namespace Pelnetor.Core.MachineLearning.MLClassification
         {
             Id = id;
             _sampleData = new List<List<float>>();
-            ClassificationType = ClassificationTypes.Amorphous;
+            ClassificationType = ClassificationTypes.None;
             EnqueuedForClassification = false;
             Reclassifying = false;
         }
@@ -64,7 +63,7 @@ namespace Pelnetor.Core.MachineLearning.MLClassification
             {
                 if (SampleCount < maxSightings)
                 {
-                    sighting.Flags |= TrackFlags.Reclassification;
+                    sighting.Flags |= TrackFlags.Reclassifying;
                 }
                 else
                 {
@@ -141,7 +140,7 @@ namespace Pelnetor.Core.MachineLearning.MLClassification
             lock (_samplesLock)
             {
                 _sampleData.Clear();
-                ClassificationType = ClassificationTypes.Amorphous;
+                ClassificationType = ClassificationTypes.None;
                 EnqueuedForClassification = false;
                 // Marks the track for reclassification, so the next sightings are flagged until
                 // the window fills again.

@@ -15,7 +15,6 @@ using Pelnetor.SDK.Common.Interfaces;
 using Pelnetor.SDK.Core.Interfaces;
 using Pelnetor.SDK.Interfaces.Enums;
 using Pelnetor.SDK.Interfaces.Interfaces;
-using Pelnetor.SDK.Interfaces.Objects;
 using ILogger = Pelnetor.SDK.Interfaces.Interfaces.ILogger;
 
 namespace Pelnetor.Core.MachineLearning.MLClassification
@@ -101,7 +100,7 @@ namespace Pelnetor.Core.MachineLearning.MLClassification
         /// <param name="classificationGuid">Guid of the configuration to retrieve. Leave null to load the default settings.</param>
         public void GetConfiguration(Guid classificationGuid)
         {
-            _logger.Log("Fetching classification configuration.", this, LoggingLevel.Normal);
+            _logger.Log("Fetching classification configuration.", this, LoggingLevel.Info);
             // If there's an ID specified, we need to retrieve that instead of the default
             if (classificationGuid != Guid.Empty)
             {
@@ -117,7 +116,7 @@ namespace Pelnetor.Core.MachineLearning.MLClassification
             }
             if (_configuration != null)
             {
-                _logger.Log($"Loaded classification configuration {_configuration.Id}.", this, LoggingLevel.Normal);
+                _logger.Log($"Loaded classification configuration {_configuration.Id}.", this, LoggingLevel.Info);
                 // Start only runs once some configuration was found; a failed lookup leaves the
                 // manager stopped and sightings are then ignored.
                 Start();
@@ -171,7 +170,7 @@ namespace Pelnetor.Core.MachineLearning.MLClassification
             // The running flag must be set before the worker thread starts, or its loop would exit
             // at once.
             _running = true;
-            _logger.Log("ML Classification Manager started", this, LoggingLevel.Important);
+            _logger.Log("ML Classification Manager started", this, LoggingLevel.Info);
             GetTruthVectors();
             _performanceController.RegisterCounter(_mlClassificationLatency);
             // As a background thread the worker never keeps the process alive on shutdown.
@@ -192,7 +191,7 @@ namespace Pelnetor.Core.MachineLearning.MLClassification
             // A batch already dequeued can still reach the model after this, and the resulting
             // null error is caught and logged by the worker.
             _model = null;
-            _logger.Log("ML Classification Manager stopped", this, LoggingLevel.Important);
+            _logger.Log("ML Classification Manager stopped", this, LoggingLevel.Info);
             lock (_batchedClassificationDataQueueLock)
             {
                 Monitor.Pulse(_batchedClassificationDataQueueLock);
@@ -205,7 +204,7 @@ namespace Pelnetor.Core.MachineLearning.MLClassification
             if (!_running || sighting == null) return;
             // The received flag is set on every sighting handled while running, including expired
             // and excluded ones.
-            sighting.Flags |= TrackFlags.TrackFlagClassificationReceived;
+            sighting.Flags |= TrackFlags.ClassifiedUsingML;
 
             switch (sighting.Status)
             {
@@ -248,7 +247,7 @@ namespace Pelnetor.Core.MachineLearning.MLClassification
 
             // Only classifications at or above MinClassification are copied to the sighting;
             // weaker ones stay on the track and are not resubmitted while the type is set.
-            if (cd.ClassificationType != ClassificationTypes.PelnetorClassificationNoData &&
+            if (cd.ClassificationType != ClassificationTypes.None &&
                 cd.ClassificationProbability >= _configuration.MinClassification)
             {
                 // We have ourselves a classification, transfer along
@@ -271,7 +270,7 @@ namespace Pelnetor.Core.MachineLearning.MLClassification
             if (cd.EnqueuedForClassification) return;
 
             // Only tracks without a classification yet are queued for classification
-            if (cd.ClassificationType != ClassificationTypes.PelnetorClassificationNoData) return;
+            if (cd.ClassificationType != ClassificationTypes.None) return;
 
             // We have enough data to classify, we need to add this to a GalvazaQueue for classification by another thread
             cd.EnqueueTime = DateTime.UtcNow;

@@ -62,7 +62,7 @@ namespace Pelnetor.Core.MachineLearning.TensorFlow
             {
                 // Load failures are only logged, so the inferer can stay without a pipeline and
                 // later scoring falls into the catch below.
-                _logger?.Log($"MLP - Load model An exception occurred [{ex.Message}]", this, LoggingLevel.Exception);
+                _logger?.Log($"MLP - Load model An exception occurred [{ex.Message}]", this, LoggingLevel.Error);
             }
         }
 
@@ -89,7 +89,7 @@ namespace Pelnetor.Core.MachineLearning.TensorFlow
             }
             catch (Exception ex)
             {
-                _logger?.Log($"MLP - Score data - an exception occurred [{ex.Message}]", this, LoggingLevel.Exception);
+                _logger?.Log($"MLP - Score data - an exception occurred [{ex.Message}]", this, LoggingLevel.Error);
                 // Any failure, including no model being loaded, yields an empty result instead of
                 // an exception.
                 return new List<IOutputData>();
@@ -114,7 +114,7 @@ namespace Pelnetor.Core.MachineLearning.TensorFlow
             }
             catch (Exception ex)
             {
-                _logger?.Log($"MLP - Score data batched -an exception occurred [{ex.Message}]", this, LoggingLevel.Exception);
+                _logger?.Log($"MLP - Score data batched -an exception occurred [{ex.Message}]", this, LoggingLevel.Error);
                 return new List<IOutputData>();
             }
         }

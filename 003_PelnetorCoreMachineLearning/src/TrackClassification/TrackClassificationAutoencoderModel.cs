@@ -11,7 +11,6 @@ using Pelnetor.Core.MachineLearning.TensorFlow.Interfaces;
 using Pelnetor.SDK.Common.Core;
 using Pelnetor.SDK.Common.Enums;
 using Pelnetor.SDK.Common.Interfaces;
-using Pelnetor.SDK.Common.Utils;
 using Pelnetor.SDK.Interfaces.Enums;
 using Pelnetor.SDK.Interfaces.Interfaces;
 
@@ -164,14 +163,14 @@ namespace Pelnetor.Core.MachineLearning.TrackClassification
             return context.Data.CreateEnumerable<OutputScores>(outputData, false, false);
         }
 
-        public (ClassificationTypes classification, float score) MapOutputScores(IEnumerable<IOutputData> outputData, ITrackSighting sighting)
+        public (ClassificationTypes, float) MapOutputScores(IEnumerable<IOutputData> outputData, ITrackSighting sighting)
         {
             // ChannelIndex 32768 marks a debris sighting. Only truth vectors with the same debris
             // flag are compared against.
             if (TruthDataVectors.Count(t => t.IsDebris == (sighting.ChannelIndex == 32768u)) < 1)
             {
                 _logger.Log("No truth data vectors exist", this, LoggingLevel.Warning);
-                return (ClassificationTypes.Unknown, 0f);
+                return (ClassificationTypes.Unclassified, 0f);
             }
 
             try
@@ -193,7 +192,7 @@ namespace Pelnetor.Core.MachineLearning.TrackClassification
                 _logger.Log("Failed to map output scores!", this, LoggingLevel.Error);
             }
 
-            return (ClassificationTypes.Unknown, 0f);
+            return (ClassificationTypes.Unclassified, 0f);
         }
 
         private class MinMax

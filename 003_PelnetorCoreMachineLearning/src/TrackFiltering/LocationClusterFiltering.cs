@@ -6,7 +6,6 @@ namespace Pelnetor.Core.MachineLearning.TrackFiltering
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using Pelnetor.Core.Common.Helpers;
     using Pelnetor.SDK.Common.Core;
     using Pelnetor.SDK.Common.Interfaces;
     using Pelnetor.SDK.Common.Tracks;

@@ -82,7 +82,7 @@ public abstract class ConnectionHandler
 			.On(Events.Connect)
 			.Goto(States.Connecting).Execute(ConnectEntryHandler)
 			.On(Events.Disconnect)
-			.Goto(States.Disconnecting).Execute(DisconnectedEntryHandler);
+			.Goto(States.Disconnecting).Execute(DisconnectingEntryHandler);
 
 		machine.WithInitialState(States.Disconnected);
 
