@@ -22,6 +22,7 @@ namespace Pelnetor.SDK.Data.MongoDb
         public const string EntitiesCollection = "Entities";
 
         private static readonly ConcurrentDictionary<string, Type[]> TypesByName = new ConcurrentDictionary<string, Type[]>();
+        private static int _assemblyCount;
         private readonly IMongoDbClient _db;
         private readonly IPubSubManager _pubSubManager;
 
@@ -112,21 +113,20 @@ namespace Pelnetor.SDK.Data.MongoDb
             if (!discriminator.IsString)
                 return typeof(T).IsAbstract || typeof(T).IsInterface ? null : typeof(T);
 
-            var name = discriminator.AsString;
-            var candidates = TypesByName.GetOrAdd(name, FindClasses);
-            var type = candidates.FirstOrDefault(t => typeof(T).IsAssignableFrom(t));
-            if (type == null)
+            var assemblies = AppDomain.CurrentDomain.GetAssemblies();
+            if (assemblies.Length != _assemblyCount)
             {
-                // An assembly loaded since the last look-up may hold the class.
-                TypesByName[name] = candidates = FindClasses(name);
-                type = candidates.FirstOrDefault(t => typeof(T).IsAssignableFrom(t));
+                // Assemblies loaded since the last look-up may hold more classes.
+                TypesByName.Clear();
+                _assemblyCount = assemblies.Length;
             }
 
-            return type;
+            return TypesByName.GetOrAdd(discriminator.AsString, name => FindClasses(assemblies, name))
+                .FirstOrDefault(t => typeof(T).IsAssignableFrom(t));
         }
 
-        private static Type[] FindClasses(string name) =>
-            AppDomain.CurrentDomain.GetAssemblies()
+        private static Type[] FindClasses(Assembly[] assemblies, string name) =>
+            assemblies
                 .SelectMany(a =>
                 {
                     try

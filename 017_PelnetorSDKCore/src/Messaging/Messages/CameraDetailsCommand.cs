@@ -11,9 +11,9 @@ namespace Pelnetor.SDK.Messaging.Messages
     {
         public Guid CameraId { get; set; }
 
-        public List<string> MediaProfileTokens { get; set; } = new List<string>();
+        public List<string> MediaProfileTokens { get; set; }
 
-        public List<string> RTSPStreams { get; set; } = new List<string>();
+        public List<string> RTSPStreams { get; set; }
 
         public ICameraDetails CameraDetails { get; set; }
     }
