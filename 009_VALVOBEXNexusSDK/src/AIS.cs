@@ -529,7 +529,7 @@ namespace VALVOBEX.Nexus.SDK
                 // Only the header needs to be present here. Track fields are indexed later with no
                 // per-field bounds check, and the size test below is what keeps those indexes
                 // within the array.
-                if ((fields.Length < TRACKS_HEADER_EXPECTED_FIELDS) || (fields[0] != AIS_UDP_PACKET.AIS_TRACKS_HEADER_MESSAGE_ID))
+                if ((fields.Length < TRACKS_HEADER_EXPECTED_FIELDS) || (fields[0] != UDPNotificationString.AISTrack))
                 {
                     throw new SDKException(SDKException.INVALID_NOTIFICATION);
                 }
@@ -694,7 +694,7 @@ namespace VALVOBEX.Nexus.SDK
             // EXPECTED_FIELDS must cover the highest position read below, including the areas
             // timestamp. Otherwise indexing throws IndexOutOfRangeException instead of
             // SDKException.
-            if ((fields.Length < EXPECTED_FIELDS) || (fields[0] != AIS_UDP_PACKET.AIS_MESSAGE_ID))
+            if ((fields.Length < EXPECTED_FIELDS) || (fields[0] != UDPNotificationString.AIS))
             {
                 throw new SDKException(SDKException.INVALID_NOTIFICATION);
             }

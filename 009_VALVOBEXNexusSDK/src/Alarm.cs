@@ -5,7 +5,7 @@ namespace VALVOBEX.Nexus.SDK
 	/// <summary>
 	/// Alarm
 	/// </summary>
-	public class Alarm:ICloneable
+	public partial class Alarm:ICloneable
 	{
 		private short	deviceId;
 		private short	deviceType;

@@ -48,7 +48,7 @@ namespace VALVOBEX.Nexus.SDK
             refreshTimeout = 2;
             // Sets the field directly, so no notification is raised and no timer is touched during
             // construction.
-            health = (int)eHealth.Unavailable;
+            health = (int)DeviceStatus.Unavailable;
             locked = false;
             enableLog = false;
             active = false;
@@ -268,8 +268,8 @@ namespace VALVOBEX.Nexus.SDK
             // Assigning Health inside these cases also calls ProcessRefreshTimeoutValue, which
             // restarts the timer.
             switch (Health){
-                case (int)eHealth.Ok:
-                    Health = (int)eHealth.Error;
+                case (int)DeviceStatus.Ok:
+                    Health = (int)DeviceStatus.Error;
                     if (this is Server && StreamWriterLog != null)
                     {
                         StreamWriterLog.WriteLine("[" + DateTime.Now.ToString() + "]" + ((Server)this).Name + " ok->Error");
@@ -277,8 +277,8 @@ namespace VALVOBEX.Nexus.SDK
                     statusChanged = true;
                     break;
 
-                case (int)eHealth.Busy:
-                    Health = (int)eHealth.Error;
+                case (int)DeviceStatus.Busy:
+                    Health = (int)DeviceStatus.Error;
                     if (this is Server && StreamWriterLog != null)
                     {
                         StreamWriterLog.WriteLine("[" + DateTime.Now.ToString() + "]" + ((Server)this).Name + " Busy->Error");
@@ -286,8 +286,8 @@ namespace VALVOBEX.Nexus.SDK
                     statusChanged = true;
                     break;
 
-                case (int)eHealth.Error:
-                    Health = (int)eHealth.Unavailable;
+                case (int)DeviceStatus.Error:
+                    Health = (int)DeviceStatus.Unavailable;
                     statusChanged = true;
                     if (this is Server && StreamWriterLog != null)
                     {
@@ -296,7 +296,7 @@ namespace VALVOBEX.Nexus.SDK
                     break;
 
                 // Unavailable is the floor, so it is neither changed nor reported.
-                case (int)eHealth.Unavailable:
+                case (int)DeviceStatus.Unavailable:
                     if (this is Server && StreamWriterLog != null)
                     {
                         StreamWriterLog.WriteLine("[" + DateTime.Now.ToString() + "]" + ((Server)this).Name + " Unavailable->Unavailable");
@@ -309,7 +309,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // No restart is requested once Unavailable is reached, and a later Health assignment
             // restarts the countdown.
-            if (Health != (int)eHealth.Unavailable)
+            if (Health != (int)DeviceStatus.Unavailable)
                 updateTimer.Start();
 
             if (this is Server && StreamWriterLog != null)

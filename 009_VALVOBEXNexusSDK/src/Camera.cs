@@ -1,6 +1,6 @@
 namespace VALVOBEX.Nexus.SDK
 {
-    public abstract class Camera : Nexus.SDK.Device
+    public abstract partial class Camera : Nexus.SDK.Device
     {
         /// <summary>
         /// Protected, so only derived types can construct it.

@@ -215,7 +215,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.FEATURES;
 			message.SubFunction = (byte) GroundSensor.SubFunctionsFeatures.STATE_GET;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 
 			response.AddParameter(state);
@@ -239,7 +239,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.FEATURES;
 			message.SubFunction = (byte) GroundSensor.SubFunctionsFeatures.ACKNOWLEDGE_SEND;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 			message.AddParameter(input);
 
@@ -261,7 +261,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.FEATURES;
 			message.SubFunction = (byte) GroundSensor.SubFunctionsFeatures.RESET_SEND;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 			message.AddParameter(input);
 
@@ -283,7 +283,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.FEATURES;
 			message.SubFunction = (byte) GroundSensor.SubFunctionsFeatures.TRIGGER_ACTION;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 			message.AddParameter(input);
 
@@ -305,7 +305,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.FEATURES;
 			message.SubFunction = (byte) GroundSensor.SubFunctionsFeatures.PORT_STATE_GET;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 
 			response.AddParameter(state);
@@ -332,7 +332,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.FEATURES;
 			message.SubFunction = (byte) GroundSensor.SubFunctionsFeatures.PARAMETERS_GET;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 			message.AddParameter(id);
 
@@ -364,7 +364,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.CONFIGURE;
 			message.SubFunction = (byte) GroundSensor.SubFunctionsConfigure.PORT_STATE_SET;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 			message.AddParameter(state);
 
@@ -387,7 +387,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.CONFIGURE;
 			message.SubFunction = (byte) GroundSensor.SubFunctionsConfigure.OUTPUT_STATE_SET;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 			message.AddParameter(output);
 			message.AddParameter(state);
@@ -410,7 +410,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.DEFAULT;
 			message.SubFunction = (byte) GroundSensor.SubFunctionsDefault.CONFIGURATION_SET;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 			message.AddParameter(configuration);
 
@@ -432,7 +432,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.DEFAULT;
 			message.SubFunction = (byte) GroundSensor.SubFunctionsDefault.CONFIGURATION_GET;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 			response.AddParameter(configuration);
 
@@ -456,7 +456,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.DEFAULT;
 			message.SubFunction = (byte) GroundSensor.SubFunctionsDefault.IO_CONFIGURATION_SET;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 			message.AddParameter(io);
 			message.AddParameter(configuration);
@@ -480,7 +480,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.DEFAULT;
 			message.SubFunction = (byte) GroundSensor.SubFunctionsDefault.IO_CONFIGURATION_GET;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 			message.AddParameter(io);
 			response.AddParameter(configuration);
@@ -507,7 +507,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.GEOLOCATION;
 			message.SubFunction = (byte) GroundSensor.SubFunctionsDefault.GEOLOCATION_SET;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 			message.AddParameter(id);
 			message.AddParameter(latitude);
@@ -535,7 +535,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.GEOLOCATION;
 			message.SubFunction = (byte) GroundSensor.SubFunctionsDefault.GEOLOCATION_GET;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 			message.AddParameter(id);
 			response.AddParameter(latitude);
@@ -567,7 +567,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.WITH_STRING;
 			message.SubFunction = (byte) GroundSensor.SubFunctionsWithString.COMMAND_SEND;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 			message.AddParameter(cmd_timeout);
 			message.AddParameter(rx_expected);
@@ -597,7 +597,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.WITH_STRING;
 			message.SubFunction = (byte) GroundSensor.SubFunctionsWithString.COMMAND_SEND_ASCII;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 			message.AddParameter(cmd_timeout);
 			message.AddParameter(rx_expected);
@@ -624,7 +624,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.HEALTH;
 			message.SubFunction = (byte) SubFunctionsDefault.HEALTH_GET;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 
 			response.AddParameter(health);
@@ -647,7 +647,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.DIAGNOSTICS;
 			message.SubFunction = (byte) SubFunctionsDefault.BIT_EXECUTE;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 
 			SDK.SendCommand(this.server.TCPSocket, message, ref response, this.server.Timeout + 400);
@@ -667,7 +667,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.DIAGNOSTICS;
 			message.SubFunction = (byte) SubFunctionsDefault.BIT_ABORT;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 
 			SDK.SendCommand(this.server.TCPSocket, message, ref response, this.server.Timeout + 400);
@@ -688,7 +688,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.DIAGNOSTICS;
 			message.SubFunction = (byte) SubFunctionsDefault.BIT_RESULT;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 
 			response.AddParameter(bit_result);
@@ -712,7 +712,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.DIAGNOSTICS;
 			message.SubFunction = (byte) SubFunctionsDefault.LAST_NMEA_GET;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 
 			response.AddParameter(lastnmea);
@@ -736,7 +736,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.DIAGNOSTICS;
 			message.SubFunction = (byte) SubFunctionsDefault.LONG_BIT_RESULT;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 
 			response.AddParameter(bitresult);
@@ -760,7 +760,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.DIAGNOSTICS;
 			message.SubFunction = (byte) SubFunctionsDefault.DEVICE_VERSION_GET;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 
 			response.AddParameter(rx_data);
@@ -784,7 +784,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.DIAGNOSTICS;
 			message.SubFunction = (byte) SubFunctionsDefault.DEVICE_INFO_GET;
-			message.DeviceType = (byte) Server.DeviceTypes.GROUND_SENSOR;
+			message.DeviceType = (byte) DeviceTypes.GNDS;
 			message.DeviceId = this.Id;
 
 			response.AddParameter(rx_data);
@@ -903,7 +903,7 @@ namespace VALVOBEX.Nexus.SDK
 				return;
 			}
 
-			if (e.Alarm.DeviceType != (byte) Server.DeviceTypes.GROUND_SENSOR)
+			if (e.Alarm.DeviceType != (byte) DeviceTypes.GNDS)
 			{
 				return;
 			}

@@ -5,16 +5,12 @@ using System.Runtime.InteropServices; // DllImport
 namespace VALVOBEX.Nexus.SDK
 {
     /// <summary>
-    /// Client for a DLTV camera. Every call builds one request tagged with DeviceType.DLTV and this
+    /// Client for a DLTV camera. Every call builds one request tagged with DeviceTypes.DLTV and this
     /// camera's Id, sends it over the server's TCP socket and waits for a single response. A
     /// non-zero return code is raised as SDKException with 600 added.
     /// </summary>
-    public class DLTV : Camera
+    public partial class DLTV : Camera
     {
-        private Server server;
-
-        private short power;
-        private short freeze;
 
 		/// <summary>
 		/// Gets the status of the ICR mode automatic brightness level.
@@ -26,7 +22,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.GENERAL;
             request.SubFunction = (short)GeneralSubFunction.ICRMODEAUTOLEVELGET; // 74;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(percentage);
             // The seeded response parameter sets the slot that is read back by index after the
@@ -55,7 +51,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.GENERAL;
             request.SubFunction = (short)GeneralSubFunction.GAMMAOFFSETSET; // 75;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(gammaoffset);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -75,7 +71,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.GENERAL;
             request.SubFunction = (short)GeneralSubFunction.GAMMAOFFSETGET; // 76;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(gammaoffset);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -96,7 +92,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.GENERAL;
             request.SubFunction = (short)GeneralSubFunction.SHARPNESSSET; // 77;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(sharpness);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -115,7 +111,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.GENERAL;
             request.SubFunction = (short)GeneralSubFunction.SHARPNESSGET; // 78;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(sharpness);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -135,7 +131,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.GENERAL;
             request.SubFunction = (short)GeneralSubFunction.HUEPERCENTAGESET; // 79;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(percentage);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -155,7 +151,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.GENERAL;
             request.SubFunction = (short)GeneralSubFunction.HUEPERCENTAGEGET; // 80;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(percentage);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -175,7 +171,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.GENERAL;
             request.SubFunction = (short)GeneralSubFunction.ANTIFLICKERMODESET; // 81;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(antiflickermode);
             // Anti-flicker and AE metering calls wait for the server timeout plus 600 rather than
@@ -196,7 +192,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.GENERAL;
             request.SubFunction = (short)GeneralSubFunction.ANTIFLICKERMODEGET; // 82;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(antiflickermode);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
@@ -216,7 +212,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.GENERAL;
             request.SubFunction = (short)GeneralSubFunction.AEMETERINGMODESET; // 83;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(aemeteringmode);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
@@ -235,7 +231,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.GENERAL;
             request.SubFunction = (short)GeneralSubFunction.AEMETERINGMODEGET; // 84;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(aemeteringmode);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
@@ -259,7 +255,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.POWER;
             request.SubFunction = (short)PowerFunction.SUBSYSTEMON; // 1;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             // Power requests wait the longest, the server timeout plus 1500, unlike the plus 400
             // or plus 600 used for image settings.
@@ -281,7 +277,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.POWER;
             request.SubFunction = (short)PowerFunction.SUBSYSTEMOFF; // 2;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 1500);
             if (response.ReturnCode != 0)
@@ -303,7 +299,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.POWER;
             request.SubFunction = (short)PowerFunction.SUBSYSTEMPOWERGET; // 3;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             // This slot is seeded with the caller's current value and then replaced by the
             // device's value.
@@ -326,7 +322,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.POWER;
             request.SubFunction = (short)PowerFunction.HEATERSTATUSSET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(heaterstatus);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -346,7 +342,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.POWER;
             request.SubFunction = (short)PowerFunction.HEATERSTATUSGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(heaterstatus);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -367,7 +363,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.POWER;
             request.SubFunction = (short)PowerFunction.DEFROSTERSTATUSSET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(heaterstatus);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -387,7 +383,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.POWER;
             request.SubFunction = (short)PowerFunction.DEFROSTERSTATUSGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(heaterstatus);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -411,7 +407,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.POWER;
             request.SubFunction = (short)PowerFunction.SUBSYSTEMPOWERSET; // 8;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(power);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 1500);
@@ -431,7 +427,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.POWER;
             request.SubFunction = (short)PowerFunction.TEMPERATUREGET; // 9;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(temperaturemonitor);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -452,7 +448,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.PICTUREEFFECTSET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(pictureeffect);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -472,7 +468,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.PICTUREEFFECTGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(pictureeffect);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -493,7 +489,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.DIGITALEFFECTSET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(digitaleffect);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -513,7 +509,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.DIGITALEFFECTGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(digitaleffect);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -534,7 +530,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.FLIPMODESET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(flipmode);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -554,7 +550,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.FLIPMODEGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(flipmode);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -575,7 +571,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.REVERSEMODESET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(reversemode);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -595,7 +591,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.REVERSEMODEGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(reversemode);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -615,7 +611,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.FREEZESET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(freeze);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -634,7 +630,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.FREEZEGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(freeze);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -654,7 +650,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.IMAGEFORMATSET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(format);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -673,7 +669,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.IMAGEFORMATGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(format);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -693,7 +689,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.BINNINGSET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(binning);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -712,7 +708,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.BINNINGGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(binning);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -732,7 +728,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.NOISESUPRESSIONMODESET;  // 15;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(mode);
             // Noise, smear and contrast enhancement calls use the longer margin of the server
@@ -753,7 +749,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.NOISESUPRESSIONMODEGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(mode);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
@@ -773,7 +769,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.NOISESUPRESSIONPOSITIONSET; // 17;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(position);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
@@ -792,7 +788,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.NOISESUPRESSIONPOSITIONGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(position);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
@@ -812,7 +808,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.SMEARSUPRESSIONMODESET; // 19;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(mode);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
@@ -831,7 +827,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.SMEARSUPRESSIONMODEGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(mode);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
@@ -851,7 +847,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.CONTRASTENHANCEMENTMODESET;  // 21;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(mode);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
@@ -870,7 +866,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.CONTRASTENHANCEMENTMODEGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(mode);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
@@ -890,7 +886,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.CONTRASTENHANCEMENTDARKLEVELSET; // 23;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(level);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
@@ -909,7 +905,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.CONTRASTENHANCEMENTDARKLEVELGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(level);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
@@ -929,7 +925,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.CONTRASTENHANCEMENTWHITELEVELSET; // 25;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(level);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
@@ -948,7 +944,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.CONTRASTENHANCEMENTWHITELEVELGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(level);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
@@ -968,7 +964,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.CONTRASTADJUSTPERCENTAGESET; // 27;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(level);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
@@ -987,7 +983,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.CONTRASTADJUSTPERCENTAGEGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(level);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
@@ -1007,7 +1003,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.COLORSATURATIONMODESET; // 29;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(mode);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -1026,7 +1022,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.COLORSATURATIONMODEGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(mode);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -1046,7 +1042,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.SCENEPRESETSET; // 31;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(preset);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -1065,7 +1061,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.SCENEPRESETGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(preset);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -1085,7 +1081,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.SCENEPRESETTOGGLE; // 33;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
             if (response.ReturnCode != 0)
@@ -1103,7 +1099,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.SCENEPRESETNUMBERGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(number);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -1124,7 +1120,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.SCENEPRESETNAMEBYIDGET; // 35;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             // The request carries the preset to look up, and the response is seeded with a string
             // slot that receives its name.
@@ -1149,7 +1145,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.WIDEDYNAMICMODESET; // 36;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(mode);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -1168,7 +1164,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.WIDEDYNAMICMODEGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(mode);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
@@ -1188,7 +1184,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.WIDEDYNAMICSETTINGSSET; // 38;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             // The parameter order is positional on the wire, so it has to match the getter's read
             // order: brightness, compensation, then compensation level.
@@ -1211,7 +1207,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.WIDEDYNAMICSETTINGSGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             // Seed order has to match the read order below: index 0 is brightness, 1 is
             // compensation and 2 is compensation level.
@@ -1239,7 +1235,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.DEFECTIVEPIXELCORRECTIONSET; // 40;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             request.AddParameter(defectivepixelcorrection);
             // Defective pixel correction calls also use the server timeout plus 600.
@@ -1259,7 +1255,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.DEFECTIVEPIXELCORRECTIONGET; // 41;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             response.AddParameter(defectivepixelcorrection);
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
@@ -1279,7 +1275,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.DEFECTIVEPIXELCORRECTIONTOGGLE; // 42;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
             if (response.ReturnCode != 0)
@@ -1297,7 +1293,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.NOISESUPRESSIONPOSITION2D3DSET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             // The 2D value goes first and the 3D value second, matching the indexes the getter
             // reads.
@@ -1319,7 +1315,7 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
             request.Function = (short)Function.DISPLAY;
             request.SubFunction = (short)DisplayFunction.NOISESUPRESSIONPOSITION2D3DGET;
-            request.DeviceType = (short)DeviceType.DLTV;
+            request.DeviceType = (short)DeviceTypes.DLTV;
             request.DeviceId = Id;
             // Index 0 carries the 2D value and index 1 the 3D value; the set call sends them in
             // the same order.

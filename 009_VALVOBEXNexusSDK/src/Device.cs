@@ -2,7 +2,7 @@ using System;
 
 namespace VALVOBEX.Nexus.SDK
 {
-    public abstract class Device : BaseElement
+    public abstract partial class Device : BaseElement
     {
         /// <summary>
         /// Names passed to OnPropertyChanged; listeners compare against these strings.

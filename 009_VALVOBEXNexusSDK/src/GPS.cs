@@ -219,7 +219,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.WITH_STRING;
 			message.SubFunction = (byte) GPS.SubFunctionsWithString.COMMAND_SEND;
-			message.DeviceType = (byte) Server.DeviceTypes.GPS;
+			message.DeviceType = (byte) DeviceTypes.GPS;
 			message.DeviceId = this.Id;
 			message.AddParameter(cmd_timeout);
 			message.AddParameter(rx_expected);
@@ -252,7 +252,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.WITH_STRING;
 			message.SubFunction = (byte) GPS.SubFunctionsWithString.COMMAND_SEND_ASCII;
-			message.DeviceType = (byte) Server.DeviceTypes.GPS;
+			message.DeviceType = (byte) DeviceTypes.GPS;
 			message.DeviceId = this.Id;
 			message.AddParameter(cmd_timeout);
 			message.AddParameter(rx_expected);
@@ -279,7 +279,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.HEALTH;
 			message.SubFunction = (byte) SubFunctionsDefault.HEALTH_GET;
-			message.DeviceType = (byte) Server.DeviceTypes.GPS;
+			message.DeviceType = (byte) DeviceTypes.GPS;
 			message.DeviceId = this.Id;
 
 			// The value passed in only seeds the response slot, and the server's reply replaces
@@ -306,7 +306,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.DIAGNOSTICS;
 			message.SubFunction = (byte) SubFunctionsDefault.BIT_EXECUTE;
-			message.DeviceType = (byte) Server.DeviceTypes.GPS;
+			message.DeviceType = (byte) DeviceTypes.GPS;
 			message.DeviceId = this.Id;
 
 			SDK.SendCommand(this.server.TCPSocket, message, ref response, this.server.Timeout + 400);
@@ -326,7 +326,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.DIAGNOSTICS;
 			message.SubFunction = (byte) SubFunctionsDefault.BIT_ABORT;
-			message.DeviceType = (byte) Server.DeviceTypes.GPS;
+			message.DeviceType = (byte) DeviceTypes.GPS;
 			message.DeviceId = this.Id;
 
 			SDK.SendCommand(this.server.TCPSocket, message, ref response, this.server.Timeout + 400);
@@ -347,7 +347,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.DIAGNOSTICS;
 			message.SubFunction = (byte) SubFunctionsDefault.BIT_RESULT;
-			message.DeviceType = (byte) Server.DeviceTypes.GPS;
+			message.DeviceType = (byte) DeviceTypes.GPS;
 			message.DeviceId = this.Id;
 
 			response.AddParameter(bit_result);
@@ -373,7 +373,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.DIAGNOSTICS;
 			message.SubFunction = (byte) SubFunctionsDefault.LAST_NMEA_GET;
-			message.DeviceType = (byte) Server.DeviceTypes.GPS;
+			message.DeviceType = (byte) DeviceTypes.GPS;
 			message.DeviceId = this.Id;
 
 			response.AddParameter(lastnmea);
@@ -397,7 +397,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.DIAGNOSTICS;
 			message.SubFunction = (byte) SubFunctionsDefault.LONG_BIT_RESULT;
-			message.DeviceType = (byte) Server.DeviceTypes.GPS;
+			message.DeviceType = (byte) DeviceTypes.GPS;
 			message.DeviceId = this.Id;
 
 			response.AddParameter(bitresult);
@@ -423,7 +423,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.DIAGNOSTICS;
 			message.SubFunction = (byte) SubFunctionsDefault.DEVICE_VERSION_GET;
-			message.DeviceType = (byte) Server.DeviceTypes.GPS;
+			message.DeviceType = (byte) DeviceTypes.GPS;
 			message.DeviceId = this.Id;
 
 			response.AddParameter(rx_data);
@@ -447,7 +447,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			message.Function = (byte) Server.Functions.DIAGNOSTICS;
 			message.SubFunction = (byte) SubFunctionsDefault.DEVICE_INFO_GET;
-			message.DeviceType = (byte) Server.DeviceTypes.GPS;
+			message.DeviceType = (byte) DeviceTypes.GPS;
 			message.DeviceId = this.Id;
 
 			response.AddParameter(rx_data);

@@ -843,7 +843,7 @@ namespace VALVOBEX.Nexus.SDK
 
       try
       {
-        this.THGSpotCountGet((Int16)Constants.THGType.LOCAL, ref numberOfThgIRSpotItems);
+        this.THGSpotCountGet((Int16)IRTHGItemsReferenceModes.Screen, ref numberOfThgIRSpotItems);
         if (numberOfThgIRSpotItems > 0)
         {
           // Item indexes on the server are 1-based, so i runs from 1 to the count inclusive.
@@ -858,7 +858,7 @@ namespace VALVOBEX.Nexus.SDK
 
             try
             {
-              this.THGSpotGet((Int16)Constants.THGType.LOCAL, i, ref thgIRSpotItemStatus, ref thgIRSpotItemX, ref thgIRSpotItemY);
+              this.THGSpotGet((Int16)IRTHGItemsReferenceModes.Screen, i, ref thgIRSpotItemStatus, ref thgIRSpotItemX, ref thgIRSpotItemY);
             }
             catch
             {
@@ -872,7 +872,7 @@ namespace VALVOBEX.Nexus.SDK
 
             try
             {
-              this.THGSpotNameGet((Int16)Constants.THGType.LOCAL, i, ref thgIRSpotItemName);
+              this.THGSpotNameGet((Int16)IRTHGItemsReferenceModes.Screen, i, ref thgIRSpotItemName);
             }
             catch
             {
@@ -882,7 +882,7 @@ namespace VALVOBEX.Nexus.SDK
             // check for this function since not in old sdk...
             try
             {
-              this.THGLocalObjectParametersGet((Int16)Constants.THGType.LOCAL, (Int16)Constants.THGItemShape.SPOT, i,
+              this.THGLocalObjectParametersGet((Int16)IRTHGItemsReferenceModes.Screen, (Int16)IRTHGItems.Spot, i,
                 ref lastIRThgEmissivity, ref lastIRThgDistance, ref lastIRThgAmbientTemperature);
             }
             catch
@@ -897,10 +897,10 @@ namespace VALVOBEX.Nexus.SDK
             {
               // The item is added only when its alarm id can be read. Without one it is dropped,
               // because ItemId is the key used to carry state between refreshes.
-              this.THGAlarmIdGet((Int16)Constants.THGType.LOCAL, (Int16)Constants.THGItemShape.SPOT, i, ref thgIRSpotItemId);
+              this.THGAlarmIdGet((Int16)IRTHGItemsReferenceModes.Screen, (Int16)IRTHGItems.Spot, i, ref thgIRSpotItemId);
               ((THGSpotItem)newItem).ItemId = thgIRSpotItemId;
               ((THGSpotItem)newItem).IsGeo = false;
-              ((THGSpotItem)newItem).ItemType = (Int16)Constants.THGItemShape.SPOT;
+              ((THGSpotItem)newItem).ItemType = (Int16)IRTHGItems.Spot;
               ((THGSpotItem)newItem).IdInType = i;
               ((THGSpotItem)newItem).Enabled = (thgIRSpotItemStatus == 0) ? false : true;
               ((THGSpotItem)newItem).X = thgIRSpotItemX;
@@ -957,7 +957,7 @@ namespace VALVOBEX.Nexus.SDK
 
       try
       {
-        this.THGSpotCountGet((Int16)Constants.THGType.GEO, ref numberOfThgIRGeoSpotItems);
+        this.THGSpotCountGet((Int16)IRTHGItemsReferenceModes.Geo, ref numberOfThgIRGeoSpotItems);
         if (numberOfThgIRGeoSpotItems > 0)
         {
           for (Int16 i = 1; i <= numberOfThgIRGeoSpotItems; i++)
@@ -969,7 +969,7 @@ namespace VALVOBEX.Nexus.SDK
 
             try
             {
-              this.THGSpotGet((Int16)Constants.THGType.GEO, i, ref thgIRSpotItemStatus, ref thgIRSpotItemX, ref thgIRSpotItemY);
+              this.THGSpotGet((Int16)IRTHGItemsReferenceModes.Geo, i, ref thgIRSpotItemStatus, ref thgIRSpotItemX, ref thgIRSpotItemY);
             }
             catch
             {
@@ -981,7 +981,7 @@ namespace VALVOBEX.Nexus.SDK
 
             try
             {
-              this.THGSpotNameGet((Int16)Constants.THGType.GEO, i, ref thgIRSpotItemName);
+              this.THGSpotNameGet((Int16)IRTHGItemsReferenceModes.Geo, i, ref thgIRSpotItemName);
             }
             catch
             {
@@ -1000,7 +1000,7 @@ namespace VALVOBEX.Nexus.SDK
 
             try
             {
-              this.THGLocalObjectParametersGet((Int16)Constants.THGType.GEO, (Int16)Constants.THGItemShape.SPOT, i,
+              this.THGLocalObjectParametersGet((Int16)IRTHGItemsReferenceModes.Geo, (Int16)IRTHGItems.Spot, i,
                 ref lastIRThgEmissivity, ref lastIRThgDistance, ref lastIRThgAmbientTemperature);
             }
             catch
@@ -1012,10 +1012,10 @@ namespace VALVOBEX.Nexus.SDK
 
             try
             {
-              this.THGAlarmIdGet((Int16)Constants.THGType.GEO, (Int16)Constants.THGItemShape.SPOT, i, ref thgIRSpotItemId);
+              this.THGAlarmIdGet((Int16)IRTHGItemsReferenceModes.Geo, (Int16)IRTHGItems.Spot, i, ref thgIRSpotItemId);
               ((THGSpotItem)newItem).ItemId = thgIRSpotItemId;
               ((THGSpotItem)newItem).IsGeo = true;
-              ((THGSpotItem)newItem).ItemType = (Int16)Constants.THGItemShape.SPOT;
+              ((THGSpotItem)newItem).ItemType = (Int16)IRTHGItems.Spot;
               ((THGSpotItem)newItem).IdInType = i;
               ((THGSpotItem)newItem).Enabled = (thgIRSpotItemStatus == 0) ? false : true;
               ((THGSpotItem)newItem).X = thgIRSpotItemX;
@@ -1066,7 +1066,7 @@ namespace VALVOBEX.Nexus.SDK
 
       try
       {
-        this.THGBoxCountGet((Int16)Constants.THGType.LOCAL, ref numberOfThgIRBoxItems);
+        this.THGBoxCountGet((Int16)IRTHGItemsReferenceModes.Screen, ref numberOfThgIRBoxItems);
 
         if (numberOfThgIRBoxItems > 0)
         {
@@ -1079,7 +1079,7 @@ namespace VALVOBEX.Nexus.SDK
 
             try
             {
-              this.THGBoxGet((Int16)Constants.THGType.LOCAL, i, ref thgIRBoxItemStatus, ref thgIRBoxItemX, ref thgIRBoxItemY, ref thgIRBoxItemWidth, ref thgIRBoxItemHeight);
+              this.THGBoxGet((Int16)IRTHGItemsReferenceModes.Screen, i, ref thgIRBoxItemStatus, ref thgIRBoxItemX, ref thgIRBoxItemY, ref thgIRBoxItemWidth, ref thgIRBoxItemHeight);
             }
             catch
             {
@@ -1094,7 +1094,7 @@ namespace VALVOBEX.Nexus.SDK
 
             try
             {
-              this.THGBoxNameGet((Int16)Constants.THGType.LOCAL, i, ref thgIRBoxItemName);
+              this.THGBoxNameGet((Int16)IRTHGItemsReferenceModes.Screen, i, ref thgIRBoxItemName);
             }
             catch
             {
@@ -1104,7 +1104,7 @@ namespace VALVOBEX.Nexus.SDK
             // check for this function since not in old sdk...
             try
             {
-              this.THGLocalObjectParametersGet((Int16)Constants.THGType.LOCAL, (Int16)Constants.THGItemShape.RECTANGLE, i,
+              this.THGLocalObjectParametersGet((Int16)IRTHGItemsReferenceModes.Screen, (Int16)IRTHGItems.Box, i,
                 ref lastIRThgEmissivity, ref lastIRThgDistance, ref lastIRThgAmbientTemperature);
             }
             catch
@@ -1116,10 +1116,10 @@ namespace VALVOBEX.Nexus.SDK
 
             try
             {
-              this.THGAlarmIdGet((Int16)Constants.THGType.LOCAL, (Int16)Constants.THGItemShape.RECTANGLE, i, ref thgIRSpotItemId);
+              this.THGAlarmIdGet((Int16)IRTHGItemsReferenceModes.Screen, (Int16)IRTHGItems.Box, i, ref thgIRSpotItemId);
               ((THGAreaItem)newItem).ItemId = thgIRSpotItemId;
               ((THGAreaItem)newItem).IsGeo = false;
-              ((THGAreaItem)newItem).ItemType = (Int16)Constants.THGItemShape.RECTANGLE;
+              ((THGAreaItem)newItem).ItemType = (Int16)IRTHGItems.Box;
               ((THGAreaItem)newItem).IdInType = i;
               ((THGAreaItem)newItem).Enabled = (thgIRBoxItemStatus == 0) ? false : true;
               ((THGAreaItem)newItem).X = thgIRBoxItemX;
@@ -1173,7 +1173,7 @@ namespace VALVOBEX.Nexus.SDK
 
       try
       {
-        this.THGBoxCountGet((Int16)Constants.THGType.GEO, ref numberOfThgIRGeoBoxItems);
+        this.THGBoxCountGet((Int16)IRTHGItemsReferenceModes.Geo, ref numberOfThgIRGeoBoxItems);
 
         if (numberOfThgIRGeoBoxItems > 0)
         {
@@ -1186,7 +1186,7 @@ namespace VALVOBEX.Nexus.SDK
 
             try
             {
-              this.THGBoxGet((Int16)Constants.THGType.GEO, i, ref thgIRBoxItemStatus, ref thgIRBoxItemX, ref thgIRBoxItemY, ref thgIRBoxItemWidth, ref thgIRBoxItemHeight);
+              this.THGBoxGet((Int16)IRTHGItemsReferenceModes.Geo, i, ref thgIRBoxItemStatus, ref thgIRBoxItemX, ref thgIRBoxItemY, ref thgIRBoxItemWidth, ref thgIRBoxItemHeight);
             }
             catch
             {
@@ -1200,7 +1200,7 @@ namespace VALVOBEX.Nexus.SDK
 
             try
             {
-              this.THGBoxNameGet((Int16)Constants.THGType.GEO, i, ref thgIRBoxItemName);
+              this.THGBoxNameGet((Int16)IRTHGItemsReferenceModes.Geo, i, ref thgIRBoxItemName);
             }
             catch
             {
@@ -1220,7 +1220,7 @@ namespace VALVOBEX.Nexus.SDK
 
             try
             {
-              this.THGLocalObjectParametersGet((Int16)Constants.THGType.GEO, (Int16)Constants.THGItemShape.RECTANGLE, i,
+              this.THGLocalObjectParametersGet((Int16)IRTHGItemsReferenceModes.Geo, (Int16)IRTHGItems.Box, i,
                 ref lastIRThgEmissivity, ref lastIRThgDistance, ref lastIRThgAmbientTemperature);
             }
             catch
@@ -1232,10 +1232,10 @@ namespace VALVOBEX.Nexus.SDK
 
             try
             {
-              this.THGAlarmIdGet((Int16)Constants.THGType.GEO, (Int16)Constants.THGItemShape.RECTANGLE, i, ref thgIRSpotItemId);
+              this.THGAlarmIdGet((Int16)IRTHGItemsReferenceModes.Geo, (Int16)IRTHGItems.Box, i, ref thgIRSpotItemId);
               ((THGAreaItem)newItem).ItemId = thgIRSpotItemId;
               ((THGAreaItem)newItem).IsGeo = true;
-              ((THGAreaItem)newItem).ItemType = (Int16)Constants.THGItemShape.RECTANGLE;
+              ((THGAreaItem)newItem).ItemType = (Int16)IRTHGItems.Box;
               ((THGAreaItem)newItem).IdInType = i;
               ((THGAreaItem)newItem).Enabled = (thgIRBoxItemStatus == 0) ? false : true;
               ((THGAreaItem)newItem).X = thgIRBoxItemX;
@@ -1336,7 +1336,7 @@ namespace VALVOBEX.Nexus.SDK
                 ((THGDiffItem)newItem).AlarmEnabled = (thgIRDiffAlarmEnabled == 0) ? false : true;
                 ((THGDiffItem)newItem).Enabled = true;
                 ((THGDiffItem)newItem).Name = itemNameParameter;
-                ((THGDiffItem)newItem).ItemType = (Int16)Constants.THGItemShape.DIFF;
+                ((THGDiffItem)newItem).ItemType = (Int16)IRTHGItems.Diff;
 
                 THGItem checkItem = null;
                 this.IsItemInTHGItemsList(diffAlarmIdParameter, ref checkItem);

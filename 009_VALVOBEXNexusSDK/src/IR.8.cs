@@ -24,7 +24,7 @@ namespace VALVOBEX.Nexus.SDK
             // sending.
             tx.Function = 18; //WIPER
             tx.SubFunction = (short)WIPERSubFunctions.GET;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // Pepare the parameter to be filled by the return message
@@ -63,7 +63,7 @@ namespace VALVOBEX.Nexus.SDK
             // values used by the other getters in this class.
             tx.Function = 19; // Range
             tx.SubFunction = (short)RangeSubFunctions.GET;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // Prepare the parameter to be filled by the return message
@@ -100,7 +100,7 @@ namespace VALVOBEX.Nexus.SDK
             // Function 20 groups the health commands.
             tx.Function = 20; //Health
             tx.SubFunction = (short)HealthSubFunctions.GET;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The placeholder is an Int16, so the reply slot is read back as Int16. If the device
@@ -142,7 +142,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 1 starts the built-in test. It carries no parameters in either
             // direction.
             tx.SubFunction = 1;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // Only the start request is acknowledged here. The outcome is read separately through
@@ -176,7 +176,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 2 aborts the running test. Sending it with no test running is left to
             // the device to accept or reject through the return code.
             tx.SubFunction = 2;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // No parameters are exchanged. Success is reported only through the return code.
@@ -207,7 +207,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 3 returns a single Int16. Per the documentation above, 1 means passed
             // and 0 otherwise.
             tx.SubFunction = 3;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The caller's current value is used only to give the placeholder its Int16 type. The
@@ -246,7 +246,7 @@ namespace VALVOBEX.Nexus.SDK
             tx.Function = 21; //BIT 
             // SubFunction 4 returns a single string.
             tx.SubFunction = 4;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // Seeding the reply with a string marks the first slot as text. A null string still
@@ -285,7 +285,7 @@ namespace VALVOBEX.Nexus.SDK
             tx.Function = 21; //BIT
             // SubFunction 5 returns the long-form result as a single string.
             tx.SubFunction = 5;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             //Pepare the parameter to be filled by the return message
@@ -322,7 +322,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 6 of Function 21 returns the device version as text.
             tx.Function = 21; //BIT 
             tx.SubFunction = 6;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The ref argument's current content is only a type template for the reply.
@@ -357,7 +357,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 7 of Function 21 returns the device identification as text.
             tx.Function = 21; //BIT
             tx.SubFunction = 7;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The single string placeholder matches the one-slot reply.
@@ -400,7 +400,7 @@ namespace VALVOBEX.Nexus.SDK
             // The device reads the seven fields by position, so their order in the message is part
             // of the protocol.
             tx.SubFunction = 8;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The fields go out in the order hour, minute, second, day, month, year, then time
@@ -450,7 +450,7 @@ namespace VALVOBEX.Nexus.SDK
             // DateTimeSet writes it.
             tx.Function = 21; //BIT
             tx.SubFunction = 9;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             //Pepare the parameter to be filled by the return message
@@ -502,7 +502,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 10 of Function 21 returns the configuration report as a single string.
             tx.Function = 21; //BIT 
             tx.SubFunction = 10;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The placeholder string marks the single text slot of the reply.
@@ -540,7 +540,7 @@ namespace VALVOBEX.Nexus.SDK
             tx.Function = 21; //BIT 
             // The input goes out as one string and a status string comes back.
             tx.SubFunction = 11;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
             // The settings text is passed through unchanged. Its format is interpreted only by the
             // device.
@@ -583,7 +583,7 @@ namespace VALVOBEX.Nexus.SDK
             // counterpart of WebSettingsSet's input.
             tx.Function = 21; //BIT 
             tx.SubFunction = 12;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The reply holds a single string slot.
@@ -623,7 +623,7 @@ namespace VALVOBEX.Nexus.SDK
             tx.Function = 22; //ALTERNATIVE COM 
             // SubFunction 1 writes four Int16 fields in a fixed order.
             tx.SubFunction = 1;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The order onoff, type, etx, erx is positional. ExpertModeGet reads the fields back
@@ -663,7 +663,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 2 of Function 22 reads back the four expert-mode fields.
             tx.Function = 22; //ALTERNATIVE COM 
             tx.SubFunction = 2;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // Four Int16 placeholders type the reply slots in the order onoff, type, etx, erx.
@@ -710,7 +710,7 @@ namespace VALVOBEX.Nexus.SDK
             // what it read back, in one round trip.
             tx.Function = 22; //ALTERNATIVE COM 
             tx.SubFunction = 3;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The byte count is sent separately from the string and is not derived from datatx
@@ -758,7 +758,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 4 of Function 22 reads from the serial peer without writing anything.
             tx.Function = 22; //ALTERNATIVE COM 
             tx.SubFunction = 4;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // Only the device-side wait is sent.
@@ -806,7 +806,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 1 updates an existing spot identified by index. THGSpotAdd is the
             // command that creates one.
             tx.SubFunction = 1;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The parameter order refmode, index, enable, x, y is positional.
@@ -849,7 +849,7 @@ namespace VALVOBEX.Nexus.SDK
             tx.Function = 23; //THERMOGRAHIC
             // The request carries refmode and index. The reply carries enable, x and y.
             tx.SubFunction = 2;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // refmode and index select the spot. They are inputs only and are not returned.
@@ -901,7 +901,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 3 creates a spot. The device, not the caller, chooses its index.
             tx.Function = 23; // THERMOGRAHIC
             tx.SubFunction = 3;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // There is no index in the request, unlike THGSpotSet.
@@ -947,7 +947,7 @@ namespace VALVOBEX.Nexus.SDK
             // pair used to set and read it.
             tx.Function = 23; // THERMOGRAHIC 
             tx.SubFunction = 4;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // refmode is sent together with index because index numbering is scoped per origin.
@@ -985,7 +985,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 5 returns the spot count for one refmode.
             tx.Function = 23; //THERMOGRAHIC
             tx.SubFunction = 5;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The count depends on refmode, as the summary above describes.
@@ -1025,7 +1025,7 @@ namespace VALVOBEX.Nexus.SDK
             tx.Function = 23; //THERMOGRAHIC
             // SubFunction 7 performs the inverse mapping.
             tx.SubFunction = 6;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // Only the on-screen id is sent. No refmode is involved in this lookup.
@@ -1065,7 +1065,7 @@ namespace VALVOBEX.Nexus.SDK
             // on-screen id.
             tx.Function = 23; //THERMOGRAHIC
             tx.SubFunction = 7;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The index goes out alone. The documentation above gives 1 to 20 as its range, which
@@ -1111,7 +1111,7 @@ namespace VALVOBEX.Nexus.SDK
             tx.Function = 23; // THERMOGRAHIC 
             // Boxes mirror spots and add width and height to the coordinates.
             tx.SubFunction = 8;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The parameter order refmode, index, enable, x, y, width, height is positional.
@@ -1157,7 +1157,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 9 reads a box back in the same field order that THGBoxSet writes.
             tx.Function = 23; // THERMOGRAHIC 
             tx.SubFunction = 9;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // refmode and index select the box. They are not returned.
@@ -1214,7 +1214,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 10 creates a box, and the device assigns its index.
             tx.Function = 23; // THERMOGRAHIC
             tx.SubFunction = 10;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The request has no index, unlike THGBoxSet.
@@ -1260,7 +1260,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 11 removes a box by its refmode and index pair.
             tx.Function = 23; //THERMOGRAHIC
             tx.SubFunction = 11;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // As with spots, the index is interpreted within the given refmode.
@@ -1294,7 +1294,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 12 returns the box count for one refmode.
             tx.Function = 23; //THERMOGRAHIC
             tx.SubFunction = 12;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // Only refmode is sent.
@@ -1334,7 +1334,7 @@ namespace VALVOBEX.Nexus.SDK
             // performs the inverse.
             tx.Function = 23; //THERMOGRAHIC
             tx.SubFunction = 13;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // Only the on-screen id is sent.
@@ -1373,7 +1373,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 14 returns the on-screen id for a box index.
             tx.Function = 23; //THERMOGRAHIC
             tx.SubFunction = 14;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The index goes out alone and is not range-checked on the client.
@@ -1416,7 +1416,7 @@ namespace VALVOBEX.Nexus.SDK
             tx.Function = 23; //THERMOGRAHIC 
             // SubFunction 15 switches alarm evaluation on or off for one item.
             tx.SubFunction = 15;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The triple must precede the value in every alarm command. The device reads the
@@ -1456,7 +1456,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 16 reads the alarm enable flag for one item.
             tx.Function = 23; //THERMOGRAHIC 
             tx.SubFunction = 16;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The triple selects the item and is not echoed back.
@@ -1498,7 +1498,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 17 sets the alarm comparison direction for one item.
             tx.Function = 23; //THERMOGRAHIC 
             tx.SubFunction = 17;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The usual triple comes first, then the condition code.
@@ -1538,7 +1538,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 18 reads back the comparison direction set by SubFunction 17.
             tx.Function = 23; //THERMOGRAHIC 
             tx.SubFunction = 18;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The triple selects the item.
@@ -1580,7 +1580,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 19 sets the alarm threshold temperature for one item.
             tx.Function = 23; //THERMOGRAHIC 
             tx.SubFunction = 19;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The triple comes first, then the threshold.
@@ -1620,7 +1620,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 20 reads back the threshold set by SubFunction 19.
             tx.Function = 23; //THERMOGRAHIC
             tx.SubFunction = 20;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The triple selects the item.
@@ -1663,7 +1663,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 21 selects the statistic that an item's result reports.
             tx.Function = 23; //THERMOGRAHIC
             tx.SubFunction = 21;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The triple comes first, then the result code.
@@ -1703,7 +1703,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 22 reads back the statistic selected by SubFunction 21.
             tx.Function = 23; //THERMOGRAHIC
             tx.SubFunction = 22;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The triple selects the item.
@@ -1746,7 +1746,7 @@ namespace VALVOBEX.Nexus.SDK
             // subfunctions.
             tx.Function = 23; //THERMOGRAHIC
             tx.SubFunction = 23;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The order is refmode, index, then the name string.
@@ -1783,7 +1783,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 24 reads a spot name.
             tx.Function = 23; //THERMOGRAHIC 
             tx.SubFunction = 24;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // refmode and index select the spot.
@@ -1824,7 +1824,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 25 names a box, in the same layout as SubFunction 23.
             tx.Function = 23; //THERMOGRAHIC
             tx.SubFunction = 25;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The order is refmode, index, then the name string.
@@ -1861,7 +1861,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 26 reads a box name.
             tx.Function = 23; //THERMOGRAHIC 
             tx.SubFunction = 26;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // refmode and index select the box.
@@ -1903,7 +1903,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 27 assigns an alarm id to an item.
             tx.Function = 23; //THERMOGRAHIC 
             tx.SubFunction = 27;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The triple comes first, then the alarm id.
@@ -1943,7 +1943,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 28 reads back the alarm id set by SubFunction 27.
             tx.Function = 23; //THERMOGRAHIC 
             tx.SubFunction = 28;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The triple selects the item.
@@ -1986,7 +1986,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 29 chooses per-item or global object parameters.
             tx.Function = 23; //THERMOGRAHIC 
             tx.SubFunction = 29;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The triple comes first, then the flag.
@@ -2026,7 +2026,7 @@ namespace VALVOBEX.Nexus.SDK
             // SubFunction 30 reads the flag set by SubFunction 29.
             tx.Function = 23; //THERMOGRAHIC 
             tx.SubFunction = 30;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The triple selects the item.
@@ -2072,7 +2072,7 @@ namespace VALVOBEX.Nexus.SDK
             // device uses them only while SubFunction 29 has selected local parameters.
             tx.Function = 23; //THERMOGRAHIC 
             tx.SubFunction = 31;
-            tx.DeviceType = (short)DeviceType.IR;
+            tx.DeviceType = (short)DeviceTypes.IR;
             tx.DeviceId = Id;
 
             // The triple comes first, then three floats in the order emissivity, distance,

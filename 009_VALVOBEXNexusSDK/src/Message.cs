@@ -4,12 +4,12 @@ namespace VALVOBEX.Nexus.SDK
 	/// <summary>
 	/// A command or reply frame. Parameters stays null until the first AddParameter call.
 	/// </summary>
-	internal class Message
+	internal partial class Message
 	{
-		public byte DeviceType;
-		public byte DeviceId;
-		public byte Function;
-		public byte SubFunction;
+		public short DeviceType;
+		public short DeviceId;
+		public short Function;
+		public short SubFunction;
 		public short Control;
 		public short ReturnCode;
 		public object[] Parameters;

@@ -310,7 +310,7 @@ namespace VALVOBEX.Nexus.SDK
            msg.SubFunction = (byte)SubFunction.NotificationServerShutdown;
            // Unlike DeviceConfigGet, the device type is the fixed Server value, not
            // this.DeviceType. The same holds for all commands below.
-           msg.DeviceType = (byte)DeviceType.Server;
+           msg.DeviceType = (byte)DeviceTypes.Server;
            msg.DeviceId = this.Id;
 
            SDK.SendCommand(this.TCPSocket, msg, ref rxMsg, this.Timeout + 400);
@@ -334,7 +334,7 @@ namespace VALVOBEX.Nexus.SDK
 
            msg.Function = (byte)Function.Notification;
            msg.SubFunction = (byte)SubFunction.NotificationRemoteControlRequest;
-           msg.DeviceType = (byte)DeviceType.Server;
+           msg.DeviceType = (byte)DeviceTypes.Server;
            msg.DeviceId = this.Id;
 
            msg.AddParameter(forced);
@@ -370,7 +370,7 @@ namespace VALVOBEX.Nexus.SDK
 
            msg.Function = (byte)Function.Notification;
            msg.SubFunction = (byte)SubFunction.NotificationRemoteControlRelease;
-           msg.DeviceType = (byte)DeviceType.Server;
+           msg.DeviceType = (byte)DeviceTypes.Server;
            msg.DeviceId = this.Id;
 
            msg.AddParameter((remoteid));
@@ -401,7 +401,7 @@ namespace VALVOBEX.Nexus.SDK
 
            msg.Function = (byte)Function.Notification;
            msg.SubFunction = (byte)SubFunction.NotificationVersionGet;
-           msg.DeviceType = (byte)DeviceType.Server;
+           msg.DeviceType = (byte)DeviceTypes.Server;
            msg.DeviceId = this.Id;
 
            rxMsg.AddParameter((majorversion));
@@ -446,7 +446,7 @@ namespace VALVOBEX.Nexus.SDK
 
            msg.Function = (byte)Function.Notification;
            msg.SubFunction = (byte)SubFunction.NotificationTokenStatusGet;
-           msg.DeviceType = (byte)DeviceType.Server;
+           msg.DeviceType = (byte)DeviceTypes.Server;
            msg.DeviceId = this.Id;
 
            // Six reply values must arrive in exactly this order and these types; the strings sit
@@ -490,7 +490,7 @@ namespace VALVOBEX.Nexus.SDK
 
            msg.Function = (byte)Function.Notification;
            msg.SubFunction = (byte)SubFunction.NotificationWhoAmI;
-           msg.DeviceType = (byte)DeviceType.Server;
+           msg.DeviceType = (byte)DeviceTypes.Server;
            msg.DeviceId = this.Id;
 
            // The reply order is session id, owner, then IP text.
@@ -524,7 +524,7 @@ namespace VALVOBEX.Nexus.SDK
 
            msg.Function = (byte)Function.Notification;
            msg.SubFunction = (byte)SubFunction.NotificationRemoteControlRequestAsync;
-           msg.DeviceType = (byte)DeviceType.Server;
+           msg.DeviceType = (byte)DeviceTypes.Server;
            msg.DeviceId = this.Id;
 
            msg.AddParameter(forced);
@@ -552,7 +552,7 @@ namespace VALVOBEX.Nexus.SDK
 
            msg.Function = (byte)Function.Notification;
            msg.SubFunction = (byte)SubFunction.NotificationRemoteControlRequestAsync;
-           msg.DeviceType = (byte)DeviceType.Server;
+           msg.DeviceType = (byte)DeviceTypes.Server;
            msg.DeviceId = this.Id;
 
            msg.AddParameter(forced);
@@ -576,7 +576,7 @@ namespace VALVOBEX.Nexus.SDK
 
            msg.Function = (byte)Function.Notification;
            msg.SubFunction = (byte)SubFunction.NotificationPing;
-           msg.DeviceType = (byte)DeviceType.Server;
+           msg.DeviceType = (byte)DeviceTypes.Server;
            msg.DeviceId = this.Id;
 
            SDK.SendCommand(this.TCPSocket, msg, ref rxMsg, (this.Timeout + 200));
@@ -598,7 +598,7 @@ namespace VALVOBEX.Nexus.SDK
 
            msg.Function = (byte)Function.Notification;
            msg.SubFunction = (byte)SubFunction.NotificationTokenTimeoutGet;
-           msg.DeviceType = (byte)DeviceType.Server;
+           msg.DeviceType = (byte)DeviceTypes.Server;
            msg.DeviceId = this.Id;
 
            rxMsg.AddParameter((token_timeout));
@@ -624,7 +624,7 @@ namespace VALVOBEX.Nexus.SDK
 
            msg.Function = (byte)Function.Notification;
            msg.SubFunction = (byte)SubFunction.NotificationLicenseExpirationGet;
-           msg.DeviceType = (byte)DeviceType.Server;
+           msg.DeviceType = (byte)DeviceTypes.Server;
            msg.DeviceId = this.Id;
 
            rxMsg.AddParameter((expiration));
@@ -650,7 +650,7 @@ namespace VALVOBEX.Nexus.SDK
 
            msg.Function = (byte)Function.Notification;
            msg.SubFunction = (byte)SubFunction.NotificationStandby;
-           msg.DeviceType = (byte)DeviceType.Server;
+           msg.DeviceType = (byte)DeviceTypes.Server;
            msg.DeviceId = this.Id;
 
            // Standby and wake-up get the largest margin of the short commands because the server
@@ -675,7 +675,7 @@ namespace VALVOBEX.Nexus.SDK
 
            msg.Function = (byte)Function.Notification;
            msg.SubFunction = (byte)SubFunction.NotificationWakeup;
-           msg.DeviceType = (byte)DeviceType.Server;
+           msg.DeviceType = (byte)DeviceTypes.Server;
            msg.DeviceId = this.Id;
 
            SDK.SendCommand(this.TCPSocket, msg, ref rxMsg, this.Timeout + 4000);
@@ -698,7 +698,7 @@ namespace VALVOBEX.Nexus.SDK
 
            msg.Function = (byte)Function.Notification;
            msg.SubFunction = (byte)SubFunction.NotificationStandbyGet;
-           msg.DeviceType = (byte)DeviceType.Server;
+           msg.DeviceType = (byte)DeviceTypes.Server;
            msg.DeviceId = this.Id;
 
            rxMsg.AddParameter((standby));
@@ -725,7 +725,7 @@ namespace VALVOBEX.Nexus.SDK
 
            msg.Function = (byte)Function.Notification;
            msg.SubFunction = (byte)SubFunction.NexusCGIWSAvailableGet;
-           msg.DeviceType = (byte)DeviceType.Server;
+           msg.DeviceType = (byte)DeviceTypes.Server;
            msg.DeviceId = this.Id;
 
            rxMsg.AddParameter((wsavailable));
@@ -752,7 +752,7 @@ namespace VALVOBEX.Nexus.SDK
 
            msg.Function = (byte)Function.Notification;
            msg.SubFunction = (byte)SubFunction.NotificationSessionTimeoutGet;
-           msg.DeviceType = (byte)DeviceType.Server;
+           msg.DeviceType = (byte)DeviceTypes.Server;
            msg.DeviceId = this.Id;
 
            rxMsg.AddParameter((seconds));
@@ -783,7 +783,7 @@ namespace VALVOBEX.Nexus.SDK
 
            msg.Function = (byte)Function.Notification;
            msg.SubFunction = (byte)SubFunction.NotificationConfigurationParameterSet;
-           msg.DeviceType = (byte)DeviceType.Server;
+           msg.DeviceType = (byte)DeviceTypes.Server;
            msg.DeviceId = this.Id;
 
            msg.AddParameter(section);
@@ -814,7 +814,7 @@ namespace VALVOBEX.Nexus.SDK
 
            msg.Function = (byte)Function.Notification;
            msg.SubFunction = (byte)SubFunction.NotificationConfigurationParameterGet;
-           msg.DeviceType = (byte)DeviceType.Server;
+           msg.DeviceType = (byte)DeviceTypes.Server;
            msg.DeviceId = this.Id;
 
            msg.AddParameter(section);
@@ -844,7 +844,7 @@ namespace VALVOBEX.Nexus.SDK
 
            msg.Function = (byte)Function.Notification;
            msg.SubFunction = (byte)SubFunction.NotificationSystemIdGet;
-           msg.DeviceType = (byte)DeviceType.Server;
+           msg.DeviceType = (byte)DeviceTypes.Server;
            msg.DeviceId = this.Id;
 
            rxMsg.AddParameter(systemid);
@@ -871,7 +871,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.Notification;
         msg.SubFunction = (byte)SubFunction.NotificationLicenseInfoGet;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         rxMsg.AddParameter(info);
@@ -904,7 +904,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.Notification;
         msg.SubFunction = (byte)SubFunction.NotificationLicenseFileContentSet;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         msg.AddParameter((offset));
@@ -941,7 +941,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.Notification;
         msg.SubFunction = (byte)SubFunction.NotificationLicenseFileContentGet;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         msg.AddParameter((offset));
@@ -973,7 +973,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.Notification;
         msg.SubFunction = (byte)SubFunction.NotificationControlDemonStartupModeSet;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         msg.AddParameter(mode);
@@ -997,7 +997,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.Notification;
         msg.SubFunction = (byte)SubFunction.NotificationControlDemonStartupModeGet;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         rxMsg.AddParameter((mode));
@@ -1023,7 +1023,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.Notification;
         msg.SubFunction = (byte)SubFunction.NotificationDefaultSettingsSet;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         // Saving and restoring defaults get a larger margin than plain get/set commands.
@@ -1046,7 +1046,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.Notification;
         msg.SubFunction = (byte)SubFunction.NotificationDefaultSettingsRestore;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         SDK.SendCommand(this.TCPSocket, msg, ref rxMsg, (this.Timeout + 600));
@@ -1069,7 +1069,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.Notification;
         msg.SubFunction = (byte)SubFunction.NotificationFirmwareVersionGet;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         rxMsg.AddParameter(name);
@@ -1096,7 +1096,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.Notification;
         msg.SubFunction = (byte)SubFunction.NotificationHardwareVersionGet;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         rxMsg.AddParameter(name);
@@ -1123,7 +1123,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.Notification;
         msg.SubFunction = (byte)SubFunction.NotificationSerialNumberGet;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         rxMsg.AddParameter(name);
@@ -1150,7 +1150,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.Notification;
         msg.SubFunction = (byte)SubFunction.NotificationModelNumberGet;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         rxMsg.AddParameter(name);
@@ -1181,7 +1181,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.Notification;
         msg.SubFunction = (byte)SubFunction.NotificationFWUpgradeInfoGet;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         rxMsg.AddParameter(uploaduri);
@@ -1212,7 +1212,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.Notification;
         msg.SubFunction = (byte)SubFunction.NotificationSessionTimeoutSet;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         msg.AddParameter((seconds));
@@ -1236,7 +1236,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.Notification;
         msg.SubFunction = (byte)SubFunction.NotificationSessionClose;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         SDK.SendCommand(this.TCPSocket, msg, ref rxMsg, this.Timeout + 200);
@@ -1264,7 +1264,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.Notification;
         msg.SubFunction = (byte)SubFunction.NotificationConfigurationHashCodeGet;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         rxMsg.AddParameter(hashcode);
@@ -1296,7 +1296,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.Notification;
         msg.SubFunction = (byte)SubFunction.NotificationConfigurationChangedStatusReset;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         SDK.SendCommand(this.TCPSocket, msg, ref rxMsg, this.Timeout + 800);
@@ -1319,7 +1319,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.Notification;
         msg.SubFunction = (byte)SubFunction.NotificationConfigurationChangedStatusLogGet;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         rxMsg.AddParameter(changelog);
@@ -1347,7 +1347,7 @@ namespace VALVOBEX.Nexus.SDK
         // than Notification.
         msg.Function = (byte)Function.LongOperation;
         msg.SubFunction = (byte)SubFunction.LongOperationBITStart;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         SDK.SendCommand(this.TCPSocket, msg, ref rxMsg, this.Timeout + 400);
@@ -1369,7 +1369,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.LongOperation;
         msg.SubFunction = (byte)SubFunction.LongOperationAbort;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         SDK.SendCommand(this.TCPSocket, msg, ref rxMsg, this.Timeout + 400);
@@ -1391,7 +1391,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.LongOperation;
         msg.SubFunction = (byte)SubFunction.LongOperationResultGet;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         rxMsg.AddParameter(bit_result);
@@ -1417,7 +1417,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.LongOperation;
         msg.SubFunction = (byte)SubFunction.NotificationGetDeviceHealth;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         // The message is addressed to the server itself. The device whose health is wanted travels
         // as the first two parameters, type and then id.
         msg.DeviceId = this.Id;
@@ -1448,7 +1448,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.LongOperation;
         msg.SubFunction = (byte)SubFunction.NotificationDeviceVersionGet;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         //Parsing done later by calling function.
@@ -1476,7 +1476,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.LongOperation;
         msg.SubFunction = (byte)SubFunction.NotificationGetLongGeneralBITResult;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         SDK.SendCommand(this.TCPSocket, msg, ref rxMsg, this.Timeout + 3000);
@@ -1499,7 +1499,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.LongOperation;
         msg.SubFunction = (byte)SubFunction.NotificationFriendlyNameSet;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         msg.AddParameter(name);
@@ -1524,7 +1524,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.LongOperation;
         msg.SubFunction = (byte)SubFunction.NotificationFriendlyNameGet;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         rxMsg.AddParameter(name);
@@ -1551,7 +1551,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.LongOperation;
         msg.SubFunction = (byte)SubFunction.NotificationDeviceInfoGet;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         //Parsing done later by calling function.
@@ -1578,7 +1578,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.LongOperation;
         msg.SubFunction = (byte)SubFunction.NotificationSaveDefaultSettingsFromScript;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         SDK.SendCommand(this.TCPSocket, msg, ref rxMsg, this.Timeout + 400);
@@ -1600,7 +1600,7 @@ namespace VALVOBEX.Nexus.SDK
 
         msg.Function = (byte)Function.LongOperation;
         msg.SubFunction = (byte)SubFunction.NotificationRestoreDefaultSettingsFromScript;
-        msg.DeviceType = (byte)DeviceType.Server;
+        msg.DeviceType = (byte)DeviceTypes.Server;
         msg.DeviceId = this.Id;
 
         SDK.SendCommand(this.TCPSocket, msg, ref rxMsg, this.Timeout + 400);
@@ -1624,7 +1624,7 @@ namespace VALVOBEX.Nexus.SDK
 
        msg.Function = (byte)Function.LongOperation;
        msg.SubFunction = (byte)SubFunction.NotificationSaveDefaultSettingsFromScriptById;
-       msg.DeviceType = (byte)DeviceType.Server;
+       msg.DeviceType = (byte)DeviceTypes.Server;
        msg.DeviceId = this.Id;
 
        msg.AddParameter(devtype);
@@ -1649,7 +1649,7 @@ namespace VALVOBEX.Nexus.SDK
 
        msg.Function = (byte)Function.LongOperation;
        msg.SubFunction = (byte)SubFunction.NotificationRestoreDefaultSettingsFromScriptById;
-       msg.DeviceType = (byte)DeviceType.Server;
+       msg.DeviceType = (byte)DeviceTypes.Server;
        msg.DeviceId = this.Id;
 
        msg.AddParameter(devtype);
@@ -1677,7 +1677,7 @@ namespace VALVOBEX.Nexus.SDK
 
        msg.Function = (byte)Function.LongOperation;
        msg.SubFunction = (byte)SubFunction.NotificationSaveDefaultSettingsProfile;
-       msg.DeviceType = (byte)DeviceType.Server;
+       msg.DeviceType = (byte)DeviceTypes.Server;
        msg.DeviceId = this.Id;
 
        // The profile is sent as a short; DefaultSettingsProfile lists the accepted values.
@@ -1705,7 +1705,7 @@ namespace VALVOBEX.Nexus.SDK
 
        msg.Function = (byte)Function.LongOperation;
        msg.SubFunction = (byte)SubFunction.NotificationRestoreDefaultSettingsProfile;
-       msg.DeviceType = (byte)DeviceType.Server;
+       msg.DeviceType = (byte)DeviceTypes.Server;
        msg.DeviceId = this.Id;
 
        msg.AddParameter(profile);
@@ -1733,7 +1733,7 @@ namespace VALVOBEX.Nexus.SDK
 
        msg.Function = (byte)Function.LongOperation;
        msg.SubFunction = (byte)SubFunction.NotificationLogConfigurationSet;
-       msg.DeviceType = (byte)DeviceType.Server;
+       msg.DeviceType = (byte)DeviceTypes.Server;
        msg.DeviceId = this.Id;
 
        // Sent in the order on/off, then level. Per the parameter notes, on/off is 0 or 1 and level
@@ -1765,7 +1765,7 @@ namespace VALVOBEX.Nexus.SDK
 
        msg.Function = (byte)Function.LongOperation;
        msg.SubFunction = (byte)SubFunction.NotificationLogConfigurationGet;
-       msg.DeviceType = (byte)DeviceType.Server;
+       msg.DeviceType = (byte)DeviceTypes.Server;
        msg.DeviceId = this.Id;
 
        rxMsg.AddParameter((onoff));

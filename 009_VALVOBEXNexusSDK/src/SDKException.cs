@@ -6,7 +6,7 @@ namespace VALVOBEX.Nexus.SDK {
 	/// The base Exception message is never set, so callers must read ErrorString rather than
 	/// Message to get the text.
 	/// </summary>
-	public class SDKException : Exception {
+	public partial class SDKException : Exception {
 
 		#region General Error Constants (0 - 99)
 

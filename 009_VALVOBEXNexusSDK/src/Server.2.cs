@@ -24,7 +24,7 @@ namespace VALVOBEX.Nexus.SDK
       // token back from the reply.
       request.Function = UdpClientRegister_Req;
       request.SubFunction = UdpClientRegister;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( port );
       // The response is seeded with the current token value before sending. That gives it one
@@ -61,7 +61,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = UdpClientRegister2_Req;
       request.SubFunction = UdpClientRegister2;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( port );
 
@@ -88,7 +88,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = UdpClientUnregister_Req;
       request.SubFunction = UdpClientUnregister;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
 
       Message response = new Message();
@@ -115,7 +115,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = NetworkConfigGet_Req;
       request.SubFunction = NetworkConfigGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       // The current config string is seeded into the response so that slot 0 exists. It is
       // replaced below by the server's value.
@@ -142,7 +142,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = GpsLastNemaSentenceGet_Req;
       request.SubFunction = GpsLastNemaSentenceGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       response.AddParameter( status );
 
@@ -169,7 +169,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = GetSensorType_Req;
       request.SubFunction = GetSensorType;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       response.AddParameter( sensortype );
 
@@ -193,7 +193,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = GetHostType_Req;
       request.SubFunction = GetHostType;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       response.AddParameter( hosttype );
 
@@ -221,7 +221,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = DriverNameGet_Req;
       request.SubFunction = DriverNameGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( type );
       request.AddParameter( id );
@@ -250,7 +250,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = ActiveCameraSet_Req;
       request.SubFunction = ActiveCameraSet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( type );
       request.AddParameter( id );
@@ -274,7 +274,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = ActiveCameraGet_Req;
       request.SubFunction = ActiveCameraGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       // Two slots are seeded in reply order: type first, then id. Parameters[0] and Parameters[1]
       // below depend on that order.
@@ -302,7 +302,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = ActiveCameraToggle_Req;
       request.SubFunction = ActiveCameraToggle;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
 
       Message response = new Message();
@@ -323,7 +323,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = SecondaryCameraSet_Req;
       request.SubFunction = SecondaryCameraSet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( type );
       request.AddParameter( id );
@@ -347,7 +347,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = SecondaryCameraGet_Req;
       request.SubFunction = SecondaryCameraGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       response.AddParameter( type );
       response.AddParameter( id );
@@ -371,7 +371,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = SecondaryCameraToggle_Req;
       request.SubFunction = SecondaryCameraToggle;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
 
       Message response = new Message();
@@ -396,7 +396,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = SnapshotPush_Req;
       request.SubFunction = SnapshotPush;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( type );
       request.AddParameter( storelocal );
@@ -422,7 +422,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = InitialActiveCameraSet_Req;
       request.SubFunction = InitialActiveCameraSet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( type );
       request.AddParameter( id );
@@ -446,7 +446,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = InitialActiveCameraGet_Req;
       request.SubFunction = InitialActiveCameraGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       response.AddParameter( type );
       response.AddParameter( id );
@@ -476,7 +476,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = DiskDrivesGet_Req;
       request.SubFunction = DiskDrivesGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       response.AddParameter( drives );
 
@@ -500,7 +500,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = DiskDriveStatsGet_Req;
       request.SubFunction = DiskDriveStatsGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       // The drive string is passed as-is. No validation happens on the client side.
       request.AddParameter( drive );
@@ -526,7 +526,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = CPUUsageGet_Req;
       request.SubFunction = CPUUsageGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       response.AddParameter( usage );
 
@@ -552,7 +552,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = NTPConfigurationSet_Req;
       request.SubFunction = NTPConfigurationSet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( enabled );
       request.AddParameter( fromdhcp );
@@ -577,7 +577,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = NTPConfigurationGet_Req;
       request.SubFunction = NTPConfigurationGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       // Three slots are seeded: Int16, Int16, string. The casts on Parameters[0..2] below must
       // match this sequence exactly.
@@ -610,7 +610,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = SystemCommandExecute_Req;
       request.SubFunction = SystemCommandExecute;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( command );
       response.AddParameter( commandreturn );
@@ -635,7 +635,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = UpTimeGet_Req;
       request.SubFunction = UpTimeGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       response.AddParameter( uptime );
 
@@ -662,7 +662,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = ThreadInfoGet_Req;
       request.SubFunction = ThreadInfoGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( pid );
       response.AddParameter( info );
@@ -687,7 +687,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = ThreadInfoByNameGet_Req;
       request.SubFunction = ThreadInfoByNameGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( name );
       response.AddParameter( info );
@@ -716,7 +716,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = UpTimeSecondsGet_Req;
       request.SubFunction = UpTimeSecondsGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       response.AddParameter( uptime );
 
@@ -740,7 +740,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = UpTimeSystemGet_Req;
       request.SubFunction = UpTimeSystemGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       response.AddParameter( uptime );
 
@@ -764,7 +764,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = ClientsInfoGet_Req;
       request.SubFunction = ClientsInfoGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       response.AddParameter( info );
 
@@ -793,7 +793,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = MediaFileListGet_Req;
       request.SubFunction = MediaFileListGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( location );
       request.AddParameter( mediatype );
@@ -822,7 +822,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = MediaFileRemove_Req;
       request.SubFunction = MediaFileRemove;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( location );
       request.AddParameter( mediatype );
@@ -850,7 +850,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = MediaFileRemoveAll_Req;
       request.SubFunction = MediaFileRemoveAll;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( location );
       request.AddParameter( mediatype );
@@ -877,7 +877,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = MacroScriptExecuteById_Req;
       request.SubFunction = MacroScriptExecuteById;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( id );
 
@@ -899,7 +899,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = MacroScriptExecuteByName_Req;
       request.SubFunction = MacroScriptExecuteByName;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( name );
 
@@ -923,7 +923,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = MacroScriptParametersGetById_Req;
       request.SubFunction = MacroScriptParametersGetById;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( id );
       response.AddParameter( parameters );
@@ -948,7 +948,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = MacroScriptParametersGetByName_Req;
       request.SubFunction = MacroScriptParametersGetByName;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( name );
       response.AddParameter( parameters );
@@ -976,7 +976,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = MacroScriptExecuteCode_Req;
       request.SubFunction = MacroScriptExecuteCode;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( code );
 
@@ -1003,7 +1003,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = MacroScriptExecutionStatusGet_Req;
       request.SubFunction = MacroScriptExecutionStatusGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       response.AddParameter( status );
 
@@ -1025,7 +1025,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = MacroScriptExecutionAbort_Req;
       request.SubFunction = MacroScriptExecutionAbort;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
 
       Message response = new Message();
@@ -1046,7 +1046,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = MacroScriptInitialize_Req;
       request.SubFunction = MacroScriptInitialize;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
 
       Message response = new Message();
@@ -1069,7 +1069,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = MacroScriptFileListGet_Req;
       request.SubFunction = MacroScriptFileListGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       response.AddParameter( list );
 
@@ -1091,7 +1091,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = MacroScriptFileLoad_Req;
       request.SubFunction = MacroScriptFileLoad;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( name );
 
@@ -1115,7 +1115,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = MacroScriptFileCurrentGet_Req;
       request.SubFunction = MacroScriptFileCurrentGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       response.AddParameter( name );
 
@@ -1143,7 +1143,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response1 = new Message();
       request.Function = MacroScriptExecuteCommand_Req;
       request.SubFunction = MacroScriptExecuteCommand;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( command );
       response1.AddParameter( response );
@@ -1172,7 +1172,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = MacroScriptExecuteFile_Req;
       request.SubFunction = MacroScriptExecuteFile;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( filename );
       request.AddParameter( fileheader );
@@ -1205,7 +1205,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = UIDefinitionGet_Req;
       request.SubFunction = UIDefinitionGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( platform );
       // Four reply slots are seeded in the order model, version, url, info. The indices 0 to 3
@@ -1240,7 +1240,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = JCUButtonPressed_Req;
       request.SubFunction = JCUButtonPressed;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( button );
       // time is sent as an Int32 after the Int16 button. JCUButtonReleased uses the same layout.
@@ -1264,7 +1264,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = JCUButtonReleased_Req;
       request.SubFunction = JCUButtonReleased;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( button );
       request.AddParameter( time );
@@ -1291,7 +1291,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = JCU3AxisState_Req;
       request.SubFunction = JCU3AxisState;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( axis1 );
       request.AddParameter( value1 );
@@ -1321,7 +1321,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = JCUAxisState_Req;
       request.SubFunction = JCUAxisState;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( axis );
       request.AddParameter( value );
@@ -1344,7 +1344,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = JCUConfigButtonEvent_Req;
       request.SubFunction = JCUConfigButtonEvent;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( id );
       request.AddParameter( buttonevent );
@@ -1367,7 +1367,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = JCUConfigButtonActionSet_Req;
       request.SubFunction = JCUConfigButtonActionSet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( id );
       request.AddParameter( action );
@@ -1391,7 +1391,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = JCUConfigButtonActionGet_Req;
       request.SubFunction = JCUConfigButtonActionGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( id );
       response.AddParameter( action );
@@ -1414,7 +1414,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = JCUConfigButtonActionToggle_Req;
       request.SubFunction = JCUConfigButtonActionToggle;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( id );
 
@@ -1437,7 +1437,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = JCUConfigButtonActionNameGet_Req;
       request.SubFunction = JCUConfigButtonActionNameGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( id );
       response.AddParameter( action );
@@ -1461,7 +1461,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = JCUConfigButtonActionOptionNameGet_Req;
       request.SubFunction = JCUConfigButtonActionOptionNameGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( id );
       response.AddParameter( name );
@@ -1488,7 +1488,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = JCUShiftOn_Req;
       request.SubFunction = JCUShiftOn;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( shift );
 
@@ -1510,7 +1510,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = JCUShiftOff_Req;
       request.SubFunction = JCUShiftOff;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( shift );
 
@@ -1536,7 +1536,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = JCUPilotModeSet_Req;
       request.SubFunction = JCUPilotModeSet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       request.AddParameter( onoff );
 
@@ -1559,7 +1559,7 @@ namespace VALVOBEX.Nexus.SDK
       Message response = new Message();
       request.Function = JCUPilotModeGet_Req;
       request.SubFunction = JCUPilotModeGet;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
       response.AddParameter( onoff );
 
@@ -1584,7 +1584,7 @@ namespace VALVOBEX.Nexus.SDK
       Message request = new Message();
       request.Function = JCUPilotModeToggle_Req;
       request.SubFunction = JCUPilotModeToggle;
-      request.DeviceType = (byte) DeviceCategory.Server; //Server device
+      request.DeviceType = (byte) DeviceTypes.Server; //Server device
       request.DeviceId = Id;
 
       Message response = new Message();

@@ -1,4 +1,3 @@
-using VALVOBEX.Nexus.SDK.IFLX;
 using System;
 using System.Net.Sockets;
 

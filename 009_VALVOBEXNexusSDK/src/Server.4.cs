@@ -21,7 +21,7 @@ namespace VALVOBEX.Nexus.SDK
 
             request.Function = 12;
             request.SubFunction = 21;
-            request.DeviceType = (short)DeviceType.SERVER;
+            request.DeviceType = (short)DeviceTypes.Server;
             request.DeviceId = this.Id;
 
             response.AddParameter(mode);
@@ -42,7 +42,7 @@ namespace VALVOBEX.Nexus.SDK
 
             request.Function = 12;
             request.SubFunction = 22;
-            request.DeviceType = (short)DeviceType.SERVER;
+            request.DeviceType = (short)DeviceTypes.Server;
             request.DeviceId = this.Id;
 
             request.AddParameter(enabled);
@@ -65,7 +65,7 @@ namespace VALVOBEX.Nexus.SDK
 
             request.Function = 12;
             request.SubFunction = 23;
-            request.DeviceType = (short)DeviceType.SERVER;
+            request.DeviceType = (short)DeviceTypes.Server;
             request.DeviceId = this.Id;
 
             response.AddParameter(enabled);
@@ -98,7 +98,7 @@ namespace VALVOBEX.Nexus.SDK
 
             request.Function = 12;
             request.SubFunction = 24;
-            request.DeviceType = (short)DeviceType.SERVER;
+            request.DeviceType = (short)DeviceTypes.Server;
             request.DeviceId = this.Id;
 
             request.AddParameter(enabled);
@@ -129,7 +129,7 @@ namespace VALVOBEX.Nexus.SDK
 
             request.Function = 12;
             request.SubFunction = 25;
-            request.DeviceType = (short)DeviceType.SERVER;
+            request.DeviceType = (short)DeviceTypes.Server;
             request.DeviceId = this.Id;
 
             response.AddParameter(enabled);
@@ -302,9 +302,9 @@ namespace VALVOBEX.Nexus.SDK
 
                 try
                 {
-                    IPAddress.TryParse(ipAddress, out IPAddress serverIp);
+                    System.Net.IPAddress.TryParse(ipAddress, out IPAddress serverIp);
 
-                    EndPoint sender = new IPEndPoint(IPAddress.Any, 0);
+                    EndPoint sender = new IPEndPoint(System.Net.IPAddress.Any, 0);
                     int length = myUDPSocket.ReceiveFrom(buffer, ref sender);
                     if ((TCPSocket == null) || (!TCPSocket.Connected) || (length < 1))
                     {
@@ -389,7 +389,7 @@ namespace VALVOBEX.Nexus.SDK
                 case "$ALARM_MANAGER": // Alarm manager notification
                     if (alarmManager[deviceNumber] == null)
                     {
-                        alarmManager[deviceNumber] = new Analytics.AlarmManager(this);
+                        alarmManager[deviceNumber] = new AlarmManager(this);
                         alarmManager[deviceNumber].Active = true;
 
                         alarmManager[deviceNumber].DeviceChanged -= new EventHandler(DeviceChangedEventHandler);
@@ -565,7 +565,7 @@ namespace VALVOBEX.Nexus.SDK
                 case "$JAMCH": // Jam Channel
                     if (this.Jammer[deviceNumber] == null)
                     {
-                        this.Jammer[deviceNumber] = new Jamming.Jammer(this);
+                        this.Jammer[deviceNumber] = new Jammer(this);
                         this.Jammer[deviceNumber].Active = true;
 
                         this.Jammer[deviceNumber].DeviceChanged -= new EventHandler(DeviceChangedEventHandler);
@@ -580,7 +580,7 @@ namespace VALVOBEX.Nexus.SDK
                 case "$JAMMER": // Jammer
                     if (this.Jammer[deviceNumber] == null)
                     {
-                        this.Jammer[deviceNumber] = new Jamming.Jammer(this);
+                        this.Jammer[deviceNumber] = new Jammer(this);
                         this.Jammer[deviceNumber].Active = true;
 
                         this.Jammer[deviceNumber].DeviceChanged -= new EventHandler(DeviceChangedEventHandler);

@@ -643,7 +643,7 @@ namespace VALVOBEX.Nexus.SDK
 
 					IPAddress = localIPAddress;
 					Port = localPort;
-					if (transmissionType == (Int16)TransmissionType.Multicast) { //use multicast 
+					if (transmissionType == (Int16)TransmissionTypes.Multicast) { //use multicast 
 						localEP = new IPEndPoint(System.Net.IPAddress.Any, multicastPort);
 					}
 					else {
@@ -654,7 +654,7 @@ namespace VALVOBEX.Nexus.SDK
 
 					myUDPSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
 
-					if (transmissionType == (Int16)TransmissionType.Multicast)
+					if (transmissionType == (Int16)TransmissionTypes.Multicast)
 					{
 						//set multicast options
 						myUDPSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.IpTimeToLive, 1);
@@ -664,7 +664,7 @@ namespace VALVOBEX.Nexus.SDK
 					// it, because joining a group needs a bound socket.
 					myUDPSocket.Bind(localEP);
 
-					if (transmissionType == (Int16)TransmissionType.Multicast)
+					if (transmissionType == (Int16)TransmissionTypes.Multicast)
 					{
 						//reset multicast options (previous setting screws up ARP occasionally on DCL)
 						myUDPSocket.SetSocketOption(SocketOptionLevel.Udp, SocketOptionName.Debug, 1);
@@ -672,7 +672,7 @@ namespace VALVOBEX.Nexus.SDK
 						myUDPSocket.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.AddMembership, new MulticastOption(System.Net.IPAddress.Parse(multicastAddress)));
 					}
 
-					if (transmissionType == (Int16)TransmissionType.UDPUnicast) //udp unicast mode
+					if (transmissionType == (Int16)TransmissionTypes.Unicast) //udp unicast mode
 					{
 						UDPClientRegister2((Int16)((IPEndPoint)myUDPSocket.LocalEndPoint).Port);
 					}
@@ -747,7 +747,7 @@ namespace VALVOBEX.Nexus.SDK
 
 				try
 				{
-					if ((myTCPSocket != null) && myTCPSocket.Connected && (transmissionType == (Int16)TransmissionType.UDPUnicast)) //udp unicast mode
+					if ((myTCPSocket != null) && myTCPSocket.Connected && (transmissionType == (Int16)TransmissionTypes.Unicast)) //udp unicast mode
 					{
 						UDPClientUnregister();
 					}

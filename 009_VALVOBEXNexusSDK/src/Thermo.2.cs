@@ -1,7 +1,6 @@
 using System;
 using VALVOBEX.Nexus.SDK.Utils;
 using System.Runtime.CompilerServices;
-using VALVOBEX.Nexus.SDK.Communication;
 
 namespace VALVOBEX.Nexus.SDK
 {

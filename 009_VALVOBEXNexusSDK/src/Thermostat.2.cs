@@ -1,5 +1,4 @@
 using System;
-using VALVOBEX.Nexus.SDK.Communication;
 
 namespace VALVOBEX.Nexus.SDK
 {

@@ -1241,7 +1241,7 @@ namespace VALVOBEX.Nexus.SDK
             // field 0 must be the UAV notification tag. Extra trailing fields are ignored. If a
             // field is added to the parse below, EXPECTED_FIELDS must stay one more than the
             // highest index read.
-            if (fields.Length < EXPECTED_FIELDS || !fields[0].Equals(Message.NOTIFICATION_UAV))
+            if (fields.Length < EXPECTED_FIELDS || !fields[0].Equals(UDPNotificationString.UAV))
                 throw new SDKException(SDKException.NDK_E_BAV_DATA_CORRUPT);
 
             // TryParse results are ignored. A field that is empty or unparsable yields zero (the

@@ -7,7 +7,7 @@ using System.Threading;
 using System.Globalization;
 
 namespace VALVOBEX.Nexus.SDK {
-    internal abstract class SDK
+    internal abstract partial class SDK
     {
         private static CultureInfo culture = CultureInfo.InvariantCulture;
 
@@ -198,10 +198,10 @@ namespace VALVOBEX.Nexus.SDK {
                 // add header to packet.
                 packet[0] = STX_H;
                 packet[1] = STX_L;
-                packet[2] = internalMessage.DeviceType;
-                packet[3] = internalMessage.DeviceId;
-                packet[4] = internalMessage.Function;
-                packet[5] = internalMessage.SubFunction;
+                packet[2] = (byte)internalMessage.DeviceType;
+                packet[3] = (byte)internalMessage.DeviceId;
+                packet[4] = (byte)internalMessage.Function;
+                packet[5] = (byte)internalMessage.SubFunction;
                 packetPos = 6;
 
                 // add pkgctrl to packet.

@@ -11,7 +11,7 @@ namespace VALVOBEX.Nexus.SDK
 	/// comma-separated notifications received over UDP, and it sends one request and waits for one
 	/// reply for each device command.
 	/// </summary>
-	public class VideoSource : Device
+	public partial class VideoSource : Device
 	{
 
 		#region Constants
@@ -527,7 +527,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			// Example: a notification with 16 fields, or one whose tag is not
 			// VIDEO_UDP_NOTIFICATION, throws before any property is touched.
-			if (fields.Length < EXPECTED_FIELDS || fields[0] != VIDEO_UDP_NOTIFICATION)
+			if (fields.Length < EXPECTED_FIELDS || fields[0] != UDPNotificationString.Video)
 			{
 				throw new SDKException(ERR_INVALID_UDP_NOTIFICATION);
 			}

@@ -209,7 +209,7 @@ namespace VALVOBEX.Nexus.SDK
       // The flag is computed before any assignment. Groups, licenses and resolutions are compared
       // as raw text against the strings from the previous notification.
       bool flag = this.Id != (int) result1 || this.Health != result2 || ((int) this.LastBITResult != (int) result3 || this.LatestChangeTimestamp != strArray[5]) || (this.WatchdogInterval != result4 || this.UserName != strArray[7] || userGroupsString != strArray[8] || licensesString != strArray[9] || screensResolutionsString != strArray[10]);
-      this.Id = (int) result1;
+      this.Id = (byte) result1;
       this.Health = result2;
       this.LastBITResult = result3;
       this.LatestChangeTimestamp = strArray[5];

@@ -305,7 +305,7 @@ namespace VALVOBEX.Nexus.SDK
       bool flag = this.Id != (int) result1 || this.Health != result2 || ((int) this.LastBITResult != (int) result3 || this.GeneralXOffset != result4) || (this.GeneralYOffset != result5 || this.HardwareAGC != result6 || ((int) this.AssociatedLeftIRId != (int) result7 || (int) this.AssociatedRightIRId != (int) result8)) || (this.ColocatedSensorEnabled != result9 || this.ColocatedSensorId != strArray[11] || this.Range != result10);
       // Each setter raises its own PropertyChanged only when its value differs. DeviceChanged
       // below is raised at most once per notification.
-      this.Id = (int) result1;
+      this.Id = (byte) result1;
       this.Health = result2;
       this.LastBITResult = result3;
       this.GeneralXOffset = result4;

@@ -13,6 +13,9 @@ namespace Pelnetor.Stubs.Devices
         {
             ["radar"] = port => new ColossusRadar(port ?? 6317),
             ["ims"] = port => new ImsServer(port ?? 0),
+            ["onvif"] = port => new OnvifDevice(port ?? 0),
+            ["milestone"] = port => new MilestoneServer(port ?? 7563),
+            ["nexus"] = port => new NexusServer(port ?? 1001),
         };
 
         public static int Main(string[] args)

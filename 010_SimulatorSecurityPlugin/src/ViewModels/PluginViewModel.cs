@@ -11,7 +11,6 @@ using Pelnetor.SDK.Common.Enums;
 using Pelnetor.SDK.Common.General;
 using Pelnetor.SDK.UI.WPF.Common.Core;
 using Pelnetor.SDK.UI.WPF.Common.ViewModels;
-using Pelnetor.Core.SPx.Common.Core;
 using Pelnetor.Core.Security.Common.Core;
 using Pelnetor.SDK.Common.Core;
 using Pelnetor.SDK.Common.Extensions;
@@ -254,6 +253,7 @@ namespace Simulator.Security.Plugin.ViewModels
 
             // Subscriptions start only after the lists and commands exist, since the handlers
             // touch ActiveAlarms and Radars.
+            _pubsubManager.Unsubscribe<EntityUpdated>(EntityUpdatedHandler);
             _pubsubManager.Subscribe<EntityUpdated>(EntityUpdatedHandler);
             _pubsubManager.Subscribe<AlarmUpdate>(AlarmUpdateHandler);
             TrackUniqueId = Guid.NewGuid();
@@ -551,8 +551,7 @@ namespace Simulator.Security.Plugin.ViewModels
             foreach (var track in ActiveTracks.Where(a => a.SelectForClear).ToList())
                 RemoveTrackHandler(track);
 
-            // This resets the alarm select-all flag, not SelectAllTracksForClear.
-            SelectAllForClear = false;
+            SelectAllTracksForClear = false;
             SelectedTrack = null;
         }
 

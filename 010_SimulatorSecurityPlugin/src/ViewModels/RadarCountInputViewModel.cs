@@ -14,7 +14,7 @@ namespace Simulator.Security.Plugin.ViewModels
 
         public RadarCountInputViewModel(IDependencyInjector di) : base(di)
         {
-            DialogType = QuestionDialogType.YesNo;
+            DialogType = QuestionDialogType.OkCancel;
 
             TitleText = "Configure Radars";
             Message = "Please enter the number of radars to simulate";

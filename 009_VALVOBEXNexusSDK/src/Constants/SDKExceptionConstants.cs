@@ -1,0 +1,37 @@
+// Error codes the SDK files name, valued by the existing SDKException codes of the same meaning.
+namespace VALVOBEX.Nexus.SDK
+{
+	public partial class SDKException
+	{
+		public const short INVALID_NOTIFICATION = INITIALIZATION_ERROR;
+		public const short NDK_E_BAV_DATA_CORRUPT = INITIALIZATION_ERROR;
+		public const short SDK_EXCEPTION_DEVICE = S_BASE;
+		public const short BASE_NUMBER_SERVER_ERROR = S_BASE;
+
+		public enum SDKExceptions : short
+		{
+			ERR_UNKNOWN = INTERNAL_ERROR,
+			ERR_PARAMETER = INVALID_PARAMETER,
+			ERR_TIMEOUT = CONNECTION_TIMEOUT,
+			ERR_NOT_CONNECTED = CONNECTION_NOT_OPEN,
+			ERR_CONNECTION_LOST = BROKEN_CONNECTION,
+			ERR_CONNECTION_FAILED = ERROR_IN_TRANSMISSION,
+			ERR_CHECKSUM = INCORRECT_CHECKSUM,
+			ERR_OTHER = GENERIC_ERROR,
+			ERR_WEB_CONNECTION_FAILED = WEB_CONNECTION_ERROR,
+			ERR_FILE_INVALID = WEB_UPLOAD_ERROR,
+			ERR_WEB_RECEIVE_FAILED = WEB_DOWNLOAD_ERROR,
+			ERR_WEB_NO_RESPONSE = WEB_TIMEOUT,
+			ERR_FILE_IO_ERROR = WEB_FILE_ERROR,
+		}
+
+		public enum ErrorTypes : short
+		{
+			ERROR_PARSING_DISCOVERY_DATA = PROTOCOL_ERROR,
+			ERROR_COMMUNICATION = WEB_CONNECTION_ERROR,
+		}
+
+		public SDKException(SDKExceptions error) : this((short)error) {
+		}
+	}
+}
