@@ -56,7 +56,7 @@ namespace Pelnetor.Core.Upgrade.Versions.Tests
 
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "pelnetor-upgrade-" + Guid.NewGuid().ToString("N"));
         private readonly ILogger _logger = new ConsoleLogger();
-        private readonly ILanguageResourceManager _lrm = new LanguageResourceManager();
+        private readonly ILanguageResourceManager _lrm = new ResourceManager();
 
         public void Dispose() => Directory.Delete(_folder, true);
 
