@@ -1,25 +1,16 @@
 using System;
 using Pelnetor.CameraProvider.Common.Interfaces;
 using Pelnetor.CameraProvider.UI.Common.ViewModels;
-using Pelnetor.CameraProvider.UI.Common.Views;
 using Pelnetor.Core.Common.Cameras;
-using Pelnetor.Core.UI.Common.Models;
 using Pelnetor.Core.UI.Common.ViewModels;
-using Pelnetor.Core.UI.Common.Views;
 using Pelnetor.SDK.Common.Enums;
 using Pelnetor.SDK.Common.Extensions;
 using Pelnetor.SDK.Common.Interfaces;
 using Pelnetor.SDK.Core.Models;
 using Pelnetor.SDK.Interfaces.Attributes;
-using Pelnetor.SDK.Interfaces.Entities;
-using Pelnetor.SDK.UI.WPF.Common.Controls;
 using Pelnetor.SDK.UI.WPF.Common.Core;
 using Pelnetor.SDK.UI.WPF.Common.Interfaces;
 using Pelnetor.SDK.UI.WPF.Common.ViewModels;
-using Pelnetor.SDK.UI.WPF.Common.Views;
-using Pelnetor.SDK.UI.WPF.Common.Views.EditViews;
-using Pelnetor.SDK.UI.WPF.Common.Views.ListViews;
-using Pelnetor.SDK.UI.WPF.Common.Views.WizardPages;
 
 namespace Pelnetor.CameraProvider.UI.Common
 {

@@ -13,6 +13,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
@@ -36,13 +37,24 @@ namespace Pelnetor.Stubs.Devices
         private const string StatusNs = "http://videoos.net/2/XProtectCSRecorderStatus2";
         private static readonly TimeSpan Grace = TimeSpan.FromSeconds(10);
         private const double UnitsPerSecond = 0.2; // how far a speed of 1 moves an axis in a second
+        private const string RevocationListPath = "/pki/authority.crl";
         private readonly WebApplication _app;
+        private byte[] _revocationList;
         private readonly object _sync = new object();
         private readonly Dictionary<string, DateTime> _tokens = new Dictionary<string, DateTime>();
         private readonly List<(string CurrentToken, string NewToken)> _logins = new List<(string, string)>();
 
         public MilestoneServer(int recorderPort, int managementPort = 443)
         {
+            if (recorderPort == 0)
+            {
+                // The certificate names the recorder port (its revocation list is served there), so it is chosen first.
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                recorderPort = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+            }
+            Port = recorderPort;
             var certificate = MakeCertificates();
             var builder = WebApplication.CreateSlimBuilder();
             builder.Logging.ClearProviders();
@@ -55,7 +67,6 @@ namespace Pelnetor.Stubs.Devices
             _app.Run(Handle);
             _app.StartAsync().GetAwaiter().GetResult();
             var addresses = _app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses;
-            Port = addresses.Select(a => new Uri(a)).Single(u => u.Scheme == "http").Port;
             ManagementPort = addresses.Select(a => new Uri(a)).Single(u => u.Scheme == "https").Port;
             Cameras[Guid.NewGuid()] = new Camera { Name = "Camera 1" };
         }
@@ -109,6 +120,8 @@ namespace Pelnetor.Stubs.Devices
             authorityRequest.CertificateExtensions.Add(new X509SubjectKeyIdentifierExtension(authorityRequest.PublicKey, false));
             using var authority = authorityRequest.CreateSelfSigned(now.AddDays(-1), now.AddDays(30));
             Authority = X509CertificateLoader.LoadCertificate(authority.RawData);
+            // An empty revocation list, served by the recorder: the client checks revocation online.
+            _revocationList = new CertificateRevocationListBuilder().Build(authority, 1, now.AddDays(30), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1, now.AddDays(-1));
             AuthorityFile = Path.Combine(Path.GetTempPath(), $"pelnetor-milestone-authority-{Environment.ProcessId}.pem");
             File.WriteAllText(AuthorityFile, Authority.ExportCertificatePem());
 
@@ -121,6 +134,7 @@ namespace Pelnetor.Stubs.Devices
             request.CertificateExtensions.Add(new X509KeyUsageExtension(X509KeyUsageFlags.DigitalSignature | X509KeyUsageFlags.KeyEncipherment, true));
             request.CertificateExtensions.Add(new X509EnhancedKeyUsageExtension(new OidCollection { new Oid("1.3.6.1.5.5.7.3.1") }, false));
             request.CertificateExtensions.Add(X509AuthorityKeyIdentifierExtension.CreateFromCertificate(authority, true, false));
+            request.CertificateExtensions.Add(CertificateRevocationListBuilder.BuildCrlDistributionPointExtension(new[] { $"http://127.0.0.1:{Port}{RevocationListPath}" }));
             using var signed = request.Create(authority, now.AddDays(-1), now.AddDays(30), RandomNumberGenerator.GetBytes(8));
             using var withKey = signed.CopyWithPrivateKey(key);
             return X509CertificateLoader.LoadPkcs12(withKey.Export(X509ContentType.Pfx), null);
@@ -137,6 +151,12 @@ namespace Pelnetor.Stubs.Devices
                 {
                     context.Response.StatusCode = 401;
                     context.Response.Headers.WWWAuthenticate = "Basic realm=\"ManagementServer\"";
+                    return;
+                }
+                if (!context.Request.IsHttps && path == RevocationListPath)
+                {
+                    context.Response.ContentType = "application/pkix-crl";
+                    await context.Response.Body.WriteAsync(_revocationList);
                     return;
                 }
                 var request = await XDocument.LoadAsync(context.Request.Body, LoadOptions.None, default);

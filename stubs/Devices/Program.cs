@@ -16,6 +16,10 @@ namespace Pelnetor.Stubs.Devices
             ["onvif"] = port => new OnvifDevice(port ?? 0),
             ["milestone"] = port => new MilestoneServer(port ?? 7563),
             ["nexus"] = port => new NexusServer(port ?? 1001),
+            ["pelcod"] = port => new PelcoDCamera(port ?? 6791),
+            ["vision360"] = port => new Vision360Camera(port ?? 3600),
+            ["hyperspike"] = port => new HyperSpikeCamera(port ?? 0),
+            ["sightlogix"] = port => new SightLogixCamera(port ?? 0),
         };
 
         public static int Main(string[] args)

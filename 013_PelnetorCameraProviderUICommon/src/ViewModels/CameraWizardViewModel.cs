@@ -3,31 +3,20 @@ using System.Collections.Generic;
 using System.Linq;
 using Pelnetor.Core.Common.Cameras;
 using Pelnetor.Core.Common.Core;
-using Pelnetor.Core.Common.Points;
 using Pelnetor.Core.UI.Common.Interfaces;
-using Pelnetor.Core.UI.Common.Models;
 using Pelnetor.Core.UI.Common.ViewModels;
 using Pelnetor.SDK.Common;
 using Pelnetor.SDK.Common.Core;
-using Pelnetor.SDK.Common.Core.Extensions;
 using Pelnetor.SDK.Common.Enums;
-using Pelnetor.SDK.Common.FilterState;
 using Pelnetor.SDK.Common.Interfaces;
 using Pelnetor.SDK.Common.Licensing;
 using Pelnetor.SDK.Core.Models;
 using Pelnetor.SDK.Interfaces.Enums;
-using Pelnetor.SDK.Messaging.IdMessages;
 using Pelnetor.SDK.Messaging.WebSockets.Interfaces;
 using Pelnetor.SDK.UI.Common.Attributes;
-using Pelnetor.SDK.UI.Common.Enums;
-using Pelnetor.SDK.UI.Common.Validation;
-using Pelnetor.SDK.UI.Common.Validation.Rules;
-using Pelnetor.SDK.UI.WPF.Common.Attributes;
 using Pelnetor.SDK.UI.WPF.Common.Core;
 using Pelnetor.SDK.UI.WPF.Common.Interfaces;
 using Pelnetor.SDK.UI.WPF.Common.ViewModels;
-using Pelnetor.SDK.UI.WPF.Common.Views.CustomEditors;
-using Pelnetor.SDK.UI.WPF.Common.Views.WizardPages;
 
 namespace Pelnetor.CameraProvider.UI.Common.ViewModels
 {
@@ -222,7 +211,7 @@ namespace Pelnetor.CameraProvider.UI.Common.ViewModels
             // SelectedCameraGroup must be set here, or this throws.
             selectedCameraParameters.ParentId = SelectedCameraGroup.Id; // add to the selected camera group
             // Falls back to a zero vector when the requested parameters carry no position.
-            selectedCameraParameters.Position = parameters.Position.Clone() as SDK.Common.Core.Vector3 ?? new SDK.Common.Core.Vector3();
+            selectedCameraParameters.Position = parameters.Position?.Clone() as SDK.Common.Core.Vector3 ?? new SDK.Common.Core.Vector3();
             selectedCameraParameters.Range = Range;
             selectedCameraParameters.FieldOfView = FieldOfView;
 

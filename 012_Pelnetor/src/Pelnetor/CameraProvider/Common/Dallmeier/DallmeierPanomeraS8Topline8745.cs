@@ -28,9 +28,9 @@ namespace Pelnetor.CameraProvider.Common.Dallmeier
 			MinTilt = -30;
 			MaxTilt = 30;
 			MaxZoomRange = 300;
-			FieldOfViewVisibility = FieldOfViewVisibility.Hidden;
+			FieldOfViewVisibility = FieldOfViewVisibility.Hide;
 			FieldOfView = 45.5;
-			OperatingMode = CameraOperatingMode.Auto;
+			OperatingMode = CameraOperatingMode.Automatic;
 		}
 	}
 }

@@ -27,9 +27,9 @@ namespace Pelnetor.CameraProvider.Common.Dallmeier
 			MinTilt = -15;
 			MaxTilt = 15;
 			MaxZoomRange = 300;
-			FieldOfViewVisibility = FieldOfViewVisibility.Hidden;
+			FieldOfViewVisibility = FieldOfViewVisibility.Hide;
 			FieldOfView = 75.5;
-			OperatingMode = CameraOperatingMode.Auto;
+			OperatingMode = CameraOperatingMode.Automatic;
 		}
 	}
 }

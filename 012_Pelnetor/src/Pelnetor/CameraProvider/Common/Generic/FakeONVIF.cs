@@ -154,16 +154,18 @@ namespace Pelnetor.CameraProvider.Common.Generic
         public static Guid EntityType = Guid.Parse("{D6C5F397-9251-4DA0-8630-652C03F03742}");
 
         /// <summary>
-        /// It inherits the fake address and control binding; it also sets its own static field
-        /// values but does not set Name or EntityTypeId.
+        /// It inherits the fake address and control binding and sets its own name, entity type
+        /// and static field values.
         /// </summary>
         public FakeStaticONVIF()
         {
-            OperatingMode = CameraOperatingMode.Surveillance;
+            Name = Model;
+            EntityTypeId = EntityType;
+            OperatingMode = CameraOperatingMode.Static;
             AllowLatching = false;
             FieldOfView = 120;
             Range = 200;
-            FieldOfViewVisibility = SDK.Common.Enums.FieldOfViewVisibility.Shown;
+            FieldOfViewVisibility = SDK.Common.Enums.FieldOfViewVisibility.Show;
 
             // Easy to make it usable
             ControlTargetId = CameraControlProvider.FakeControlProvider;

@@ -3,7 +3,6 @@ namespace Pelnetor.CameraProvider.Common.Generic
     using System;
 
     using Pelnetor.CameraProvider.Common.ONVIF;
-    using Pelnetor.CameraProvider.Plugin.Pelco;
     using Pelnetor.SDK.Common.Core;
     using Pelnetor.SDK.Common.Interfaces;
 
@@ -71,7 +70,7 @@ namespace Pelnetor.CameraProvider.Common.Generic
         {
             Name = Model;
             EntityTypeId = EntityType;
-            OperatingMode = CameraOperatingMode.Surveillance;
+            OperatingMode = CameraOperatingMode.Static;
             AllowLatching = false;
             FieldOfView = 120;
             Range = 200;

@@ -5,7 +5,6 @@ namespace Pelnetor.CameraProvider.Common.HIKVision
     using System.Threading.Tasks;
 
     using Pelnetor.CameraProvider.Common.ONVIF;
-    using Pelnetor.CameraProvider.Plugin.Pelco;
     using Pelnetor.Core.Common.Cameras;
     using Pelnetor.Core.Common.Interfaces;
     using Pelnetor.SDK.Common.Core;

@@ -3,7 +3,6 @@ namespace Pelnetor.CameraProvider.Common.Honeywell
     using System;
 
     using Pelnetor.CameraProvider.Common.ONVIF;
-    using Pelnetor.CameraProvider.Plugin.Pelco;
     using Pelnetor.Core.Common.Cameras;
     using Pelnetor.SDK.Common.Core;
 

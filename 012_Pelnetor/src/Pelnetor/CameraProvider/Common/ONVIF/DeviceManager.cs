@@ -11,7 +11,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Xml;
-using CameraProvider.Common.ONVIF;
 using Pelnetor.CameraProvider.Common.Behaviours;
 using Pelnetor.CameraProvider.Common.ONVIF.StandardServices;
 using Pelnetor.Core.Common.Interfaces;
@@ -283,7 +282,7 @@ namespace Pelnetor.CameraProvider.Common.ONVIF
             }
 
 
-            _logger.Log($"[{_name}] Selected media profile is: [{SelectedMediaProfile?.Name ?? "N/A"}] selected PTZ profile: [{SelectedMediaProfile?.PTZProfile?.Name ?? "N/A"}] with limits: [{SelectedMediaProfile?.PTZProfile?.PTZConfiguration.ToString() ?? "N/K"}]", this, LoggingLevel.Diagnostic);
+            _logger.Log($"[{_name}] Selected media profile is: [{SelectedMediaProfile?.Name ?? "N/A"}] selected PTZ profile: [{SelectedMediaProfile?.PTZProfile?.Name ?? "N/A"}] with limits: [{SelectedMediaProfile?.PTZProfile?.PTZConfiguration.ToString() ?? "N/K"}]", this, LoggingLevel.Debug);
 
             if (SelectedMediaProfile?.PTZProfile != null)
             {
@@ -332,7 +331,7 @@ namespace Pelnetor.CameraProvider.Common.ONVIF
                 }
             }
 
-            _logger.Log($"[{_name}] Using PTZ config: {_ptzLimits}", this, LoggingLevel.Diagnostic);
+            _logger.Log($"[{_name}] Using PTZ config: {_ptzLimits}", this, LoggingLevel.Debug);
 
 
             _connecting = false;
@@ -612,7 +611,7 @@ namespace Pelnetor.CameraProvider.Common.ONVIF
                 _logger.Log($"[{_name}] Required Angle % (P/T/Z):" +
                             $"[{pan:0.000000}], [{tilt:0.000000}], [{requestedZoom:0.000000}] " +
                             $"Protocol (P/T/Z):" +
-                            $"[{position.PanTilt.x:0.000000},{position.PanTilt.y:0.000000},{zoomSetting:0.000000}]", this, LoggingLevel.Diagnostic);
+                            $"[{position.PanTilt.x:0.000000},{position.PanTilt.y:0.000000},{zoomSetting:0.000000}]", this, LoggingLevel.Debug);
                 await _ptzClient.AbsoluteMoveAsync(SelectedMediaProfile?.Token, position,
                     new OnvifPTZ.PTZSpeed
                     {
@@ -637,7 +636,7 @@ namespace Pelnetor.CameraProvider.Common.ONVIF
                 };
 
                 var zoomSetting = position.Zoom?.x ?? 0;
-                _logger.Log($"[{_name}] Required Zoom: [{requestedZoom:0.000000}] Protocol Zoom:[{zoomSetting:0.000000}]", this, LoggingLevel.Diagnostic);
+                _logger.Log($"[{_name}] Required Zoom: [{requestedZoom:0.000000}] Protocol Zoom:[{zoomSetting:0.000000}]", this, LoggingLevel.Debug);
                 await _ptzClient.AbsoluteMoveAsync(SelectedMediaProfile?.Token, position,
                     new OnvifPTZ.PTZSpeed
                     {
@@ -661,7 +660,7 @@ namespace Pelnetor.CameraProvider.Common.ONVIF
                 };
 
                 var zoomSetting = position.Zoom?.x ?? 0;
-                _logger.Log($"[{_name}] Required Zoom:[{requestedZoom}] Protocol Zoom:[{zoomSetting}]", this, LoggingLevel.Diagnostic);
+                _logger.Log($"[{_name}] Required Zoom:[{requestedZoom}] Protocol Zoom:[{zoomSetting}]", this, LoggingLevel.Debug);
                 await _ptzClientSlave.AbsoluteMoveAsync(SlaveSelectedMediaProfile?.Token, position,
                     new OnvifPTZ.PTZSpeed());
                 SetOutputRelay();
@@ -674,7 +673,7 @@ namespace Pelnetor.CameraProvider.Common.ONVIF
         {
             return await CallWebService(async () =>
             {
-                _logger.Log($"[{_name}] GotoPreset [{presetToken}]", this, LoggingLevel.Diagnostic);
+                _logger.Log($"[{_name}] GotoPreset [{presetToken}]", this, LoggingLevel.Debug);
                 await _ptzClient.GotoPresetAsync(SelectedMediaProfile.Token, presetToken, new OnvifPTZ.PTZSpeed());
                 return true;
             }, "GotoPreset");
@@ -684,7 +683,7 @@ namespace Pelnetor.CameraProvider.Common.ONVIF
         {
             return await CallWebService(async () =>
             {
-                _logger.Log($"[{_name}] SendAux [{auxToken}]", this, LoggingLevel.Diagnostic);
+                _logger.Log($"[{_name}] SendAux [{auxToken}]", this, LoggingLevel.Debug);
                 await _ptzClient.SendAuxiliaryCommandAsync(SelectedMediaProfile.Token, auxToken);
                 return true;
             }, "SendAuxiliaryCommand");
@@ -747,7 +746,7 @@ namespace Pelnetor.CameraProvider.Common.ONVIF
         private async Task<PTZLimits> GetLimitsFromNodes(string ptzProfileToken)
         {
             _logger.Log(
-            $"[{_name}] Retreiving PTZ limits from Nodes for PTZ profile with token: [{ptzProfileToken}].", this, LoggingLevel.Diagnostic);
+            $"[{_name}] Retreiving PTZ limits from Nodes for PTZ profile with token: [{ptzProfileToken}].", this, LoggingLevel.Debug);
 
             var limits = new PTZLimits();
             var nodesResult = await CallWebService(() => _ptzClient.GetNodeAsync(ptzProfileToken), "GetNode");
@@ -774,7 +773,7 @@ namespace Pelnetor.CameraProvider.Common.ONVIF
             limits.TiltRange = new OnvifDevice.FloatRange { Min = absPtSpace.YRange.Min, Max = absPtSpace.YRange.Max };
 
             _logger.Log(
-                $"[{_name}] Found PTZ limits from Nodes for PTZ profile with token: [{ptzProfileToken}] - [{limits}].", this, LoggingLevel.Diagnostic);
+                $"[{_name}] Found PTZ limits from Nodes for PTZ profile with token: [{ptzProfileToken}] - [{limits}].", this, LoggingLevel.Debug);
 
             return limits;
         }
@@ -789,7 +788,7 @@ namespace Pelnetor.CameraProvider.Common.ONVIF
             {
                 await Task.Delay(Math.Max(_minimumCommandPeriod - (int)DateTime.UtcNow.Subtract(_lastServiceCall).TotalMilliseconds, 0));
                 _lastServiceCall = DateTime.UtcNow;
-                _logger.Log("[" + _name + "] Calling " + callDescription + "]", this, LoggingLevel.Diagnostic);
+                _logger.Log("[" + _name + "] Calling " + callDescription + "]", this, LoggingLevel.Debug);
                 var result = await function();
                 _connectionFaulted = null;
 

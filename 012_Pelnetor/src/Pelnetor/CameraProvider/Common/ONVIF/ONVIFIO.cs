@@ -8,6 +8,7 @@ using Pelnetor.Core.Common;
 using Pelnetor.Core.Common.Cameras;
 using Pelnetor.Core.Common.Interfaces;
 using Pelnetor.SDK.Common.Core;
+using Pelnetor.SDK.Common.Attributes;
 using Pelnetor.SDK.Common.General;
 using Pelnetor.SDK.Common.Interfaces;
 using Pelnetor.SDK.Core.Models;

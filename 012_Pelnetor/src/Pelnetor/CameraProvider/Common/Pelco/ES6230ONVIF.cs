@@ -1,11 +1,8 @@
 using System;
 using System.Threading.Tasks;
-using Pelnetor.SDK.Core.Support;
-using Pelnetor.SDK.Interfaces.Devices;
 using Pelnetor.SDK.Messaging.Messages;
 using Pelnetor.CameraProvider.Common.ONVIF;
 using Pelnetor.Core.Common.Cameras;
-using Pelnetor.SDK.Core.Support.Logging;
 
 namespace Pelnetor.CameraProvider.Common.Pelco
 {

@@ -5,7 +5,6 @@ namespace Pelnetor.CameraProvider.Common.PelcoD
     using Pelnetor.CameraProvider.Common.Interfaces;
     using Pelnetor.Core.Common.Cameras;
     using Pelnetor.SDK.Common.Core;
-    using Pelnetor.SDK.Core.Extensions;
     using Pelnetor.SDK.Interfaces.Enums;
 
     /// <summary>
@@ -29,7 +28,7 @@ namespace Pelnetor.CameraProvider.Common.PelcoD
             var tilt = adjustedTarget.Tilt;
             var pan = adjustedTarget.Pan;
 
-            this.Logger.Log("PelcoD - Required angles (P/T):" + pan + ", " + tilt, this, LoggingLevel.Spam);
+            this.Logger.Log("PelcoD - Required angles (P/T):" + pan + ", " + tilt, this, LoggingLevel.Trace);
 
             // Pelco D requires a positive value
             if (pan < 0)
@@ -49,7 +48,7 @@ namespace Pelnetor.CameraProvider.Common.PelcoD
                 tilt = Math.Abs(tilt);
             }
 
-            this.Logger.Log("PelcoD - Final angles (P/T):" + pan + ", " + tilt, this, LoggingLevel.Spam);
+            this.Logger.Log("PelcoD - Final angles (P/T):" + pan + ", " + tilt, this, LoggingLevel.Trace);
 
             // Angles go out in hundredths of a degree: 123.45 becomes 12345. The cast truncates,
             // and values at or above 655.36 do not fit a ushort.
@@ -57,7 +56,7 @@ namespace Pelnetor.CameraProvider.Common.PelcoD
             var tiltValue = (ushort)(tilt * 100);
             var zoomValue = (ushort)(adjustedTarget.Zoom * this.MaxProtocolZoomValue);
 
-            this.Logger.Log("PelcoD - Final protocol (P/T/Z):" + panValue + ", " + tiltValue + ", " + zoomValue, this, LoggingLevel.Spam);
+            this.Logger.Log("PelcoD - Final protocol (P/T/Z):" + panValue + ", " + tiltValue + ", " + zoomValue, this, LoggingLevel.Trace);
 
             // Pan, tilt and zoom each go as a separate packet, in that order.
             this.SendData(this.GetRelativeCommand(75, panValue));
@@ -76,7 +75,7 @@ namespace Pelnetor.CameraProvider.Common.PelcoD
             var zoomValue = (ushort)(zoom * this.MaxProtocolZoomValue);
 
             // Logs the unscaled zoom, not the protocol value sent.
-            this.Logger.Log("PelcoD - Final protocol (Z):" + zoom, this, LoggingLevel.Spam);
+            this.Logger.Log("PelcoD - Final protocol (Z):" + zoom, this, LoggingLevel.Trace);
             this.SendData(this.GetRelativeCommand(79, zoomValue));
 
             return Task.CompletedTask;
@@ -101,7 +100,7 @@ namespace Pelnetor.CameraProvider.Common.PelcoD
 
         protected void HandleRelative(double panSpeed, double tiltSpeed, double zoomSpeed)
         {
-            this.Logger.Log($"PelcoD Pan: {panSpeed}, Tilt {tiltSpeed}", this, LoggingLevel.Spam);
+            this.Logger.Log($"PelcoD Pan: {panSpeed}, Tilt {tiltSpeed}", this, LoggingLevel.Trace);
 
             // Calculate speed values - DPS speed is from 0 to 64
             byte panValue = 0;
@@ -126,7 +125,7 @@ namespace Pelnetor.CameraProvider.Common.PelcoD
                 }
             }
 
-            this.Logger.Log("PelcoD Speeds:" + panValue + ", " + tiltValue, this, LoggingLevel.Spam);
+            this.Logger.Log("PelcoD Speeds:" + panValue + ", " + tiltValue, this, LoggingLevel.Trace);
 
             // Construct command
             var dataValue = new PelcoDPacket

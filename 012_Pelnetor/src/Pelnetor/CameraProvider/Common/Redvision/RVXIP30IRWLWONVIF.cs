@@ -1,7 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Pelnetor.SDK.Core.Support;
-using Pelnetor.SDK.Interfaces.Devices;
 using Pelnetor.SDK.Messaging.Messages;
 using Pelnetor.CameraProvider.Common.ONVIF;
 

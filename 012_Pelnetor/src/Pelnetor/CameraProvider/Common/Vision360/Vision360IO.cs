@@ -6,6 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Pelnetor.CameraProvider.Common.Interfaces;
 using Pelnetor.Core.Common.Cameras;
+using Pelnetor.SDK.Common.Attributes;
 using Pelnetor.SDK.Common.Core;
 using Pelnetor.SDK.Common.General;
 using Pelnetor.SDK.Common.Interfaces;
@@ -94,7 +95,7 @@ namespace Pelnetor.CameraProvider.Common.Vision360
             // than once.
             _tcpClient.OnConnectionChanged -= ConnectionChangedHandler;
             _tcpClient.OnConnectionChanged += ConnectionChangedHandler;
-            _tcpClient.Connect(IPAddress, Port, ReadTimeout, ConnectTimeout, RetryDelay);
+            _tcpClient.Connect(IPAddress, Port, ConnectTimeout, ReadTimeout, RetryDelay, 0);
 
             return Task.CompletedTask;
         }

@@ -1,8 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Pelnetor.SDK.Interfaces.Attributes;
-using Pelnetor.SDK.Common.Media;
-using Pelnetor.SDK.Common.KLV;
 using Pelnetor.SDK.Common.Interfaces;
 using Pelnetor.SDK.Interfaces.Interfaces;
 

@@ -6,30 +6,20 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using Pelnetor.CameraProvider.Common.Commands;
-using Pelnetor.CameraProvider.Common.DataTypes;
 using Pelnetor.CameraProvider.Common.Factories;
 using Pelnetor.CameraProvider.Common.Messages;
 using Pelnetor.CameraProvider.Common.ONVIF;
 using Pelnetor.CameraProvider.Common.SightLogix.Enums;
-using Pelnetor.CameraProvider.Common.SightLogix.Extensions;
 using Pelnetor.CameraProvider.Common.SightLogix.Models;
 using Pelnetor.Core.Common.Cameras;
 using Pelnetor.SDK.Common.Core;
-using Pelnetor.SDK.Common.DataTypes;
 using Pelnetor.SDK.Common.Enums;
 using Pelnetor.SDK.Common.Extensions;
 using Pelnetor.SDK.Common.Interfaces;
-using Pelnetor.SDK.Common.Kinesics;
-using Pelnetor.SDK.Common.Maps;
 using Pelnetor.SDK.Common.Tracks;
-using Pelnetor.SDK.Core.Caching;
-using Pelnetor.SDK.Interfaces.DTO.Errors;
 using Pelnetor.SDK.Interfaces.Enums;
 using Pelnetor.SDK.Interfaces.Interfaces;
 using Pelnetor.SDK.Interfaces.Messaging;
-using Pelnetor.SDK.Messaging.Commands;
-using Pelnetor.SDK.Messaging.Extensions;
 using Pelnetor.SDK.Messaging.Messages;
 
 namespace Pelnetor.CameraProvider.Common.SightLogix.Models
@@ -84,7 +74,7 @@ namespace Pelnetor.CameraProvider.Common.SightLogix.Models
                     ((SimpleSystemMessage)sighting).FastSerialisation = false;
                     sighting.Status = SightingStatus.Expired;
                     sighting.DeletionReason = DeletedReason.External;
-                    Logger.Log($"Removing stale SightLogix track: {sighting.TrackId} [{sighting.Id}], buffer size: {_sightingBuffer.Buffer.Count}", this, LoggingLevel.Verbose);
+                    Logger.Log($"Removing stale SightLogix track: {sighting.TrackId} [{sighting.Id}], buffer size: {_sightingBuffer.Buffer.Count}", this, LoggingLevel.Trace);
                     PubSubManager.Publish(new ExternalTrackSightingArgs {Sighting = sighting});
                 },
                 (existingValue, newValue) =>
@@ -186,7 +176,7 @@ namespace Pelnetor.CameraProvider.Common.SightLogix.Models
                 }
                 catch (Exception e)
                 {
-                    Logger.Log($"Error getting data from {((Camera)this).Manufacturer} camera [{Name}]: {e.Message}", this, LoggingLevel.Error);
+                    Logger.Log($"Error getting data from {Manufacturer} camera [{Name}]: {e.Message}", this, LoggingLevel.Error);
                 }
 
                 // Reached when the stream ends or fails. The tracker is marked disconnected and
@@ -274,7 +264,7 @@ namespace Pelnetor.CameraProvider.Common.SightLogix.Models
             }
             catch (Exception ex)
             {
-                Logger.Log($"Error processing data from {((Camera)this).Manufacturer} camera [{Name}]: {ex.Message}", this, LoggingLevel.Error);
+                Logger.Log($"Error processing data from {Manufacturer} camera [{Name}]: {ex.Message}", this, LoggingLevel.Error);
             }
 
             return true;
@@ -335,7 +325,7 @@ namespace Pelnetor.CameraProvider.Common.SightLogix.Models
             }
             catch (Exception ex)
             {
-                Logger.Log($"Error deserialising xml data from {((Camera)this).Manufacturer} camera [{Name}]: {ex.Message}", this, LoggingLevel.Error);
+                Logger.Log($"Error deserialising xml data from {Manufacturer} camera [{Name}]: {ex.Message}", this, LoggingLevel.Error);
             }
 
             return default(T);
@@ -403,13 +393,14 @@ namespace Pelnetor.CameraProvider.Common.SightLogix.Models
             var sourcePosition = position.ToVector3(Topology.SiteConfiguration.Origin);
             // With detection areas in use, an object is kept only if it lies inside an enabled
             // area whose type includes Detection.
-            if (UseDetectionAreas && !CameraController.Areas.Any(a => (a.Type & AreaType.Detection) == AreaType.Detection && a.Enabled && a.ContainsPoint(sourcePosition)))
+            if (UseDetectionAreas && !CameraController.Areas.Any(a => (a.Type & AreaTypes.Detection) == AreaTypes.Detection && a.Enabled && a.ContainsPoint(sourcePosition)))
             {
                 return;
             }
             var sighting = new TrackSighting
             {
                 Id = Guid.NewGuid(),
+                Seen = 1,
                 TrackId = (int)data.ID,
                 SourceType = TrackSourceType.ExternalTracker,
                 ExpirePeriod = 4000,

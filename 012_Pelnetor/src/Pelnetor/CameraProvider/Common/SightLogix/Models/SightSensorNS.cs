@@ -1,5 +1,4 @@
 using System;
-using Pelnetor.CameraProvider.Common.Profiles;
 using Pelnetor.SDK.Messaging.Messages;
 
 namespace Pelnetor.CameraProvider.Common.SightLogix.Models
