@@ -17,6 +17,7 @@ using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using Microsoft.AspNetCore.Builder;
@@ -25,6 +26,7 @@ using Microsoft.AspNetCore.Hosting.Server;
 using Microsoft.AspNetCore.Hosting.Server.Features;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 
 namespace Pelnetor.Stubs.Devices
@@ -58,6 +60,8 @@ namespace Pelnetor.Stubs.Devices
             var certificate = MakeCertificates();
             var builder = WebApplication.CreateSlimBuilder();
             builder.Logging.ClearProviders();
+            // The stand-in's owner stops it (Dispose); the host must not take over Ctrl+C and SIGTERM.
+            builder.Services.AddSingleton<IHostLifetime, OwnedLifetime>();
             builder.WebHost.ConfigureKestrel(kestrel =>
             {
                 kestrel.Listen(IPAddress.Loopback, managementPort, listen => listen.UseHttps(certificate));
@@ -309,6 +313,13 @@ namespace Pelnetor.Stubs.Devices
             _app.StopAsync().GetAwaiter().GetResult();
             ((IDisposable)_app).Dispose();
             File.Delete(AuthorityFile);
+        }
+
+        private sealed class OwnedLifetime : IHostLifetime
+        {
+            public Task WaitForStartAsync(CancellationToken cancellationToken) => Task.CompletedTask;
+
+            public Task StopAsync(CancellationToken cancellationToken) => Task.CompletedTask;
         }
 
         public override string ToString() => $"127.0.0.1:{ManagementPort} (management, HTTPS), recorder 127.0.0.1:{Port}; cameras: " +

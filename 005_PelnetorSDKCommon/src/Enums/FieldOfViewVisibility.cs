@@ -4,6 +4,8 @@ namespace Pelnetor.SDK.Common.Enums
     {
         Automatic,
         Show,
-        Hide
+        Hide,
+        VisibleWithoutThreats,
+        Clover
     }
 }

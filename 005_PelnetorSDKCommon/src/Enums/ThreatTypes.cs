@@ -6,6 +6,8 @@ namespace Pelnetor.SDK.Common.Enums
         Friend,
         Warning,
         Threat,
-        Normal
+        Normal,
+        Potential,
+        None
     }
 }

@@ -23,6 +23,7 @@ namespace Pelnetor.SDK.Common.Enums
         ClassifiedUsingML = 1 << 11,
         ForcedTag = 1 << 12,
         Reclassifying = 1 << 13,
-        CourseUnknown = 1 << 14
+        CourseUnknown = 1 << 14,
+        ExternallyTracked = 1 << 15
     }
 }

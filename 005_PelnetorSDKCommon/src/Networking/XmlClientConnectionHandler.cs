@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Net.Security;
 using System.Net.Sockets;
 using System.Security.Cryptography;
@@ -40,7 +41,7 @@ public class XmlClientConnectionHandler : IXmlClientConnectionHandler<RawData>
         set
         {
             _tcpClient = value;
-            ClientIPAddress = value?.Client.RemoteEndPoint?.ToString();
+            ClientIPAddress = (value?.Client.RemoteEndPoint as IPEndPoint)?.Address.ToString();
             if (value == null)
             {
                 return;

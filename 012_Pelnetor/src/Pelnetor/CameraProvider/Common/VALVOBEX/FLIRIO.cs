@@ -182,11 +182,18 @@ namespace Pelnetor.CameraProvider.Common.VALVOBEX
 			MaxProtocolZoomValue = 100;
 		}
 
-		public override Task SendHealth()
+		public override async Task SendHealth()
 		{
+			// The first tick after Connect opens the link to the server.
+			if (RequestedConnectionState == ConnectionState.Connected && CurrentConnectionState == ConnectionState.Disconnected)
+			{
+				CurrentConnectionState = ConnectionState.Connecting;
+				await ConnectHandler(CancellationToken.None);
+			}
+
 			if (!IsConnected || PubSubManager == null)
 			{
-				return Task.CompletedTask;
+				return;
 			}
 			// 6000 is passed to the message constructor, and updates are expected every 7000 ms.
 			var health = new HealthMessage(Id, Name, 6000)
@@ -194,7 +201,6 @@ namespace Pelnetor.CameraProvider.Common.VALVOBEX
 				ExpectedUpdatePeriod = 7000
 			};
 			PubSubManager.Publish(health);
-			return Task.CompletedTask;
 		}
 
 		/// <summary>
@@ -255,6 +261,7 @@ namespace Pelnetor.CameraProvider.Common.VALVOBEX
 			_network?.RemoveAllActiveServers();
 			_network?.End();
 			_network = null;
+			CurrentConnectionState = ConnectionState.Disconnected;
 		}
 
 		protected override Task HandleRelativeCommand(CameraRelativeCommand command)

@@ -70,11 +70,18 @@ namespace Pelnetor.CameraProvider.Common.Vision360
             RTSPStreamsAvailable = true;
         }
 
-        public override Task SendHealth()
+        public override async Task SendHealth()
         {
+            // The first tick after Connect opens the link; the client then reconnects by itself.
+            if (RequestedConnectionState == ConnectionState.Connected && CurrentConnectionState == ConnectionState.Disconnected)
+            {
+                CurrentConnectionState = ConnectionState.Connecting;
+                await ConnectHandler(CancellationToken.None);
+            }
+
             if (!IsConnected || PubSubManager == null)
             {
-                return Task.CompletedTask;
+                return;
             }
 
             // Health is only published while connected and a publisher exists; otherwise the call
@@ -85,8 +92,6 @@ namespace Pelnetor.CameraProvider.Common.Vision360
             };
 
             PubSubManager.Publish(health);
-
-            return Task.CompletedTask;
         }
 
         protected override Task ConnectHandler(CancellationToken cancellationToken)
@@ -108,6 +113,7 @@ namespace Pelnetor.CameraProvider.Common.Vision360
 
             _tcpClient.OnConnectionChanged -= ConnectionChangedHandler;
             _tcpClient.Disconnect();
+            CurrentConnectionState = ConnectionState.Disconnected;
         }
 
         protected override Task HandleRelativeCommand(CameraRelativeCommand command)

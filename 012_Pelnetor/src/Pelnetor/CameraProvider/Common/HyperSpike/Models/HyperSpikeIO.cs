@@ -116,7 +116,12 @@ namespace Pelnetor.CameraProvider.Common.HyperSpike.Models
         /// </summary>
         public override async Task SendHealth()
         {
-            if (_connectionFaulted || !IsAuthorised)
+            // The first tick after Connect sets up the client and signs in.
+            if (_client == null && RequestedConnectionState == ConnectionState.Connected)
+            {
+                await ConnectHandler(CancellationToken.None);
+            }
+            else if (_connectionFaulted || !IsAuthorised)
             {
                 await Authenticate();
             }
