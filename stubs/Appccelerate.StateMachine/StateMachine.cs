@@ -7,7 +7,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using Appccelerate.StateMachine.Extensions;
 using Appccelerate.StateMachine.Machine;
 using Appccelerate.StateMachine.Machine.States;
 
@@ -18,13 +17,12 @@ namespace Appccelerate.StateMachine
         void Fire(TEvent eventId);
         void Start();
         void Stop();
-        void AddExtension(ExtensionBase<TState, TEvent> extension);
     }
 }
 
 namespace Appccelerate.StateMachine.Extensions
 {
-    /// <summary>Observes a machine; the machine calls these on its worker thread.</summary>
+    /// <summary>Observes a machine (nothing here adds one to a machine).</summary>
     public abstract class ExtensionBase<TState, TEvent>
     {
         public virtual void EnteredInitialState(IStateMachineInformation<TState, TEvent> stateMachine, TState state, ITransitionContext<TState, TEvent> context)
@@ -133,7 +131,7 @@ namespace Appccelerate.StateMachine.Machine
         public IStateMachine<TState, TEvent> CreateActiveStateMachine() => new ActiveStateMachine<TState, TEvent>(_initialState);
     }
 
-    internal class StateDefinition<TState, TEvent> : IStateDefinition<TState, TEvent>
+    internal class StateDefinition<TState, TEvent>
     {
         public StateDefinition(TState id) => Id = id;
 
@@ -151,22 +149,14 @@ namespace Appccelerate.StateMachine.Machine
         public List<Action> Actions { get; } = new List<Action>();
     }
 
-    internal class ActiveStateMachine<TState, TEvent> : IStateMachine<TState, TEvent>, IStateMachineInformation<TState, TEvent>, ITransitionContext<TState, TEvent>
+    internal class ActiveStateMachine<TState, TEvent> : IStateMachine<TState, TEvent>
     {
         private readonly object _lock = new object();
         private readonly Queue<TEvent> _events = new Queue<TEvent>();
-        private readonly List<ExtensionBase<TState, TEvent>> _extensions = new List<ExtensionBase<TState, TEvent>>();
-        private readonly StateDefinition<TState, TEvent> _initialState;
         private StateDefinition<TState, TEvent> _current;
         private Thread _worker;
 
-        public ActiveStateMachine(StateDefinition<TState, TEvent> initialState) => _initialState = initialState;
-
-        public void AddExtension(ExtensionBase<TState, TEvent> extension)
-        {
-            lock (_lock)
-                _extensions.Add(extension);
-        }
+        public ActiveStateMachine(StateDefinition<TState, TEvent> initialState) => _current = initialState;
 
         public void Fire(TEvent eventId)
         {
@@ -205,12 +195,6 @@ namespace Appccelerate.StateMachine.Machine
 
         private void Run()
         {
-            if (_current == null)
-            {
-                _current = _initialState;
-                foreach (var extension in Extensions())
-                    extension.EnteredInitialState(this, _current.Id, this);
-            }
             while (true)
             {
                 TEvent eventId;
@@ -241,19 +225,7 @@ namespace Appccelerate.StateMachine.Machine
                     // An action's exception does not stop the machine.
                 }
             }
-            var old = _current;
             _current = transition.Target;
-            if (old != _current)
-            {
-                foreach (var extension in Extensions())
-                    extension.SwitchedState(this, old, _current);
-            }
-        }
-
-        private List<ExtensionBase<TState, TEvent>> Extensions()
-        {
-            lock (_lock)
-                return new List<ExtensionBase<TState, TEvent>>(_extensions);
         }
     }
 }

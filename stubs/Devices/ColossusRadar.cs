@@ -1,7 +1,7 @@
 // Stands in for a radar that speaks the Colossus protocol over TCP (used by 008 Pelnetor.RadarHealthLogger through
-// 016 Pelnetor.SDK.Radar). It sends its configuration on accept, answers configuration requests, and after a
-// start-health request sends a health report about once a second, with changing values and now and then a
-// Warning or Unhealthy reading, until the stop request or the connection ends.
+// 016 Pelnetor.SDK.Radar). It sends its configuration on accept, and after a start-health request sends a health
+// report about once a second, with changing values and now and then a Warning or Unhealthy reading, until the stop
+// request or the connection ends.
 using System;
 using System.Buffers.Binary;
 using System.Collections.Generic;
@@ -20,7 +20,7 @@ namespace Pelnetor.Stubs.Devices
         private static readonly byte[] Signature =
             { 0x00, 0x01, 0x03, 0x03, 0x07, 0x07, 0x0f, 0x0f, 0x1f, 0x1f, 0x3f, 0x3f, 0x7f, 0x7f, 0xfe, 0xfe };
         private const int HeaderLength = 22;
-        private const byte Configuration = 10, ConfigurationRequest = 20, StartHealth = 23, StopHealth = 24, HealthData = 40;
+        private const byte Configuration = 10, StartHealth = 23, StopHealth = 24, HealthData = 40;
 
         private readonly TcpListener _listener;
         private readonly CancellationTokenSource _stop = new CancellationTokenSource();
@@ -83,9 +83,6 @@ namespace Pelnetor.Stubs.Devices
                     await stream.ReadExactlyAsync(new byte[BinaryPrimitives.ReadUInt32BigEndian(header.AsSpan(18))], _stop.Token);
                     switch (header[17])
                     {
-                        case ConfigurationRequest:
-                            Send(stream, Configuration, ConfigurationPayload());
-                            break;
                         case StartHealth when health == null:
                             health = CancellationTokenSource.CreateLinkedTokenSource(_stop.Token);
                             _ = SendHealthAsync(stream, health.Token);

@@ -211,8 +211,6 @@ namespace Pelnetor.Stubs.Devices
                 case (0, "RemoteControlRelease"):
                     if (_token == session.Id) (_token, _remoteStatus, _requester) = (0, 0, 0);
                     return Array.Empty<byte>();
-                case (0, "TokenStatusGet"):
-                    return Join(Short(_token), Text(Client(_token)), Short(_remoteStatus), Short(_requester), Text(Client(_requester)), Short(0));
                 case (PT, "AzimuthElevationSet"):
                 case (PT, "AzimuthElevationAtSpeedSet"):
                     (Azimuth, Elevation, AzimuthSpeed, ElevationSpeed) = (ReadFloat(payload, 0), ReadFloat(payload, 4), 0, 0);

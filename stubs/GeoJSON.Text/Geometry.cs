@@ -5,15 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using GeoJSON.Text.Geometry;
-
-namespace GeoJSON.Text
-{
-    /// <summary>Base of every geometry object.</summary>
-    public abstract class GeoJSONObject
-    {
-    }
-}
 
 namespace GeoJSON.Text.Geometry
 {
@@ -43,7 +34,7 @@ namespace GeoJSON.Text.Geometry
         public override int GetHashCode() => HashCode.Combine(Latitude, Longitude, Altitude);
     }
 
-    public class Point : GeoJSONObject
+    public class Point
     {
         public Point(IPosition coordinates)
         {
@@ -53,7 +44,7 @@ namespace GeoJSON.Text.Geometry
         public IPosition Coordinates { get; }
     }
 
-    public class LineString : GeoJSONObject
+    public class LineString
     {
         public LineString(IEnumerable<IPosition> coordinates)
         {
@@ -69,7 +60,7 @@ namespace GeoJSON.Text.Geometry
         public bool IsLinearRing() => Coordinates.Count >= 4 && Coordinates[0].Equals(Coordinates[Coordinates.Count - 1]);
     }
 
-    public class Polygon : GeoJSONObject
+    public class Polygon
     {
         public Polygon(IEnumerable<LineString> coordinates)
         {

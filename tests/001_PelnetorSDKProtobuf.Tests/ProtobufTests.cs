@@ -1,10 +1,8 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Google.Protobuf;
 using Google.Protobuf.Reflection;
-using Pelnetor.SDK.Protobuf;
 using Pelnetor.SDK.Protobuf.Radar;
 using Pelnetor.SDK.Protobuf.Spx;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
-using System.Linq;
 using Pelnetor.SDK.Common.Core;
 using Pelnetor.SDK.Common.Interfaces;
 using Pelnetor.SDK.Interfaces.Enums;

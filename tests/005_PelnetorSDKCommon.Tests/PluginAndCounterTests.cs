@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading;
 using Pelnetor.SDK.Common.Core;
 using Pelnetor.SDK.Common.Core.Performance;
-using Pelnetor.SDK.Common.Interfaces;
 using Pelnetor.SDK.Interfaces.Enums;
 using Pelnetor.SDK.Interfaces.Interfaces;
 

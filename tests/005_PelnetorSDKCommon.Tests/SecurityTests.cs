@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Security.Cryptography;
-using System.Security.Cryptography.X509Certificates;
 using Pelnetor.SDK.Common.Core;
 using Pelnetor.SDK.Common.Enums;
 using Pelnetor.SDK.Common.Extensions;
@@ -51,14 +50,9 @@ public class SecurityTests
         licence.PublicKey = "no separator";
         Assert.False(licence.Verify(out _));
 
-        // A real public key (a root certificate of this machine) under a signature that is not its own.
-        using var store = new X509Store(StoreName.Root, StoreLocation.LocalMachine);
-        store.Open(OpenFlags.ReadOnly);
-        var rsa = store.Certificates.Select(c => c.GetRSAPublicKey()).FirstOrDefault(k => k != null);
-        if (rsa == null) return;
-        var parameters = rsa.ExportParameters(false);
-        licence.PublicKey = Convert.ToBase64String(parameters.Modulus) + "|" + Convert.ToBase64String(parameters.Exponent);
-        licence.Signature = Convert.ToBase64String(new byte[parameters.Modulus.Length]);
+        // A well-formed 2048-bit public key (no private half exists) under a signature that is not its own.
+        licence.PublicKey = Convert.ToBase64String(Enumerable.Repeat((byte)0xC5, 256).ToArray()) + "|" + Convert.ToBase64String(new byte[] { 1, 0, 1 });
+        licence.Signature = Convert.ToBase64String(new byte[256]);
         Assert.False(licence.Verify(out var signedText));
         Assert.StartsWith(licence.Id.ToString() + "standard", signedText);
     }

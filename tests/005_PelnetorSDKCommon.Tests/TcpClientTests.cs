@@ -5,7 +5,6 @@ using System.IO;
 using System.Net;
 using System.Net.Security;
 using System.Net.Sockets;
-using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
@@ -44,13 +43,6 @@ public class TcpClientTests
         protected override void Log(string msg) => Trace.Enqueue(DateTime.UtcNow.ToString("ss.fff ") + msg);
     }
 
-    private static bool WaitUntil(Func<bool> condition, int timeoutMs = 5000)
-    {
-        var end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
-        while (!condition() && DateTime.UtcNow < end) Thread.Sleep(20);
-        return condition();
-    }
-
     private static Stream Accept(TcpListener listener, X509Certificate2 certificate = null)
     {
         var task = listener.AcceptTcpClientAsync();
@@ -87,7 +79,7 @@ public class TcpClientTests
 
             first.Dispose();
             var second = Accept(listener);
-            Assert.True(WaitUntil(() => client.Connected));
+            Assert.True(SpinWait.SpinUntil(() => client.Connected, 5000));
             client.Send("AGAIN");
             Assert.Equal("AGAIN", ReadLine(second));
         }
@@ -101,9 +93,7 @@ public class TcpClientTests
     [Fact]
     public void Client_TalksTls_WithASelfSignedServerCertificate()
     {
-        using var key = RSA.Create(2048);
-        var request = new CertificateRequest("CN=127.0.0.1", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
-        using var certificate = request.CreateSelfSigned(DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddDays(1));
+        using var certificate = TcpServerTests.SelfSigned("127.0.0.1");
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         var client = new LineClient { UseTLS = true, VerifyServerCertificate = false };
@@ -127,10 +117,7 @@ public class TcpClientTests
     [Fact]
     public void DisconnectWhileRetrying_LetsALaterConnectSucceed()
     {
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        var port = (ushort)((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
+        var port = (ushort)TcpServerTests.FreePort();
 
         var client = new LineClient();
         client.Connect("127.0.0.1", port, 500, 5000, 200, 0);
@@ -144,7 +131,7 @@ public class TcpClientTests
         {
             client.Connect("127.0.0.1", port, 500, 5000, 200, 0);
             Assert.True(listener.AcceptTcpClientAsync().Wait(5000), string.Join(" | ", client.Trace));
-            Assert.True(WaitUntil(() => client.Connected));
+            Assert.True(SpinWait.SpinUntil(() => client.Connected, 5000));
         }
         finally
         {

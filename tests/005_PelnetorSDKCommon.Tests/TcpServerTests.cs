@@ -18,20 +18,13 @@ namespace Pelnetor.SDK.Common.Tests;
 /// <summary>J7: the XML TCP server with its client connections.</summary>
 public class TcpServerTests
 {
-    private static int FreePort()
+    internal static int FreePort()
     {
         var probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
         var port = ((IPEndPoint)probe.LocalEndpoint).Port;
         probe.Stop();
         return port;
-    }
-
-    private static bool WaitUntil(Func<bool> condition, int timeoutMs = 5000)
-    {
-        var end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
-        while (!condition() && DateTime.UtcNow < end) Thread.Sleep(20);
-        return condition();
     }
 
     private static StreamReader Reader(TcpClient client)
@@ -48,11 +41,11 @@ public class TcpServerTests
         var received = new BlockingCollection<string>();
         server.NewDataEvent += (_, e) => received.Add(Encoding.UTF8.GetString(e.Payload.Data));
         server.Start();
-        Assert.True(WaitUntil(() => server.BoundAddress != null)); // the accept thread starts listening
+        Assert.True(SpinWait.SpinUntil(() => server.BoundAddress != null, 5000)); // the accept thread starts listening
         try
         {
             using var client = new TcpClient("127.0.0.1", server.Port);
-            Assert.True(WaitUntil(() => server.Clients == 1));
+            Assert.True(SpinWait.SpinUntil(() => server.Clients == 1, 5000));
             Assert.Equal($"0.0.0.0:{server.Port}", server.BoundAddress);
 
             client.GetStream().Write(Encoding.UTF8.GetBytes("<track id=\"1\"/>\n<track id=\"2\"/>\0"));
@@ -87,12 +80,12 @@ public class TcpServerTests
     {
         var server = new XmlTcpServerInterface<XmlClientConnectionHandler, RawData>(new TestLogger(), "test") { Port = FreePort(), MaxClients = 0 };
         server.Start();
-        Assert.True(WaitUntil(() => server.BoundAddress != null)); // the accept thread starts listening
+        Assert.True(SpinWait.SpinUntil(() => server.BoundAddress != null, 5000)); // the accept thread starts listening
         try
         {
             using var a = new TcpClient("127.0.0.1", server.Port);
             using var b = new TcpClient("127.0.0.1", server.Port);
-            Assert.True(WaitUntil(() => server.Clients == 2));
+            Assert.True(SpinWait.SpinUntil(() => server.Clients == 2, 5000));
         }
         finally
         {
@@ -100,7 +93,7 @@ public class TcpServerTests
         }
     }
 
-    private static X509Certificate2 SelfSigned(string name)
+    internal static X509Certificate2 SelfSigned(string name)
     {
         using var key = RSA.Create(2048);
         var request = new CertificateRequest("CN=" + name, key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
@@ -144,7 +137,7 @@ public class TcpServerTests
         var received = new BlockingCollection<string>();
         server.NewDataEvent += (_, e) => received.Add(Encoding.UTF8.GetString(e.Payload.Data));
         server.Start();
-        Assert.True(WaitUntil(() => server.BoundAddress != null)); // the accept thread starts listening
+        Assert.True(SpinWait.SpinUntil(() => server.BoundAddress != null, 5000)); // the accept thread starts listening
         try
         {
             Assert.True(SendOverTls(server.Port, known));

@@ -68,7 +68,7 @@ public class UdpTests
         {
             if (!OperatingSystem.IsLinux() || unshare(CloneNewNet) != 0)
             {
-                outcome = "skipped: no private network namespace";
+                outcome = "cannot run: no private network namespace";
                 return;
             }
             // The commands below must run in this thread's namespace, never in the host's.
@@ -78,7 +78,7 @@ public class UdpTests
                 var childs = check.StandardOutput.ReadToEnd().Trim();
                 if (childs != own || own == new FileInfo("/proc/self/ns/net").LinkTarget)
                 {
-                    outcome = "skipped: child not in the private namespace";
+                    outcome = "cannot run: child not in the private namespace";
                     return;
                 }
             }
@@ -86,7 +86,7 @@ public class UdpTests
             {
                 using var ip = Process.Start(new ProcessStartInfo("ip", args) { UseShellExecute = false });
                 ip.WaitForExit(5000);
-                if (ip.ExitCode != 0) { outcome = "skipped: ip " + args; return; }
+                if (ip.ExitCode != 0) { outcome = "cannot run: ip " + args; return; }
             }
 
             var sender = new UDPClientServer(new TestLogger());
@@ -111,7 +111,6 @@ public class UdpTests
         });
         thread.Start();
         Assert.True(thread.Join(20000));
-        if (outcome.StartsWith("skipped")) return;
         Assert.Equal("track 42", outcome);
     }
 }

@@ -3,7 +3,6 @@ using System.Buffers.Binary;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Pelnetor.SDK.IMS.Shared;
 using Pelnetor.SDK.IMS.Shared.Network;
 
 namespace Pelnetor.SDK.IMS.Shared.Tests;

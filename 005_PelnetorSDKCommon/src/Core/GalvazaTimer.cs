@@ -1,5 +1,4 @@
 using System.Threading;
-using Pelnetor.SDK.Common.Interfaces;
 using ITimer = Pelnetor.SDK.Common.Interfaces.ITimer;
 
 namespace Pelnetor.SDK.Common.Core

@@ -4,7 +4,6 @@ using System.Linq;
 using Pelnetor.SDK.Common.Extensions;
 using Pelnetor.SDK.Common.Interfaces;
 using Pelnetor.SDK.Interfaces.Enums;
-using Pelnetor.SDK.Interfaces.Interfaces;
 using NLog;
 using NLog.Config;
 using NLog.Layouts;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using GeoJSON.Text;
 using GeoJSON.Text.Geometry;
 using Pelnetor.SDK.Common.Core;
 using Pelnetor.SDK.Common.Models;

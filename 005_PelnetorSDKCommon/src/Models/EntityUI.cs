@@ -4,7 +4,6 @@ using System;
 using Pelnetor.SDK.Common.Interfaces;
 
 namespace Pelnetor.SDK.Common.Models;
-using Interfaces = Pelnetor.SDK.Interfaces.Interfaces;
 
 public abstract class EntityUi : Entity, IEntityUi
 {

@@ -11,7 +11,7 @@ namespace Pelnetor.SDK.Common.Models
   {
     public Permissions(UserRole defaultRole = UserRole.User)
     {
-      // For every role other than Operator this is true.
+      // For every role other than User (the operator) this is true.
       AllowRadarData = defaultRole!=UserRole.User;
       AllowResize = true;
       AllowPPIOpacity = true;

@@ -46,8 +46,8 @@ public abstract class TCPServer<T, TU> where T : ITCPClientConnection<TU>, new()
     protected object ClientLock { get; } = new();
 
     /// <summary>
-    /// Used both as the listen backlog and as the cap on tracked clients; connections beyond it are
-    /// closed at once.
+    /// Used both as the listen backlog and as the cap on tracked clients (0: no cap); connections
+    /// beyond it are closed at once.
     /// </summary>
     public int MaxClients { get; set; } = 1;
 

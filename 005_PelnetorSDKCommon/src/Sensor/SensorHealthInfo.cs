@@ -33,7 +33,7 @@ namespace Pelnetor.SDK.Common.Sensor
                 case Protobuf.SensorHealthStatus.Unhealthy:
                     Status = HealthStatus.Unhealthy;
                     break;
-                // Any status value not listed above is reported as Critical, not Unknown.
+                // Any status value not listed above is reported as Unhealthy, not Unknown.
                 default:
                     Status = HealthStatus.Unhealthy;
                     break;

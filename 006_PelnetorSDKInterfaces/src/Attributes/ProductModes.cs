@@ -8,7 +8,6 @@ namespace Pelnetor.SDK.Interfaces.Attributes
    {
       Unknown = 0,
       None = Unknown,
-      All = Unknown,
       Any = Unknown,
       AutoDetect = Unknown,
       Highways = 1,

@@ -5,7 +5,6 @@ namespace Pelnetor.SDK.Radar.Enums
     /// </summary>
     public enum RadarDataMessageTypes : byte
     {
-        KeepAlive = 1,
         Configuration = 10,
         StartHealthMsgs = 23,
         StopHealthMsgs = 24,
