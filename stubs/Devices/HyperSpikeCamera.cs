@@ -99,6 +99,7 @@ namespace Pelnetor.Stubs.Devices
             var body = new StreamReader(request.InputStream).ReadToEnd();
             var json = body.Length > 0 ? JsonNode.Parse(body) : null;
             var call = request.HttpMethod + " " + path;
+            Console.WriteLine($"hyperspike: {call} {body}");
             int status;
             JsonNode reply;
             lock (_sync)

@@ -122,6 +122,7 @@ namespace Pelnetor.Stubs.Devices
                     BadFrames++;
                     return;
                 }
+                Console.WriteLine("pelcod: " + BitConverter.ToString(f));
                 Drift();
                 _frames.Add(f.Skip(1).Take(5).ToArray());
                 byte com2 = f[3], d1 = f[4], d2 = f[5];

@@ -16,6 +16,7 @@ using System.Net;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
@@ -23,6 +24,7 @@ using Microsoft.AspNetCore.Hosting.Server;
 using Microsoft.AspNetCore.Hosting.Server.Features;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 
 namespace Pelnetor.Stubs.Devices
@@ -34,12 +36,15 @@ namespace Pelnetor.Stubs.Devices
         private readonly WebApplication _app;
         private readonly HashSet<string> _nonces = new HashSet<string>();
         private readonly DateTime _started = DateTime.UtcNow;
+        private readonly CancellationTokenSource _stopping = new CancellationTokenSource();
 
         public SightLogixCamera(int port)
         {
             var certificate = MakeCertificates();
             var builder = WebApplication.CreateSlimBuilder();
             builder.Logging.ClearProviders();
+            // Ctrl+C and SIGTERM belong to the program that runs the stand-in, not to Kestrel's host.
+            builder.Services.AddSingleton<IHostLifetime, NoSignals>();
             builder.WebHost.ConfigureKestrel(kestrel => kestrel.Listen(IPAddress.Loopback, port, listen => listen.UseHttps(certificate)));
             _app = builder.Build();
             _app.Run(Handle);
@@ -76,19 +81,27 @@ namespace Pelnetor.Stubs.Devices
 
         public void Dispose()
         {
+            _stopping.Cancel();
             _app.StopAsync().GetAwaiter().GetResult();
             File.Delete(AuthorityFile);
         }
 
         public override string ToString() => $"127.0.0.1:{Port}; authority: {AuthorityFile}";
 
+        private sealed class NoSignals : IHostLifetime
+        {
+            public Task WaitForStartAsync(CancellationToken cancellationToken) => Task.CompletedTask;
+            public Task StopAsync(CancellationToken cancellationToken) => Task.CompletedTask;
+        }
+
         private X509Certificate2 MakeCertificates()
         {
             var now = DateTimeOffset.UtcNow;
             using var authorityKey = RSA.Create(2048);
-            var authorityRequest = new CertificateRequest("CN=Pelnetor SightLogix stand-in authority", authorityKey, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+            var authorityRequest = new CertificateRequest($"CN=Pelnetor SightLogix stand-in authority {Guid.NewGuid():N}", authorityKey, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
             authorityRequest.CertificateExtensions.Add(new X509BasicConstraintsExtension(true, false, 0, true));
             authorityRequest.CertificateExtensions.Add(new X509KeyUsageExtension(X509KeyUsageFlags.KeyCertSign, true));
+            authorityRequest.CertificateExtensions.Add(new X509SubjectKeyIdentifierExtension(authorityRequest.PublicKey, false));
             using var authority = authorityRequest.CreateSelfSigned(now.AddDays(-1), now.AddDays(30));
             Authority = X509CertificateLoader.LoadCertificate(authority.RawData);
             AuthorityFile = Path.Combine(Path.GetTempPath(), $"pelnetor-sightlogix-authority-{Environment.ProcessId}-{Guid.NewGuid():N}.pem");
@@ -99,6 +112,7 @@ namespace Pelnetor.Stubs.Devices
             var names = new SubjectAlternativeNameBuilder();
             names.AddIpAddress(IPAddress.Loopback);
             request.CertificateExtensions.Add(names.Build());
+            request.CertificateExtensions.Add(X509AuthorityKeyIdentifierExtension.CreateFromCertificate(authority, true, false));
             request.CertificateExtensions.Add(new X509EnhancedKeyUsageExtension(new OidCollection { new Oid("1.3.6.1.5.5.7.3.1") }, false));
             using var leaf = request.Create(authority, now.AddDays(-1), now.AddDays(29), Guid.NewGuid().ToByteArray());
             // Kestrel wants the key in a form it can use on every platform: round-trip through PKCS#12.
@@ -122,19 +136,21 @@ namespace Pelnetor.Stubs.Devices
                 return;
             }
             Streams++;
+            Console.WriteLine("sightlogix: metadata stream opened");
             context.Response.ContentType = "text/xml";
             var output = context.Response.Body;
             var ci = CultureInfo.InvariantCulture;
+            using var ended = CancellationTokenSource.CreateLinkedTokenSource(context.RequestAborted, _stopping.Token);
             async Task Write(string text)
             {
-                await output.WriteAsync(Encoding.UTF8.GetBytes(text + "\n"), context.RequestAborted);
-                await output.FlushAsync(context.RequestAborted);
+                await output.WriteAsync(Encoding.UTF8.GetBytes(text + "\n"), ended.Token);
+                await output.FlushAsync(ended.Token);
             }
             try
             {
                 await Write("<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<Camera>");
                 await Write($"<CameraParameters SerialNumber=\"SS-0001\">\n<MACAddress>00:00:00:00:00:01</MACAddress>\n<CameraName>Stand-in</CameraName>\n</CameraParameters>");
-                for (var tick = 0; !context.RequestAborted.IsCancellationRequested; tick++)
+                for (var tick = 0; !ended.IsCancellationRequested; tick++)
                 {
                     if (tick % 4 == 0)
                     {
@@ -143,7 +159,7 @@ namespace Pelnetor.Stubs.Devices
                             DateTimeOffset.UtcNow.ToUnixTimeSeconds(), FieldOfView, Pan, Tilt, Latitude, Longitude, PoleHeight));
                     }
                     await Write(ObjectStatus(tick, ci));
-                    await Task.Delay(250, context.RequestAborted);
+                    await Task.Delay(250, ended.Token);
                 }
             }
             catch (Exception) { }

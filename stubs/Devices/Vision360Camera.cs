@@ -108,6 +108,7 @@ namespace Pelnetor.Stubs.Devices
             lock (_sync)
             {
                 _commands.Add(line);
+                if (words[0] != "HELLO") Console.WriteLine("vision360: " + line);
                 switch (words[0])
                 {
                     case "HELLO": return "VERSION=2.1 MODEL=STAND-IN";

@@ -384,6 +384,16 @@ namespace Pelnetor.CameraProvider.Common.VALVOBEX
 			return Task.CompletedTask;
 		}
 
+		/// <summary>
+		/// The details carry the stream addresses read when the link came up.
+		/// </summary>
+		protected override async Task<CameraDetailsCommand> GetCameraDetailsCommand()
+		{
+			var details = await base.GetCameraDetailsCommand();
+			details.RTSPStreams = RTSPStreams;
+			return details;
+		}
+
 		protected override async Task<SphericalCoordinate> GetCurrentCameraPosition()
 		{
 			float pan = 0;

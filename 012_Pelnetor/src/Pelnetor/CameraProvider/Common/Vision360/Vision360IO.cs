@@ -12,7 +12,6 @@ using Pelnetor.SDK.Common.General;
 using Pelnetor.SDK.Common.Interfaces;
 using Pelnetor.SDK.Common.Networking;
 using Pelnetor.SDK.Common.StateMachine;
-using Pelnetor.SDK.Data.MongoDb;
 using Pelnetor.SDK.Interfaces.Enums;
 using Pelnetor.SDK.Interfaces.Events;
 using Pelnetor.SDK.Messaging.Messages;

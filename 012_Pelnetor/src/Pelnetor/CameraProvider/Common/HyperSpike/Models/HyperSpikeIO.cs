@@ -1,4 +1,3 @@
-using VALVOBEX.Nexus;
 using System;
 using System.Collections.Generic;
 using System.Linq;
