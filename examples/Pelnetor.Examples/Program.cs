@@ -17,8 +17,16 @@ namespace Pelnetor.Examples
             ["013"] = args => CameraUiExample.Run(Port(args, 80)),
         };
 
+        // The names the parts' issues use for the same examples.
+        private static readonly Dictionary<string, string> Names = new Dictionary<string, string>
+        {
+            ["common"] = "005", ["nexus"] = "009", ["camera-ui"] = "013",
+        };
+
         public static int Main(string[] args)
         {
+            if (args.Length > 0 && Names.TryGetValue(args[0], out var part))
+                args[0] = part;
             if (args.Length == 0 || !Examples.TryGetValue(args[0], out var example))
             {
                 Console.Error.WriteLine("usage: <part> [--port N]; parts: " + string.Join(", ", Examples.Keys));
