@@ -8,11 +8,9 @@ namespace VALVOBEX.Nexus.SDK {
 
 		public const String PROPERTY_NAME_LAST_CHANNEL_NOTIFICATION = "LastChannelNotification";
 
-		private Server server;
 		private String lastChannelNotification = String.Empty;
 
 		public Jammer(Server associatedServer) {
-			this.server = associatedServer;
 		}
 
 		/// <summary>

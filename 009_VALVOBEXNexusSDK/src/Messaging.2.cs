@@ -1,15 +1,10 @@
-using System;
-
 namespace VALVOBEX.Nexus.SDK {
 	/// <summary>
 	/// Messaging device (device type 70).
 	/// </summary>
 	public class Messaging : Device {
 
-		private Server server;
-
 		public Messaging(Server associatedServer) {
-			this.server = associatedServer;
 		}
 
 		/// <summary>

@@ -1,6 +1,5 @@
 using System.ComponentModel.Composition;
 using System.Diagnostics.CodeAnalysis;
-using Pelnetor.Core.SPx.Common.Interfaces;
 using Pelnetor.SDK.Interfaces.Enums;
 using Pelnetor.SDK.Interfaces.Interfaces;
 

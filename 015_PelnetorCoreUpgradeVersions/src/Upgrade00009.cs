@@ -6,8 +6,6 @@ using Pelnetor.SDK.Interfaces.Interfaces;
 
 namespace Pelnetor.Core.Upgrade.Versions
 {
-    using Pelnetor.SDK.Data.MongoDb.Interfaces;
-    using Pelnetor.SDK.Core.Resources;
     using MongoDB.Bson;
 
     public class Upgrade00009 : UpgradeBase

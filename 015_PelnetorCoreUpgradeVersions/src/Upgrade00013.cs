@@ -5,7 +5,6 @@ using Pelnetor.SDK.Common.Core;
 using Pelnetor.SDK.Common.Enums;
 using Pelnetor.SDK.Common.Models;
 using Pelnetor.SDK.Core.Resources;
-using Pelnetor.SDK.Data.MongoDb;
 using Pelnetor.SDK.Data.MongoDb.Interfaces;
 using Pelnetor.SDK.Interfaces.Attributes;
 using Pelnetor.SDK.Interfaces.Enums;

@@ -7,6 +7,7 @@ using System.Runtime.CompilerServices;
 using MongoDB.Bson;
 using Pelnetor.Core.Common.Core;
 using Pelnetor.SDK.Core.Resources;
+using Pelnetor.SDK.Data.MongoDb;
 using Pelnetor.SDK.Data.MongoDb.Interfaces;
 using Pelnetor.SDK.Interfaces.Attributes;
 using Pelnetor.SDK.Interfaces.Enums;
@@ -20,7 +21,7 @@ namespace Pelnetor.Core.Upgrade.Versions
     /// </summary>
     public abstract class UpgradeBase : IVersionUpgrade
     {
-        protected const string EntitiesCollection = "Entities";
+        protected const string EntitiesCollection = MongoDbEntityClient.EntitiesCollection;
         protected const string StoredUserDetailsType = "StoredUserDetails";
         protected const string PermissionSettingsType = "PermissionSettings";
         protected const string UserGroupType = "UserGroup";

@@ -10,16 +10,14 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Text.Json.Nodes;
-using System.Threading.Tasks;
 
 namespace Pelnetor.Stubs.Devices
 {
     public sealed class HyperSpikeCamera : IDisposable
     {
-        private readonly HttpListener _listener = new HttpListener();
+        private readonly HttpListener _listener;
         private readonly object _sync = new object();
         private readonly HashSet<string> _tokens = new HashSet<string>();
         private readonly List<string> _calls = new List<string>();
@@ -28,17 +26,13 @@ namespace Pelnetor.Stubs.Devices
 
         public HyperSpikeCamera(int port)
         {
-            if (port == 0)
+            Port = port == 0 ? Loopback.FreePort() : port;
+            _listener = Loopback.ServeHttp($"http://127.0.0.1:{Port}/", context =>
             {
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-            }
-            Port = port;
-            _listener.Prefixes.Add($"http://127.0.0.1:{port}/");
-            _listener.Start();
-            Task.Run(Listen);
+                try { Handle(context); }
+                catch (Exception) { context.Response.StatusCode = 500; }
+                context.Response.Close();
+            });
         }
 
         public int Port { get; }
@@ -57,12 +51,6 @@ namespace Pelnetor.Stubs.Devices
         public double Volume { get; private set; } = -120;
         public string Track { get; private set; } = "";
 
-        /// <summary>Pan and tilt in degrees.</summary>
-        public (double Pan, double Tilt) Position
-        {
-            get { lock (_sync) { Drift(); return (_pan, _tilt); } }
-        }
-
         /// <summary>Pan and tilt velocities in degrees per second.</summary>
         public (double Pan, double Tilt) Velocity
         {
@@ -78,19 +66,6 @@ namespace Pelnetor.Stubs.Devices
         public void Dispose() => _listener.Close();
 
         public override string ToString() => $"127.0.0.1:{Port}";
-
-        private async Task Listen()
-        {
-            while (_listener.IsListening)
-            {
-                HttpListenerContext context;
-                try { context = await _listener.GetContextAsync(); }
-                catch (Exception) { return; }
-                try { Handle(context); }
-                catch (Exception) { context.Response.StatusCode = 500; }
-                context.Response.Close();
-            }
-        }
 
         private void Handle(HttpListenerContext context)
         {

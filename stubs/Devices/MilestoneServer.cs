@@ -13,21 +13,13 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
-using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
-using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
-using Microsoft.AspNetCore.Hosting.Server;
-using Microsoft.AspNetCore.Hosting.Server.Features;
 using Microsoft.AspNetCore.Http;
-using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Extensions.Hosting;
-using Microsoft.Extensions.Logging;
 
 namespace Pelnetor.Stubs.Devices
 {
@@ -41,37 +33,25 @@ namespace Pelnetor.Stubs.Devices
         private const double UnitsPerSecond = 0.2; // how far a speed of 1 moves an axis in a second
         private const string RevocationListPath = "/pki/authority.crl";
         private readonly WebApplication _app;
-        private byte[] _revocationList;
+        private readonly byte[] _revocationList;
         private readonly object _sync = new object();
         private readonly Dictionary<string, DateTime> _tokens = new Dictionary<string, DateTime>();
         private readonly List<(string CurrentToken, string NewToken)> _logins = new List<(string, string)>();
 
         public MilestoneServer(int recorderPort, int managementPort = 443)
         {
-            if (recorderPort == 0)
-            {
-                // The certificate names the recorder port (its revocation list is served there), so it is chosen first.
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                recorderPort = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-            }
-            Port = recorderPort;
-            var certificate = MakeCertificates();
-            var builder = WebApplication.CreateSlimBuilder();
-            builder.Logging.ClearProviders();
-            // The stand-in's owner stops it (Dispose); the host must not take over Ctrl+C and SIGTERM.
-            builder.Services.AddSingleton<IHostLifetime, OwnedLifetime>();
-            builder.WebHost.ConfigureKestrel(kestrel =>
+            // The certificate names the recorder port (its revocation list is served there), so it is chosen first.
+            Port = recorderPort == 0 ? Loopback.FreePort() : recorderPort;
+            // The client checks revocation online: the recorder serves the authority's empty list.
+            var certificate = Loopback.MakeCertificates("Milestone", $"http://127.0.0.1:{Port}{RevocationListPath}", out var authority, out var authorityFile, out _revocationList);
+            Authority = authority;
+            AuthorityFile = authorityFile;
+            _app = Loopback.StartKestrel(kestrel =>
             {
                 kestrel.Listen(IPAddress.Loopback, managementPort, listen => listen.UseHttps(certificate));
-                kestrel.Listen(IPAddress.Loopback, recorderPort);
-            });
-            _app = builder.Build();
-            _app.Run(Handle);
-            _app.StartAsync().GetAwaiter().GetResult();
-            var addresses = _app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses;
-            ManagementPort = addresses.Select(a => new Uri(a)).Single(u => u.Scheme == "https").Port;
+                kestrel.Listen(IPAddress.Loopback, Port);
+            }, Handle);
+            ManagementPort = Loopback.BoundPort(_app, "https");
             Cameras[Guid.NewGuid()] = new Camera { Name = "Camera 1" };
         }
 
@@ -87,10 +67,10 @@ namespace Pelnetor.Stubs.Devices
         public TimeSpan TimeToLive { get; set; } = TimeSpan.FromHours(1);
 
         /// <summary>The certificate authority of the management server's certificate.</summary>
-        public X509Certificate2 Authority { get; private set; }
+        public X509Certificate2 Authority { get; }
 
         /// <summary>The authority as a PEM file, to be trusted by the client's run.</summary>
-        public string AuthorityFile { get; private set; }
+        public string AuthorityFile { get; }
 
         /// <summary>The recorder's cameras by device id.</summary>
         public Dictionary<Guid, Camera> Cameras { get; } = new Dictionary<Guid, Camera>();
@@ -110,38 +90,7 @@ namespace Pelnetor.Stubs.Devices
             public double PanSpeed { get; set; }
             public double TiltSpeed { get; set; }
             public double ZoomSpeed { get; set; }
-            public List<string> DriverCommands { get; } = new List<string>();
             internal DateTime Moved { get; set; } = DateTime.UtcNow;
-        }
-
-        private X509Certificate2 MakeCertificates()
-        {
-            var now = DateTimeOffset.UtcNow;
-            using var authorityKey = RSA.Create(2048);
-            var authorityRequest = new CertificateRequest("CN=Pelnetor Milestone stand-in authority", authorityKey, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
-            authorityRequest.CertificateExtensions.Add(new X509BasicConstraintsExtension(true, false, 0, true));
-            authorityRequest.CertificateExtensions.Add(new X509KeyUsageExtension(X509KeyUsageFlags.KeyCertSign | X509KeyUsageFlags.CrlSign, true));
-            authorityRequest.CertificateExtensions.Add(new X509SubjectKeyIdentifierExtension(authorityRequest.PublicKey, false));
-            using var authority = authorityRequest.CreateSelfSigned(now.AddDays(-1), now.AddDays(30));
-            Authority = X509CertificateLoader.LoadCertificate(authority.RawData);
-            // An empty revocation list, served by the recorder: the client checks revocation online.
-            _revocationList = new CertificateRevocationListBuilder().Build(authority, 1, now.AddDays(30), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1, now.AddDays(-1));
-            AuthorityFile = Path.Combine(Path.GetTempPath(), $"pelnetor-milestone-authority-{Environment.ProcessId}.pem");
-            File.WriteAllText(AuthorityFile, Authority.ExportCertificatePem());
-
-            using var key = RSA.Create(2048);
-            var request = new CertificateRequest("CN=127.0.0.1", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
-            var names = new SubjectAlternativeNameBuilder();
-            names.AddIpAddress(IPAddress.Loopback);
-            names.AddDnsName("localhost");
-            request.CertificateExtensions.Add(names.Build());
-            request.CertificateExtensions.Add(new X509KeyUsageExtension(X509KeyUsageFlags.DigitalSignature | X509KeyUsageFlags.KeyEncipherment, true));
-            request.CertificateExtensions.Add(new X509EnhancedKeyUsageExtension(new OidCollection { new Oid("1.3.6.1.5.5.7.3.1") }, false));
-            request.CertificateExtensions.Add(X509AuthorityKeyIdentifierExtension.CreateFromCertificate(authority, true, false));
-            request.CertificateExtensions.Add(CertificateRevocationListBuilder.BuildCrlDistributionPointExtension(new[] { $"http://127.0.0.1:{Port}{RevocationListPath}" }));
-            using var signed = request.Create(authority, now.AddDays(-1), now.AddDays(30), RandomNumberGenerator.GetBytes(8));
-            using var withKey = signed.CopyWithPrivateKey(key);
-            return X509CertificateLoader.LoadPkcs12(withKey.Export(X509ContentType.Pfx), null);
         }
 
         private async Task Handle(HttpContext context)
@@ -242,8 +191,7 @@ namespace Pelnetor.Stubs.Devices
                     var position = Child(operation, "ptzArgs");
                     MoveTo(camera, Pair(position, "movement", "pan", camera.Pan), Pair(position, "movement", "tilt", camera.Tilt), Pair(position, "movement", "zoom", camera.Zoom));
                     break;
-                case "SendDriverCommand":
-                    camera.DriverCommands.Add(Text(operation, "command"));
+                case "SendDriverCommand": // the recorder hands it to the camera's driver; nothing here to keep
                     break;
                 case "PTZGetAbsolutePosition":
                     return $"<PTZGetAbsolutePositionResponse xmlns=\"{RecorderNs}\"><PTZGetAbsolutePositionResult>" +
@@ -313,13 +261,6 @@ namespace Pelnetor.Stubs.Devices
             _app.StopAsync().GetAwaiter().GetResult();
             ((IDisposable)_app).Dispose();
             File.Delete(AuthorityFile);
-        }
-
-        private sealed class OwnedLifetime : IHostLifetime
-        {
-            public Task WaitForStartAsync(CancellationToken cancellationToken) => Task.CompletedTask;
-
-            public Task StopAsync(CancellationToken cancellationToken) => Task.CompletedTask;
         }
 
         public override string ToString() => $"127.0.0.1:{ManagementPort} (management, HTTPS), recorder 127.0.0.1:{Port}; cameras: " +

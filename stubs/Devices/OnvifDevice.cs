@@ -7,12 +7,9 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
-using System.Threading.Tasks;
 using System.Xml.Linq;
 
 namespace Pelnetor.Stubs.Devices
@@ -24,24 +21,15 @@ namespace Pelnetor.Stubs.Devices
         private const string PanTiltSpace = "http://www.onvif.org/ver10/tptz/PanTiltSpaces/PositionGenericSpace";
         private const string ZoomSpace = "http://www.onvif.org/ver10/tptz/ZoomSpaces/PositionGenericSpace";
         private const double UnitsPerSecond = 0.2; // how far a velocity of 1 moves an axis in a second
-        private readonly HttpListener _listener = new HttpListener();
+        private readonly HttpListener _listener;
         private readonly object _sync = new object();
         private float _pan, _tilt, _zoom, _panSpeed, _tiltSpeed, _zoomSpeed;
         private DateTime _moved = DateTime.UtcNow;
 
         public OnvifDevice(int port)
         {
-            if (port == 0)
-            {
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-            }
-            Port = port;
-            _listener.Prefixes.Add($"http://127.0.0.1:{port}/onvif/");
-            _listener.Start();
-            Task.Run(Listen);
+            Port = port == 0 ? Loopback.FreePort() : port;
+            _listener = Loopback.ServeHttp($"http://127.0.0.1:{Port}/onvif/", Handle);
         }
 
         public int Port { get; }
@@ -52,14 +40,6 @@ namespace Pelnetor.Stubs.Devices
 
         /// <summary>Auxiliaries and their state ("Wiper" → "Off"); the node offers "tt:Name|On" and "tt:Name|Off" for each.</summary>
         public Dictionary<string, string> Auxiliaries { get; } = new Dictionary<string, string> { ["Wiper"] = "Off", ["IRLamp"] = "Off" };
-
-        private readonly List<string> _calls = new List<string>();
-
-        /// <summary>Every operation called, oldest first.</summary>
-        public List<string> Calls
-        {
-            get { lock (_sync) return _calls.ToList(); }
-        }
 
         /// <summary>The current position, in the generic spaces.</summary>
         public (float Pan, float Tilt, float Zoom) Position
@@ -73,23 +53,6 @@ namespace Pelnetor.Stubs.Devices
             get { lock (_sync) return (_panSpeed, _tiltSpeed, _zoomSpeed); }
         }
 
-        private async Task Listen()
-        {
-            while (_listener.IsListening)
-            {
-                HttpListenerContext context;
-                try
-                {
-                    context = await _listener.GetContextAsync();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-                _ = Task.Run(() => Handle(context));
-            }
-        }
-
         private void Handle(HttpListenerContext context)
         {
             string reply;
@@ -100,7 +63,6 @@ namespace Pelnetor.Stubs.Devices
                 var operation = request.Root.Element(XName.Get("Body", Env)).Elements().First();
                 lock (_sync)
                 {
-                    _calls.Add(operation.Name.LocalName);
                     Drift();
                     reply = Answer(operation);
                 }

@@ -3,7 +3,7 @@
 // FF, address, command 1, command 2, data 1, data 2, checksum (sum of address..data 2, modulo 256). A frame with a bad
 // checksum is counted and dropped. Command 2 bits 0x02/0x04/0x08/0x10 pan right/left and tilt up/down at data 1 / data 2
 // (0..64) and all zero stops; 0x4B/0x4D set the pan/tilt position (1/100 degree), 0x4F the zoom (0..65535); 0x07
-// calls a preset and 0x09 sets an auxiliary, numbered in data 2. Nothing is answered. The position drifts at the speeds.
+// calls a preset, numbered in data 2. Nothing is answered. The position drifts at the speeds.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,7 +20,7 @@ namespace Pelnetor.Stubs.Devices
         private readonly object _sync = new object();
         private readonly List<Socket> _clients = new List<Socket>();
         private readonly List<byte[]> _frames = new List<byte[]>();
-        private readonly List<int> _presets = new List<int>(), _auxiliaries = new List<int>();
+        private readonly List<int> _presets = new List<int>();
         private double _pan, _tilt, _zoom;
         private int _panSpeed, _tiltSpeed;
         private DateTime _moved = DateTime.UtcNow;
@@ -53,15 +53,10 @@ namespace Pelnetor.Stubs.Devices
             get { lock (_sync) return _frames.ToList(); }
         }
 
-        /// <summary>Presets called (command 2 = 0x07) and auxiliaries set (0x09), by number in data 2.</summary>
+        /// <summary>Presets called (command 2 = 0x07), by number in data 2.</summary>
         public List<int> PresetsCalled
         {
             get { lock (_sync) return _presets.ToList(); }
-        }
-
-        public List<int> AuxiliariesSet
-        {
-            get { lock (_sync) return _auxiliaries.ToList(); }
         }
 
         public int BadFrames { get; private set; }
@@ -130,7 +125,6 @@ namespace Pelnetor.Stubs.Devices
                 switch (com2)
                 {
                     case 0x07: _presets.Add(d2); return;
-                    case 0x09: _auxiliaries.Add(d2); return;
                     case 0x4B: _pan = value / 100.0 % 360; return;
                     // Tilt positions: 0..9000 is down by that much, 27000..35999 up by 360° less the value.
                     case 0x4D: _tilt = value > 18000 ? 360 - value / 100.0 : -value / 100.0; return;

@@ -20,12 +20,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
-using Microsoft.AspNetCore.Hosting.Server;
-using Microsoft.AspNetCore.Hosting.Server.Features;
 using Microsoft.AspNetCore.Http;
-using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Extensions.Hosting;
-using Microsoft.Extensions.Logging;
 
 namespace Pelnetor.Stubs.Devices
 {
@@ -40,16 +35,11 @@ namespace Pelnetor.Stubs.Devices
 
         public SightLogixCamera(int port)
         {
-            var certificate = MakeCertificates();
-            var builder = WebApplication.CreateSlimBuilder();
-            builder.Logging.ClearProviders();
-            // Ctrl+C and SIGTERM belong to the program that runs the stand-in, not to Kestrel's host.
-            builder.Services.AddSingleton<IHostLifetime, NoSignals>();
-            builder.WebHost.ConfigureKestrel(kestrel => kestrel.Listen(IPAddress.Loopback, port, listen => listen.UseHttps(certificate)));
-            _app = builder.Build();
-            _app.Run(Handle);
-            _app.StartAsync().GetAwaiter().GetResult();
-            Port = new Uri(_app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.Single()).Port;
+            var certificate = Loopback.MakeCertificates("SightLogix", null, out var authority, out var authorityFile, out _);
+            Authority = authority;
+            AuthorityFile = authorityFile;
+            _app = Loopback.StartKestrel(kestrel => kestrel.Listen(IPAddress.Loopback, port, listen => listen.UseHttps(certificate)), Handle);
+            Port = Loopback.BoundPort(_app, "https");
         }
 
         public int Port { get; }
@@ -70,13 +60,12 @@ namespace Pelnetor.Stubs.Devices
             new List<(int, double, double, double, double)> { (1, 100, 100, 45, 1.5), (2, 150, 50, 90, 1) };
 
         /// <summary>The certificate authority of the camera's certificate.</summary>
-        public X509Certificate2 Authority { get; private set; }
+        public X509Certificate2 Authority { get; }
 
         /// <summary>The authority as a PEM file, to be trusted by the client's run.</summary>
-        public string AuthorityFile { get; private set; }
+        public string AuthorityFile { get; }
 
-        /// <summary>Metadata requests answered, and requests refused for want of a good digest.</summary>
-        public int Streams { get; private set; }
+        /// <summary>Metadata requests refused for want of a good digest.</summary>
         public int Refused { get; private set; }
 
         public void Dispose()
@@ -87,37 +76,6 @@ namespace Pelnetor.Stubs.Devices
         }
 
         public override string ToString() => $"127.0.0.1:{Port}; authority: {AuthorityFile}";
-
-        private sealed class NoSignals : IHostLifetime
-        {
-            public Task WaitForStartAsync(CancellationToken cancellationToken) => Task.CompletedTask;
-            public Task StopAsync(CancellationToken cancellationToken) => Task.CompletedTask;
-        }
-
-        private X509Certificate2 MakeCertificates()
-        {
-            var now = DateTimeOffset.UtcNow;
-            using var authorityKey = RSA.Create(2048);
-            var authorityRequest = new CertificateRequest($"CN=Pelnetor SightLogix stand-in authority {Guid.NewGuid():N}", authorityKey, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
-            authorityRequest.CertificateExtensions.Add(new X509BasicConstraintsExtension(true, false, 0, true));
-            authorityRequest.CertificateExtensions.Add(new X509KeyUsageExtension(X509KeyUsageFlags.KeyCertSign, true));
-            authorityRequest.CertificateExtensions.Add(new X509SubjectKeyIdentifierExtension(authorityRequest.PublicKey, false));
-            using var authority = authorityRequest.CreateSelfSigned(now.AddDays(-1), now.AddDays(30));
-            Authority = X509CertificateLoader.LoadCertificate(authority.RawData);
-            AuthorityFile = Path.Combine(Path.GetTempPath(), $"pelnetor-sightlogix-authority-{Environment.ProcessId}-{Guid.NewGuid():N}.pem");
-            File.WriteAllText(AuthorityFile, Authority.ExportCertificatePem());
-
-            using var key = RSA.Create(2048);
-            var request = new CertificateRequest("CN=127.0.0.1", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
-            var names = new SubjectAlternativeNameBuilder();
-            names.AddIpAddress(IPAddress.Loopback);
-            request.CertificateExtensions.Add(names.Build());
-            request.CertificateExtensions.Add(X509AuthorityKeyIdentifierExtension.CreateFromCertificate(authority, true, false));
-            request.CertificateExtensions.Add(new X509EnhancedKeyUsageExtension(new OidCollection { new Oid("1.3.6.1.5.5.7.3.1") }, false));
-            using var leaf = request.Create(authority, now.AddDays(-1), now.AddDays(29), Guid.NewGuid().ToByteArray());
-            // Kestrel wants the key in a form it can use on every platform: round-trip through PKCS#12.
-            return X509CertificateLoader.LoadPkcs12(leaf.CopyWithPrivateKey(key).Export(X509ContentType.Pkcs12), null);
-        }
 
         private async Task Handle(HttpContext context)
         {
@@ -135,7 +93,6 @@ namespace Pelnetor.Stubs.Devices
                 context.Response.Headers["WWW-Authenticate"] = $"Digest realm=\"{Realm}\", qop=\"auth\", nonce=\"{nonce}\", algorithm=MD5";
                 return;
             }
-            Streams++;
             Console.WriteLine("sightlogix: metadata stream opened");
             context.Response.ContentType = "text/xml";
             var output = context.Response.Body;

@@ -51,14 +51,14 @@ namespace Pelnetor.Stubs.MongoDb
 
         public ConnectionAvailability DatabaseAvailability => ConnectionAvailability.Available;
 
-        /// <summary>
-        /// A file store has no feature levels; the last one asked for is kept.
-        /// </summary>
-        public Version FeatureCompatibilityVersion { get; private set; }
-
         public IEnumerable<string> CollectionNames => _collections.Keys;
 
-        public void SetFeatureCompabilityVersion(Version version) => FeatureCompatibilityVersion = version;
+        /// <summary>
+        /// A file store has no feature levels to set.
+        /// </summary>
+        public void SetFeatureCompabilityVersion(Version version)
+        {
+        }
 
         public BsonDocument GetDbObjectsAsBson<T>(Expression<Func<T, bool>> filter, string collectionName) =>
             new BsonDocument("Results", new BsonArray(Find(collectionName, Filter(filter)).Select(d => d.DeepClone())));

@@ -3,10 +3,8 @@ namespace System.Windows
 {
     public enum MessageBoxResult
     {
-        None = 0,
         OK = 1,
         Cancel = 2,
-        Yes = 6,
-        No = 7
+        Yes = 6
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using Pelnetor.Core.MachineLearning.MLClassification;
@@ -15,14 +16,17 @@ namespace Pelnetor.Core.MachineLearning.Tests
     /// <summary>
     /// ML classification of live tracks through the shipped autoencoder model and the TensorFlow inferer.
     /// </summary>
-    public class ClassificationTests
+    public class ClassificationTests : IDisposable
     {
         private static readonly ConsoleLogger Logger = new ConsoleLogger();
+        private readonly string _folder = Directory.CreateTempSubdirectory("pelnetor-003-store").FullName;
+
+        public void Dispose() => Directory.Delete(_folder, true);
 
         [Fact]
         public void LiveTrackSightingsGetTheClassAndProbabilityOfTheNearestTruthData()
         {
-            var factory = new ClassificationManagerFactory(Logger, new PerformanceController(null), new FakeEntityClient(TestData.Config()));
+            var factory = new ClassificationManagerFactory(Logger, new PerformanceController(null), TestData.Store(_folder, TestData.Config()));
             var manager = factory.GetClassificationManager();
             manager.GetConfiguration(Guid.Empty);
             try
@@ -80,7 +84,7 @@ namespace Pelnetor.Core.MachineLearning.Tests
         [Fact]
         public void TheManagerDoesNotStartWithoutItsModelFile()
         {
-            var manager = new ClassificationManagerAutoencoder(Logger, new PerformanceController(null), new FakeEntityClient(null), 1000,
+            var manager = new ClassificationManagerAutoencoder(Logger, new PerformanceController(null), TestData.Store(_folder, null), 1000,
                 TestData.Config(), "NoSuchModel.pb");
             Assert.False(manager.Start());
         }

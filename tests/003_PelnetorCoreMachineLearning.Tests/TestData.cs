@@ -7,7 +7,9 @@ using Pelnetor.SDK.Common.Enums;
 using Pelnetor.SDK.Common.Tracks;
 using Pelnetor.SDK.Core.Interfaces;
 using Pelnetor.SDK.Core.MongoDb;
+using Pelnetor.SDK.Data.MongoDb;
 using Pelnetor.SDK.Interfaces.Enums;
+using Pelnetor.Stubs.MongoDb;
 
 namespace Pelnetor.Core.MachineLearning.Tests
 {
@@ -74,23 +76,15 @@ namespace Pelnetor.Core.MachineLearning.Tests
                 Position = new Vector3 { X = x, Y = y }, Course = course, Strength = strength, Weight = weight, RangeMetres = range,
                 RecordedTime = new DateTime(2024, 1, 1, hour, 0, 0, DateTimeKind.Utc), LastSeen = DateTime.UtcNow
             };
-    }
 
-    /// <summary>
-    /// The entity store, holding one classifier configuration.
-    /// </summary>
-    internal class FakeEntityClient : IEntityClient
-    {
-        private readonly MLClassificationManagerConfig _config;
-
-        public FakeEntityClient(MLClassificationManagerConfig config) => _config = config;
-
-        public T GetEntity<T>(Guid id) => _config != null && _config.Id == id ? (T)(object)_config : default;
-
-        public IEnumerable<T> GetEntities<T>(Guid entityTypeId) => throw new NotSupportedException();
-        public IEnumerable<T> GetEntities<T>(Func<T, bool> filter) => throw new NotSupportedException();
-        public void InsertEntity<T>(T entity, string collectionName = null) => throw new NotSupportedException();
-        public void UpdateEntity<T>(T entity, string collectionName = null) => throw new NotSupportedException();
-        public void DeleteEntity<T>(T entity, string collectionName = null) => throw new NotSupportedException();
+        /// <summary>
+        /// The entity store in the folder, holding the classifier configuration when one is given.
+        /// </summary>
+        public static IEntityClient Store(string folder, MLClassificationManagerConfig config)
+        {
+            var client = new MongoDbEntityClient(new MongoDbStore(folder), null);
+            if (config != null) client.InsertEntity(config);
+            return client;
+        }
     }
 }

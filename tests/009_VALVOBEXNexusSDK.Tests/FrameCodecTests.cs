@@ -3,7 +3,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
-using VALVOBEX.Nexus.SDK;
 
 namespace VALVOBEX.Nexus.SDK.Tests
 {

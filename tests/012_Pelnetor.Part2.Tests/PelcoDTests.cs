@@ -1,4 +1,3 @@
-using System;
 using System.Threading.Tasks;
 using Pelnetor.CameraProvider.Common.Extensions;
 using Pelnetor.CameraProvider.Common.Generic;

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using MongoDB.Bson;
 using Pelnetor.Core.Common.Core;
-using Pelnetor.Core.Upgrade;
 using Pelnetor.SDK.Common.Core;
 using Pelnetor.SDK.Core.Resources;
 using Pelnetor.SDK.Interfaces.Interfaces;

@@ -18,13 +18,10 @@ using Pelnetor.SDK.Common.Interfaces;
 using Pelnetor.SDK.Common.Models;
 using Pelnetor.SDK.Common.Tracks;
 using Pelnetor.SDK.Core.Interfaces;
-using Pelnetor.SDK.Core.Models;
 using Pelnetor.SDK.Interfaces.Enums;
 using Pelnetor.SDK.Interfaces.Interfaces;
 using Pelnetor.SDK.Interfaces.Attributes;
 using Pelnetor.SDK.Messaging.Messages;
-using Pelnetor.SDK.UI.Common.Interfaces;
-using Pelnetor.SDK.UI.WPF.Common.Enums;
 using Pelnetor.SDK.UI.WPF.Common.Interfaces;
 
 namespace Simulator.Security.Plugin.ViewModels

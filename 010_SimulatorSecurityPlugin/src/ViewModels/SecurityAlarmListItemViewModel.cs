@@ -7,10 +7,8 @@ using Pelnetor.SDK.Common.Enums;
 using Pelnetor.SDK.Common.General;
 using Pelnetor.SDK.Common.Interfaces;
 using Pelnetor.SDK.Core.Interfaces;
-using Pelnetor.SDK.Core.Models;
 using Pelnetor.SDK.Interfaces.Interfaces;
 using Pelnetor.SDK.UI.Common.Core;
-using Pelnetor.SDK.UI.Common.Interfaces;
 using Pelnetor.SDK.UI.WPF.Common.Core;
 using Pelnetor.SDK.UI.WPF.Common.Interfaces;
 

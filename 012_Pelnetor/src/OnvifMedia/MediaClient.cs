@@ -1,4 +1,5 @@
-// The subset of the ONVIF media service (ver10/media/wsdl) that DeviceManager calls, in the svcutil style of the Onvif folders.
+// The subset of the ONVIF media service (ver10/media/wsdl) that DeviceManager calls, in the svcutil style of the Onvif folders;
+// the schema's space descriptions are OnvifPTZ's.
 namespace OnvifMedia {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.2")]
@@ -54,39 +55,13 @@ namespace OnvifMedia {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
     public partial class PanTiltLimits {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public Space2DDescription Range { get; set; }
+        public OnvifPTZ.Space2DDescription Range { get; set; }
     }
     
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
     public partial class ZoomLimits {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public Space1DDescription Range { get; set; }
-    }
-    
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public partial class Space2DDescription {
-        [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI", Order=0)]
-        public string URI { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public FloatRange XRange { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public FloatRange YRange { get; set; }
-    }
-    
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public partial class Space1DDescription {
-        [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI", Order=0)]
-        public string URI { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public FloatRange XRange { get; set; }
-    }
-    
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public partial class FloatRange {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public float Min { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public float Max { get; set; }
+        public OnvifPTZ.Space1DDescription Range { get; set; }
     }
     
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]

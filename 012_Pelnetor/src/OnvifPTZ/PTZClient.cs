@@ -1,4 +1,5 @@
-// The subset of the ONVIF PTZ service (ver20/ptz/wsdl) that DeviceManager calls, in the svcutil style of the Onvif folders.
+// The subset of the ONVIF PTZ service (ver20/ptz/wsdl) that DeviceManager calls, in the svcutil style of the Onvif folders;
+// the schema's FloatRange is OnvifDevice's.
 namespace OnvifPTZ {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.2")]
@@ -165,9 +166,9 @@ namespace OnvifPTZ {
         [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI", Order=0)]
         public string URI { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public FloatRange XRange { get; set; }
+        public OnvifDevice.FloatRange XRange { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public FloatRange YRange { get; set; }
+        public OnvifDevice.FloatRange YRange { get; set; }
     }
     
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
@@ -175,15 +176,7 @@ namespace OnvifPTZ {
         [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI", Order=0)]
         public string URI { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public FloatRange XRange { get; set; }
-    }
-    
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public partial class FloatRange {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public float Min { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public float Max { get; set; }
+        public OnvifDevice.FloatRange XRange { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.2")]

@@ -10,12 +10,10 @@ using Pelnetor.SDK.Common.Core;
 using Pelnetor.SDK.Common.Enums;
 using Pelnetor.SDK.Common.Interfaces;
 using Pelnetor.SDK.Common.Licensing;
-using Pelnetor.SDK.Core.Models;
 using Pelnetor.SDK.Interfaces.Enums;
 using Pelnetor.SDK.Messaging.WebSockets.Interfaces;
 using Pelnetor.SDK.UI.Common.Attributes;
 using Pelnetor.SDK.UI.WPF.Common.Core;
-using Pelnetor.SDK.UI.WPF.Common.Interfaces;
 using Pelnetor.SDK.UI.WPF.Common.ViewModels;
 
 namespace Pelnetor.CameraProvider.UI.Common.ViewModels

@@ -9,7 +9,6 @@ using Pelnetor.SDK.Common.Interfaces;
 using Pelnetor.SDK.Messaging.Messages;
 using Pelnetor.SDK.UI.Common.Attributes;
 using Pelnetor.SDK.UI.WPF.Common.ViewModels;
-using Pelnetor.SDK.UI.WPF.Common.Interfaces;
 
 namespace Pelnetor.CameraProvider.UI.Common.ViewModels
 {

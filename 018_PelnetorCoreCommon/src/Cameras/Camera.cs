@@ -17,6 +17,7 @@ namespace Pelnetor.Core.Common.Cameras
     /// </summary>
     public class Camera : SDK.Common.Sensor.Sensor, ICamera
     {
+        // Made up here: no file gives the camera entity type's id.
         public new static Guid EntityType = new Guid("{8E1F3A52-6C0D-4B7E-9F24-3D5A7C1B0E96}");
 
         public Camera()

@@ -15,6 +15,7 @@ namespace Pelnetor.Core.Common.Cameras
     /// </summary>
     public abstract class CameraControlProvider : Entity, IVmsProvider
     {
+        // The id of 012's FakeControlTarget (FakeOnvifTarget), which this assembly cannot reference.
         public static Guid FakeControlProvider = new Guid("{211428EE-3243-4B0E-B40E-5282C0BFF8EC}");
 
         public static Guid DirectControlProvider = Guid.Empty;

@@ -39,7 +39,8 @@ namespace Pelnetor.CameraProvider.Common.Bosch
 				return Task.CompletedTask;
 			}
 
-			// Com2 0x09 sets the auxiliary output whose number is in Data2.
+			// Com2 0x09 sets the auxiliary output whose number is in Data2. That a Bosch command's
+			// number is its auxiliary's is a guess: nothing in the code maps them.
 			var packet = new PelcoDPacket {Add = CameraId, Com2 = 0x09, Data2 = (byte) command.CommandId};
 			PelcoDPacket.CalculateChecksum(packet);
 			SendData(packet);
