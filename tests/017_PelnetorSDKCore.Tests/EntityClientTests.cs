@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using MongoDB.Bson;
 using Pelnetor.Core.Common.Cameras;
 using Pelnetor.Core.Security.Common.Core;
 using Pelnetor.Core.SPx.Common.Models;
@@ -57,6 +58,9 @@ namespace Pelnetor.SDK.Core.Tests
             client.InsertEntity(camera);
             client.InsertEntity(dome);
             client.InsertEntity(alarm, "Alarms");
+            // The upgrades' version record shares the collection and names no class: it is no entity.
+            var version = Guid.NewGuid();
+            new MongoDbStore(_folder).UpdateDbObject(new BsonDocument { { "_id", new BsonBinaryData(version, GuidRepresentation.Standard) }, { "Version", "4.11.0.21" } }, version, "Entities");
 
             // A second store over the same folder reads what the first one saved.
             client = NewClient();

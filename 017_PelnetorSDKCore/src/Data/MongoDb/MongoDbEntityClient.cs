@@ -103,7 +103,8 @@ namespace Pelnetor.SDK.Data.MongoDb
 
         /// <summary>
         /// The class named by the document's discriminator (the last name of a hierarchy) among the
-        /// loaded classes that are a T; null when there is none.
+        /// loaded classes that are a T; null when there is none, and for a document that names no
+        /// class (no entity, e.g. a collection's version record).
         /// </summary>
         private static Type ClassOf<T>(BsonDocument document)
         {
@@ -111,7 +112,7 @@ namespace Pelnetor.SDK.Data.MongoDb
             if (discriminator.IsBsonArray)
                 discriminator = discriminator.AsBsonArray.LastOrDefault() ?? BsonNull.Value;
             if (!discriminator.IsString)
-                return typeof(T).IsAbstract || typeof(T).IsInterface ? null : typeof(T);
+                return null;
 
             var assemblies = AppDomain.CurrentDomain.GetAssemblies();
             if (assemblies.Length != _assemblyCount)
