@@ -1,4 +1,5 @@
 using Pelnetor.Core.Common.Cameras;
+using Pelnetor.Core.Common.Core;
 using Pelnetor.Core.Common.Interfaces;
 using Pelnetor.SDK.Common;
 using Pelnetor.SDK.Common.Core;
@@ -50,7 +51,7 @@ namespace Pelnetor.Host
             Di.RegisterInstance<ICommandManager>(new ConsoleCommandManager());
             Di.RegisterInstance<ICameraController>(CameraController);
             // The host holds no licence: the system service grants nothing.
-            Di.RegisterInstance<IWsSystemServiceClient>(new WsSystemServiceClient(null));
+            Di.RegisterInstance<IWsSystemServiceClient>(new WsSystemServiceClient(null, ApplicationTypes.Cameras, ApplicationTypes.Milestone));
         }
 
         public PubSubManager Bus { get; }

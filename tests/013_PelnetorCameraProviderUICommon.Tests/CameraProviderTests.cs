@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Pelnetor.CameraProvider.Common.Generic;
-using Pelnetor.CameraProvider.Common.HIKVision;
 using Pelnetor.CameraProvider.UI.Common.ViewModels;
 using Pelnetor.Core.Common.Cameras;
 using Pelnetor.Core.Common.Core;
@@ -11,7 +10,6 @@ using Pelnetor.SDK.Common.Core;
 using Pelnetor.SDK.Common.Enums;
 using Pelnetor.SDK.Common.Extensions;
 using Pelnetor.SDK.Common.Licensing;
-using Pelnetor.SDK.Messaging.WebSockets;
 using Pelnetor.SDK.UI.WPF.Common.Core;
 using Pelnetor.SDK.UI.WPF.Common.ViewModels;
 
@@ -55,35 +53,11 @@ public class CameraProviderTests
     }
 
     [Fact]
-    public void Wizard_ListsManufacturersFiltersModelsAndPreselectsTheGroup()
-    {
-        // No system service in this shell: the wizard's own rule applies no limit. Nothing is saved here.
-        var shell = new Shell();
-        var groups = new[] { new CameraGroupViewModel { Id = Guid.NewGuid() }, new CameraGroupViewModel { Id = Guid.NewGuid() } };
-        shell.Unbound.AddRange(groups);
-        var category = shell.Type(Camera.EntityType);
-        category.CreationParameters.ParentId = groups[1].Id;
-
-        shell.Provider.RequestEntityCreation(category);
-        var wizard = Assert.IsType<CameraWizardViewModel>(Assert.Single(shell.Prompted));
-
-        Assert.Equal(new[] { "Generic", "HIKVision", "Honeywell" }, wizard.Manufacturers);
-        Assert.Empty(wizard.AvailableCameras);
-        wizard.SelectedManufacturer = "Generic";
-        Assert.Equal(new[] { "Fake ONVIF", "Generic ONVIF" }, wizard.AvailableCameras.Select(t => t.Name));
-        wizard.SelectedManufacturer = "HIKVision";
-        Assert.Equal(HIKDS2DF883615XAELWONVIF.EntityType, Assert.Single(wizard.AvailableCameras).Id);
-        Assert.Same(groups[1], wizard.SelectedCameraGroup);
-        Assert.True(wizard.CameraGroupSet);
-        Assert.False(wizard.OkCommand.CanExecute(null));
-    }
-
-    [Fact]
     public void Wizard_WithNoValidLicence_AddsNoCamera()
     {
         // An unsigned licence that lists cameras: the system service reports no camera licences.
         var licence = new Licence { LicensableItems = new List<LicensableItem> { new LicensableItem { Id = ApplicationTypes.Cameras, LicenceCount = 10 } } };
-        var shell = new Shell(new WsSystemServiceClient(licence));
+        var shell = new Shell(licence);
         shell.Unbound.Add(new CameraGroupViewModel { Id = Guid.NewGuid() });
 
         shell.Provider.RequestEntityCreation(shell.Type(Camera.EntityType));

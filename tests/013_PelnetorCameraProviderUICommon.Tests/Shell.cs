@@ -7,11 +7,14 @@ using Pelnetor.CameraProvider.Common.HIKVision;
 using Pelnetor.CameraProvider.Common.Honeywell;
 using Pelnetor.CameraProvider.UI.Common.ViewModels;
 using Pelnetor.Core.Common.Cameras;
+using Pelnetor.Core.Common.Core;
 using Pelnetor.SDK.Common.Core;
 using Pelnetor.SDK.Common.Enums;
 using Pelnetor.SDK.Common.Interfaces;
+using Pelnetor.SDK.Common.Licensing;
 using Pelnetor.SDK.Core.Interfaces;
 using Pelnetor.SDK.Core.Resources;
+using Pelnetor.SDK.Messaging.WebSockets;
 using Pelnetor.SDK.Messaging.WebSockets.Interfaces;
 using Pelnetor.SDK.UI.WPF.Common.Core;
 using Pelnetor.SDK.UI.WPF.Common.Interfaces;
@@ -32,14 +35,14 @@ public sealed class Shell : IEntityManager, ICoreOperations
     public readonly DependencyInjectorImmutable Di;
     public readonly TestCameraProvider Provider;
 
-    public Shell(IWsSystemServiceClient systemService = null)
+    /// <param name="licence">The licence the system service holds (none by default): the wizard runs behind its gate.</param>
+    public Shell(Licence licence = null)
     {
         Di = new DependencyInjectorImmutable(typeof(Shell), new ConsoleLogger(), new PubSubManager());
         Di.RegisterInstance<IEntityManager>(this);
         Di.RegisterInstance<ICoreOperations>(this);
         Di.RegisterInstance<IResourceManager>(new ResourceManager());
-        if (systemService != null)
-            Di.RegisterInstance(systemService);
+        Di.RegisterInstance<IWsSystemServiceClient>(new WsSystemServiceClient(licence, ApplicationTypes.Cameras));
         Di.RegisterType<IWizardDialogViewModel, CameraWizardViewModel>(Camera.EntityType.ToString());
         Di.Build();
         Provider = new TestCameraProvider(Di);
