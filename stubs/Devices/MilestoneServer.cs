@@ -31,7 +31,8 @@ namespace Pelnetor.Stubs.Devices
         private const string StatusNs = "http://videoos.net/2/XProtectCSRecorderStatus2";
         private static readonly TimeSpan Grace = TimeSpan.FromSeconds(10);
         private const double UnitsPerSecond = 0.2; // how far a speed of 1 moves an axis in a second
-        private const string RevocationListPath = "/pki/authority.crl";
+        // .NET caches a downloaded list on disk: each authority gets a URL of its own.
+        private readonly string _revocationListPath = $"/pki/{Guid.NewGuid():N}.crl";
         private readonly WebApplication _app;
         private readonly byte[] _revocationList;
         private readonly object _sync = new object();
@@ -43,7 +44,7 @@ namespace Pelnetor.Stubs.Devices
             // The certificate names the recorder port (its revocation list is served there), so it is chosen first.
             Port = recorderPort == 0 ? Loopback.FreePort() : recorderPort;
             // The client checks revocation online: the recorder serves the authority's empty list.
-            var certificate = Loopback.MakeCertificates("Milestone", $"http://127.0.0.1:{Port}{RevocationListPath}", out var authority, out var authorityFile, out _revocationList);
+            var certificate = Loopback.MakeCertificates("Milestone", $"http://127.0.0.1:{Port}{_revocationListPath}", out var authority, out var authorityFile, out _revocationList);
             Authority = authority;
             AuthorityFile = authorityFile;
             _app = Loopback.StartKestrel(kestrel =>
@@ -106,7 +107,7 @@ namespace Pelnetor.Stubs.Devices
                     context.Response.Headers.WWWAuthenticate = "Basic realm=\"ManagementServer\"";
                     return;
                 }
-                if (!context.Request.IsHttps && path == RevocationListPath)
+                if (!context.Request.IsHttps && path == _revocationListPath)
                 {
                     context.Response.ContentType = "application/pkix-crl";
                     await context.Response.Body.WriteAsync(_revocationList);

@@ -118,7 +118,13 @@ namespace Pelnetor.Stubs.Devices
                 }
             }
             catch (Exception) { }
-            lock (_lock) _sessions.Remove(session);
+            // A session that has gone gives up the control token and its pending request.
+            lock (_lock)
+            {
+                _sessions.Remove(session);
+                if (_token == session.Id) (_token, _remoteStatus, _requester) = (0, 0, 0);
+                else if (_requester == session.Id) (_remoteStatus, _requester) = (0, 0);
+            }
             session.Socket.Dispose();
         }
 
