@@ -1,6 +1,7 @@
 using Pelnetor.Core.Common.Cameras;
 using Pelnetor.Core.Common.Core;
 using Pelnetor.Core.Common.Interfaces;
+using Pelnetor.Core.Upgrade;
 using Pelnetor.SDK.Common;
 using Pelnetor.SDK.Common.Core;
 using Pelnetor.SDK.Common.Interfaces;
@@ -37,6 +38,8 @@ namespace Pelnetor.Host
             if (storeFolder != null)
             {
                 Store = new MongoDbStore(storeFolder);
+                // The database is upgraded before any entity loads, as the product's service host does at start-up.
+                Upgraded = new UpgradeManager(Log, Store, Resources).Upgrade();
                 Di.RegisterInstance<IMongoDbClient>(Store);
                 Entities = new MongoDbEntityClient(Store, Bus);
                 Di.RegisterInstance<IEntityClient>(Entities);
@@ -61,6 +64,11 @@ namespace Pelnetor.Host
         public DependencyInjectorImmutable Di { get; }
 
         public MongoDbStore Store { get; }
+
+        /// <summary>
+        /// Whether every database upgrade succeeded (false without a store).
+        /// </summary>
+        public bool Upgraded { get; }
 
         public IEntityClient Entities { get; }
 

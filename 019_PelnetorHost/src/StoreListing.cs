@@ -14,13 +14,14 @@ namespace Pelnetor.Host
             var table = new Table().AddColumns("Collection", "Class", "Documents");
             foreach (var collection in store.CollectionNames.OrderBy(c => c).ToList())
             {
-                var documents = store.GetDbObjectsAsBson<BsonDocument>(d => true, collection).Values
-                    .SelectMany(v => v.AsBsonArray).Select(d => d.AsBsonDocument);
-                foreach (var group in documents.GroupBy(ClassOf).OrderBy(g => g.Key))
+                foreach (var group in Documents(store, collection).GroupBy(ClassOf).OrderBy(g => g.Key))
                     table.AddRow(collection, group.Key, group.Count().ToString());
             }
             AnsiConsole.Write(table);
         }
+
+        public static IEnumerable<BsonDocument> Documents(MongoDbStore store, string collection) =>
+            store.GetDbObjectsAsBson<BsonDocument>(d => true, collection).Values.SelectMany(v => v.AsBsonArray).Select(d => d.AsBsonDocument);
 
         private static string ClassOf(BsonDocument document)
         {

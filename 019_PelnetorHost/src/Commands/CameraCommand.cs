@@ -30,7 +30,7 @@ namespace Pelnetor.Host
             }
             var camera = (CameraDriver)Activator.CreateInstance(model);
             camera.Id = Guid.NewGuid();
-            camera.Name = $"{settings.Model} at 127.0.0.1:{settings.Port}";
+            camera.Name = settings.Port == 0 ? settings.Model : $"{settings.Model} at 127.0.0.1:{settings.Port}";
             ViewModelCommands.Set(camera, new[] { "IPAddress=127.0.0.1", $"Port={settings.Port}", $"UserName={settings.UserName}", $"Password={settings.Password}" }
                 .Where(p => model.GetProperty(p.Split('=')[0]) != null));
             // Placed on the site at --at, looking along its own axes.
