@@ -52,6 +52,20 @@ namespace Pelnetor.Core.MachineLearning.Tests
         }
 
         [Fact]
+        public void TwoSightingsWithTheSameRecordedTimeGiveAZeroAcceleration()
+        {
+            var trackId = Guid.NewGuid();
+            var first = TestData.VehicleSighting(trackId, 0);
+            var second = TestData.VehicleSighting(trackId, 0);
+            second.Speed = 14;
+            second.RecordedTime = first.RecordedTime;
+            var data = new ClassificationDataAutoencoder(trackId);
+            data.AddSighting(first, 10);
+            data.AddSighting(second, 10);
+            Assert.Equal(0f, data.GetSamples()[1][1]);
+        }
+
+        [Fact]
         public void TheInfererScoresFeatureWindowsOneAtATimeAndBatched()
         {
             var model = new TrackClassificationAutoencoderModel(Logger, TestData.Config());

@@ -81,8 +81,8 @@ namespace Pelnetor.Core.MachineLearning.MLClassification
                 var delta = sighting.Speed - PreviousSighting.Speed; //m/s
                 var time = sighting.RecordedTime - PreviousSighting.RecordedTime;
                 // Gives acceleration in m/s². Two sightings with the same RecordedTime give a zero
-                // time span, so the result is infinite or NaN.
-                deltaSpeed = delta / time.TotalSeconds; //m/s^2
+                // time span, so the acceleration is left at zero.
+                deltaSpeed = time.TotalSeconds != 0 ? delta / time.TotalSeconds : 0.0; //m/s^2
                 deltaCourse = sighting.Course.AngleBetweenInDegrees(PreviousSighting.Course);
             }
             // A coasting sighting still becomes the previous one, so the next delta spans the
