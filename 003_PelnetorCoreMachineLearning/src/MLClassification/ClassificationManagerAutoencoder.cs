@@ -119,6 +119,7 @@ namespace Pelnetor.Core.MachineLearning.MLClassification
                 _logger.Log($"Loaded classification configuration {_configuration.Id}.", this, LoggingLevel.Info);
                 // Start only runs once some configuration was found; a failed lookup leaves the
                 // manager stopped and sightings are then ignored.
+                if (_running) Stop();
                 Start();
             }
             else
@@ -297,12 +298,12 @@ namespace Pelnetor.Core.MachineLearning.MLClassification
         /// </summary>
         private void BatchedMlClassificationQueueHandler()
         {
-            while (_running)
+            while (_running && _mlClassificationThread == Thread.CurrentThread)
             {
+                var classificationDataObjects = new List<ClassificationDataAutoencoder>();
                 try
                 {
 
-                    var classificationDataObjects = new List<ClassificationDataAutoencoder>();
                     lock (_batchedClassificationDataQueueLock)
                     {
                         // An if rather than a loop means a wake with an empty queue yields an
@@ -311,7 +312,7 @@ namespace Pelnetor.Core.MachineLearning.MLClassification
                         {
                             Monitor.Wait(_batchedClassificationDataQueueLock);
                             // check for stop
-                            if (!_running) break;
+                            if (!_running || _mlClassificationThread != Thread.CurrentThread) break;
                         }
 
                         // Each pass takes at most BatchSize items; e.g. 25 queued with BatchSize
@@ -345,6 +346,7 @@ namespace Pelnetor.Core.MachineLearning.MLClassification
 
                         classificationData.ClassificationType = type;
                         classificationData.ClassificationProbability = probability;
+                        classificationData.EnqueuedForClassification = false;
                         // Latency runs from the time the track was queued to the time its result
                         // is stored, including waiting in the queue.
                         _mlClassificationLatency.UpdateTimeDifference(DateTime.UtcNow -
@@ -356,6 +358,7 @@ namespace Pelnetor.Core.MachineLearning.MLClassification
                     // Any failure skips the whole batch but keeps the thread alive for the next
                     // one.
                     _logger.Log($"Classification Manager - Failed to batch classify tracks [{e.Message}]", this, LoggingLevel.Error);
+                    foreach (var c in classificationDataObjects) c.EnqueuedForClassification = false;
                 }
             }
         }
