@@ -33,9 +33,9 @@ namespace Pelnetor.Core.MachineLearning.TrackClassification
         public IEnumerable<string> OutputNames { get; }
         public IEnumerable<string> InputNames { get; }
         /// <summary>
-        /// The setter does not use the assigned value.
+        /// The setter stores the assigned value as the model file name.
         /// </summary>
-        public string Filename { get => FilePathHelper.GetMachineFilenamePath(_modelPath, DataFolder); set => _modelPath = Filename; }
+        public string Filename { get => FilePathHelper.GetMachineFilenamePath(_modelPath, DataFolder); set => _modelPath = value; }
         private const string DataFolder = "ML";
         private const string SystemModelName = "TrackClassificationTensorFlowAutoEncoderModel.pb";
         private const string CustomModelName = "TrackClassificationTensorFlowAutoEncoderModelCustom.pb";
