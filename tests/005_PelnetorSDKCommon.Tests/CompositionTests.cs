@@ -33,6 +33,13 @@ public class SecurityRegistrations : IRegisterTypes, IRadarSettings
     public static void RegisterTypes(IGalvazaServiceBuilderBase builder) => builder.RegisterType<IRegistered, Registered>(true);
 }
 
+/// <summary>A plug-in type whose RegisterTypes fails.</summary>
+[SystemPluginMetaData(SystemModuleType.MessageBroker)]
+public class FailingRegistrations : IRegisterTypes
+{
+    public static void RegisterTypes(IGalvazaServiceBuilderBase builder) => throw new InvalidOperationException("registration failed");
+}
+
 /// <summary>J1 DI container with MEF composition, J2 reflection plug-in registration, and the signature check they rest on.</summary>
 public class CompositionTests
 {
@@ -59,6 +66,13 @@ public class CompositionTests
         var di = new DependencyInjectorImmutable(typeof(CompositionTests), new ConsoleLogger(), new PubSubManager());
         Assert.True(di.LoadPlugins(SystemModuleType.Simulator));
         Assert.Null(di.Resolve<IRegistered>());
+    }
+
+    [Fact]
+    public void LoadPlugins_FailsWhenAPluginRegistrationThrows()
+    {
+        var di = new DependencyInjectorImmutable(typeof(CompositionTests), new ConsoleLogger(), new PubSubManager());
+        Assert.False(di.LoadPlugins(SystemModuleType.MessageBroker));
     }
 
     [Fact]

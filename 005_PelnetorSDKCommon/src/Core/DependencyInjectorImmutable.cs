@@ -171,9 +171,10 @@ namespace Pelnetor.SDK.Common.Core
             }
             catch (Exception ex)
             {
-                // One failing RegisterTypes stops the remaining scan, and the failure is only
-                // logged, so LoadPlugins still goes on to build.
+                // One failing RegisterTypes stops the remaining scan; the failure is logged and
+                // passed on, so LoadPlugins does not build and returns false.
                 _logger?.Log($"Error calling RegisterTypes [{ex.Message}]", this);
+                throw;
             }
         }
 
