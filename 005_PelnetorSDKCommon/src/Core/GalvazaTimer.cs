@@ -9,6 +9,7 @@ namespace Pelnetor.SDK.Common.Core
         private Timer _timer;
         private object _state;
         private bool _callbackExecuting;
+        private readonly object _callbackLock = new object();
 
         public GalvazaTimer()
         {
@@ -62,7 +63,7 @@ namespace Pelnetor.SDK.Common.Core
         {
             // make sure that our callback does not happen while it's already running
             // this can only happen when the timer fires while our callback is still running
-            if (_callbackExecuting) return;
+            if (!Monitor.TryEnter(_callbackLock)) return;
             try
             {
                 // do not disable the timer or change it to burst mode
@@ -72,11 +73,12 @@ namespace Pelnetor.SDK.Common.Core
                 _callbackExecuting = true;
 
                 // execute the actual callback
-                Callback?.Invoke(state);
+                Callback?.Invoke(_state);
             }
             finally
             {
                 _callbackExecuting = false;
+                Monitor.Exit(_callbackLock);
             }
         }
 
