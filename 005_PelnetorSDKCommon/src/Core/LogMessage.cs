@@ -143,7 +143,7 @@ namespace Pelnetor.SDK.Common.Core
             if (arr.Length != 2)
                 return LoggingLevel.Info;
 
-            // debug maps to Debug; alert, err, emerg and critical map to Critical; every other
+            // debug maps to Debug; alert, err, emerg, crit and critical map to Critical; every other
             // severity maps to Info.
             switch (arr[1].ToLower())
             {
@@ -154,6 +154,7 @@ namespace Pelnetor.SDK.Common.Core
                 case "alert":
                 case "err":
                 case "emerg":
+                case "crit":
                 case "critical":
                     return LoggingLevel.Critical;
 
