@@ -45,30 +45,37 @@ namespace Pelnetor.SDK.Common.Core
 
         private async Task ChangeState(StateTrigger trigger)
         {
-            // The result of the timed wait is ignored, so after the timeout the transition runs
-            // without holding the lock, and the Release below still runs.
-            await _stateLock.WaitAsync(TimeSpan.FromMilliseconds(_transitionTimeoutMs));
-
-            switch (_currentState)
+            // If the timed wait expires, another transition still holds the lock and this one does not run.
+            if (!await _stateLock.WaitAsync(TimeSpan.FromMilliseconds(_transitionTimeoutMs)).ConfigureAwait(false))
             {
-                case State.Started:
-                    // A trigger that matches the current state does nothing; the state changes
-                    // only when the hook returns true, so a failed hook can be retried.
-                    if (trigger == StateTrigger.Stop && StopProcess())
-                    {
-                        _currentState = State.Stopped;
-                    }
-                    break;
-                case State.Stopped:
-                    if (trigger == StateTrigger.Start && StartProcess())
-                    {
-                        _currentState = State.Started;
-                    }
-                    break;
+                throw new TimeoutException("Timed out waiting for the current state transition to finish.");
             }
 
-            // If a hook throws, this line is not reached and the permit is never returned.
-            _stateLock.Release();
+            try
+            {
+                switch (_currentState)
+                {
+                    case State.Started:
+                        // A trigger that matches the current state does nothing; the state changes
+                        // only when the hook returns true, so a failed hook can be retried.
+                        if (trigger == StateTrigger.Stop && StopProcess())
+                        {
+                            _currentState = State.Stopped;
+                        }
+                        break;
+                    case State.Stopped:
+                        if (trigger == StateTrigger.Start && StartProcess())
+                        {
+                            _currentState = State.Started;
+                        }
+                        break;
+                }
+            }
+            finally
+            {
+                // The permit is returned even if a hook throws.
+                _stateLock.Release();
+            }
         }
         
         /// <summary>
