@@ -144,9 +144,9 @@ namespace Pelnetor.SDK.Common.Core
 
             LogManager.Configuration.AddTarget("radarlogfile", _asyncFileTarget);
 
-            // Final stops later rules from also receiving these events. Because the rule matches
-            // every logger, this affects all logging in the process.
-            LogManager.Configuration.LoggingRules.Add(new LoggingRule("*", LogLevel.Trace, _asyncFileTarget) { Final = true });
+            // Final stops later rules from also receiving these events. The rule matches only
+            // this logger, so other logging in the process is not affected.
+            LogManager.Configuration.LoggingRules.Add(new LoggingRule(logName, LogLevel.Trace, _asyncFileTarget) { Final = true });
             LogManager.ReconfigExistingLoggers();
             // This flag is global. It makes NLog failures throw everywhere, not only here.
             LogManager.ThrowExceptions = true;
