@@ -22,9 +22,9 @@ namespace Pelnetor.SDK.Common.Core
 
                 using (StreamReader sr = new StreamReader(stream))
                 {
-                    // Only the first ':' is meaningful, but Split cuts at every one, so a SUMMARY
-                    // containing ':' is truncated.
-                    var parts = sr.ReadLine()?.Split(':');
+                    // Only the first ':' is meaningful, so Split cuts at that one only and a SUMMARY
+                    // containing ':' is kept whole.
+                    var parts = sr.ReadLine()?.Split(new[] { ':' }, 2);
                     // The loop checks EndOfStream before handling the line it has already read, so
                     // the last line of the stream is never processed.
                     while (!sr.EndOfStream && parts != null)
@@ -64,7 +64,7 @@ namespace Pelnetor.SDK.Common.Core
                                 events.Add(new Tuple<string, DateTime>(name, eventTime));
                         }
 
-                        parts = sr.ReadLine()?.Split(':');
+                        parts = sr.ReadLine()?.Split(new[] { ':' }, 2);
                     }
                 }
 
