@@ -264,8 +264,8 @@ namespace Pelnetor.SDK.Common.Core
         }
 
         /// <summary>
-        /// Splits event minutes into hour, minute and second, rounding seconds to the nearest
-        /// minute and carrying into hour and day. Example: 390.6 minutes gives 06:31 with 36
+        /// Splits event minutes into hour, minute and second, rounding to the nearest second and
+        /// carrying into minute, hour and day. Example: 390.6 minutes gives 06:30 with 36
         /// seconds.
         /// </summary>
         private static DateTime ConvertToDate(double minutes, double jd)
@@ -276,7 +276,8 @@ namespace Pelnetor.SDK.Common.Core
             var tmp = 60.0 * (timeUTC - Math.Floor(timeUTC));
             var minute = Math.Floor(tmp);
             var second = Math.Floor((60.0 * (tmp - Math.Floor(tmp))) + 0.5);
-            minute = minute + (second >= 30 ? 1 : 0);
+            minute = minute + (second >= 60 ? 1 : 0);
+            second = second >= 60 ? second - 60 : second;
 
             if (minute >= 60)
             {
@@ -296,7 +297,7 @@ namespace Pelnetor.SDK.Common.Core
                 julianday -= 1;
             }
 
-            // The seconds are added as computed even when they were rounded up into the minute.
+            // The seconds are added after any full minute was carried out of them.
             return CalcDayFromJd(julianday).Add(new TimeSpan((int)hour, (int)minute, (int)second));
         }
 
