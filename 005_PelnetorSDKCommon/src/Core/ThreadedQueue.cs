@@ -17,6 +17,7 @@ namespace Pelnetor.SDK.Common.Core
         private readonly Queue<T> _tasks;
         private bool _stopping;
         private Thread _worker;
+        private Thread _stoppedWorker;
         private readonly IPerformanceController _performanceController;
         private ITimerCounter _workOnTaskTimerCounter;
         private ITotalCounter _averageQueueLengthCounter;
@@ -137,7 +138,10 @@ namespace Pelnetor.SDK.Common.Core
                         {
                             lock (_locker)
                             {
-                                _tasks.Dequeue();
+                                if (_tasks.Count > 0 && ReferenceEquals(_tasks.Peek(), t))
+                                {
+                                    _tasks.Dequeue();
+                                }
                             }
                         }
                         else
@@ -173,6 +177,21 @@ namespace Pelnetor.SDK.Common.Core
         /// </summary>
         public void Start()
         {
+            // A worker left running by Stop is allowed to reach its stop signal first.
+            _stoppedWorker?.Join();
+            _stoppedWorker = null;
+            if (_stopping)
+            {
+                lock (_locker)
+                {
+                    // A worker interrupted before it reached the stop signal leaves it queued; the
+                    // new worker would take it and end at once.
+                    if (_tasks.Count > 0 && _tasks.Peek() == null)
+                    {
+                        _tasks.Dequeue();
+                    }
+                }
+            }
             _stopping = false;
 
             if (_performanceController != null && _workOnTaskTimerCounter == null)
@@ -227,6 +246,7 @@ namespace Pelnetor.SDK.Common.Core
             }
 
             // The thread is discarded so a later Start builds a new one.
+            _stoppedWorker = _worker != null && _worker.IsAlive ? _worker : null;
             _worker = null;
             Interrupted = false;
 
