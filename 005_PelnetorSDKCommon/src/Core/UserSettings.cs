@@ -227,6 +227,9 @@ namespace Pelnetor.SDK.Common.Core
 		    clone.DisplayLocations = new Dictionary<Guid, PPIDisplayLocation>();
 		    // A null filter stays null in the clone.
 		    clone.AlarmDashBoardFilter = AlarmDashBoardFilter?.ToList();
+		    clone.ActiveLayers = ActiveLayers?.ToList();
+		    clone.TrackThreatFilter = TrackThreatFilter?.ToList();
+		    clone.DefaultSortOrders = DefaultSortOrders == null ? null : new Dictionary<string, string>(DefaultSortOrders);
             // PiPSettings, Layouts and DisplayLocations are read without a null check, so any of
             // them being null makes this throw.
             clone.DisplayLocations = DisplayLocations.ToDictionary(e => e.Key, e => (PPIDisplayLocation) e.Value.Clone());
