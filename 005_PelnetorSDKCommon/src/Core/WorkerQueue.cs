@@ -57,6 +57,7 @@ namespace Pelnetor.SDK.Common.Core
 
         private void WorkEngine(CancellationToken token)
         {
+            var tasks = _tasks;
             _started = true;
 
             while (true)
@@ -68,7 +69,7 @@ namespace Pelnetor.SDK.Common.Core
 
                     // Blocks until an item arrives; cancelling throws, and the catch below ends
                     // the loop.
-                    var taskData = _tasks.Take(token);
+                    var taskData = tasks.Take(token);
 
                     if (token.IsCancellationRequested)
                         break;
@@ -87,14 +88,22 @@ namespace Pelnetor.SDK.Common.Core
                         _ = new PerformanceCounterResult(_workOnTaskTimerCounter).LastValue;
                     }
                 }
-                catch (Exception)
+                catch (OperationCanceledException) when (token.IsCancellationRequested)
                 {
                     break;
                 }
+                catch (Exception)
+                {
+                    if (tasks.IsAddingCompleted)
+                        break;
+                }
             }
 
-            _tasks.CompleteAdding();
-            _started = false;
+            if (!token.IsCancellationRequested)
+            {
+                tasks.CompleteAdding();
+                _started = false;
+            }
         }
 
         private void TryAndRunTask(T data, CancellationToken token, bool tryTask = false, int tryFailureWaitMs=0)
