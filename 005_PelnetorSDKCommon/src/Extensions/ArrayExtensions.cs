@@ -17,9 +17,7 @@ namespace Pelnetor.SDK.Common.Extensions
 
             var res = new T[end - start];
 
-            // Buffer.BlockCopy counts bytes, not elements, and needs primitive arrays, so the
-            // counts match only for one-byte element types such as byte.
-            Buffer.BlockCopy(source, start, res, 0, end - start);
+            Array.Copy(source, start, res, 0, end - start);
 
             return res;
         }
@@ -29,8 +27,8 @@ namespace Pelnetor.SDK.Common.Extensions
             // Builds a new array; neither input is changed.
             var res = new T[source.Length + newData.Length];
 
-            Buffer.BlockCopy(source, 0, res, 0, source.Length);
-            Buffer.BlockCopy(newData, 0, res, source.Length, newData.Length);
+            Array.Copy(source, 0, res, 0, source.Length);
+            Array.Copy(newData, 0, res, source.Length, newData.Length);
 
             return res;
         }
