@@ -34,7 +34,7 @@ namespace Pelnetor.SDK.Common.Extensions
         {
             var sorted = collection.OrderBy(x => x).ToList();
             for (int i = 0; i < sorted.Count; i++)
-                collection.Move(collection.IndexOf(sorted[i]), i);
+                collection.Move(collection.Skip(i).ToList().IndexOf(sorted[i]) + i, i);
         }
 
         /// <summary>
