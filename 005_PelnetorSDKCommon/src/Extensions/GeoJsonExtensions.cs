@@ -59,7 +59,7 @@ namespace Pelnetor.SDK.Common.Extensions
             var color = entity.Ui.Color & 0x00FFFFFF;
             Dictionary<string, object> result = new Dictionary<string, object>
             {
-                { "name", entity.Name }, { "fill", $"#{color:X}" }, { "fill-opacity", opacity }
+                { "name", entity.Name }, { "fill", $"#{color:X6}" }, { "fill-opacity", opacity }
             };
 
             return result;
