@@ -30,8 +30,9 @@ public static class RawStructExtension
 			var size = Marshal.SizeOf(typeof(T));
 			bytes = new byte[size];
 			ptr = Marshal.AllocHGlobal(size);
-			Marshal.StructureToPtr(instance, ptr, true);
+			Marshal.StructureToPtr(instance, ptr, false);
 			Marshal.Copy(ptr, bytes, 0, size);
+			Marshal.DestroyStructure(ptr, typeof(T));
 		}
 		finally
 		{
