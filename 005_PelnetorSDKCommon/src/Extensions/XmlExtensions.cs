@@ -76,9 +76,8 @@ namespace Pelnetor.SDK.Common.Extensions
                     return null;
                 }
 
-                // FileMode.Open defaults to read-write access, so a read-only file fails and
-                // returns null.
-                using (FileStream fs = new FileStream(filePath, FileMode.Open))
+                // Opens with read access only, so a read-only file can still be loaded.
+                using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                 {
                     return new XmlSerializer(typeof(T)).Deserialize(fs) as T;
                 }
