@@ -33,6 +33,16 @@ public class SecurityTests
     }
 
     [Fact]
+    public void EncryptedDatagram_ReadIn_IsSentOnUnchanged()
+    {
+        var aead = new AeadCryptography();
+        var key = aead.GenerateKey();
+        var data = new HostEncryptedDataMessage(aead, new byte[] { 1, 2, 3 }, aead.GenerateNonce(), key).Data;
+
+        Assert.Equal(data, new HostEncryptedDataMessage(aead, data, key).Data);
+    }
+
+    [Fact]
     public void PasswordHash_VerifiesOnlyTheSamePassword()
     {
         var hash = Encryption.GeneratePasswordHash("correct horse");

@@ -59,6 +59,7 @@ namespace Pelnetor.SDK.Common.Networking
         public HostEncryptedDataMessage(ISymmetricCryptography symmetricCryptography, byte[] data, byte[] key)
         {
             _symmetricCryptography = symmetricCryptography;
+            _key = key;
 
             _marker = new byte[4];
             Buffer.BlockCopy(data, 0, _marker, 0, _marker.Length);
