@@ -56,6 +56,31 @@ public class UdpTests
         Assert.False(new UDPUnicastServer(new TestLogger(), port, "not an address").Start());
     }
 
+    [Fact]
+    public void ClientServer_ConnectsAgain_AfterAFailedBind()
+    {
+        var port = FreeUdpPort();
+        var socket = new UDPClientServer(new TestLogger());
+        var received = new BlockingCollection<string>();
+        socket.OnNewData += (_, e) => received.Add(Encoding.UTF8.GetString(e.RawData.Data));
+        using (new UdpClient(new IPEndPoint(IPAddress.Loopback, port)))
+        {
+            Assert.False(socket.Connect("127.0.0.1", "127.0.0.1", port));
+        }
+        Assert.True(socket.Connect("127.0.0.1", "127.0.0.1", port));
+        try
+        {
+            using var sender = new UdpClient();
+            sender.Send(Encoding.UTF8.GetBytes("track 7"), 7, new IPEndPoint(IPAddress.Loopback, port));
+            Assert.True(received.TryTake(out var text, 5000));
+            Assert.Equal("track 7", text);
+        }
+        finally
+        {
+            socket.Disconnect();
+        }
+    }
+
     /// <summary>
     /// Runs on its own thread moved into a new network namespace (as `unshare -n` does) with lo up
     /// and a 239/8 route, so the sockets made there never reach a real interface.

@@ -52,8 +52,8 @@ public class UDPClientServer : IUDPClientServer
             _port = port;
             _multicastTTL = multicastTTL;
 
-            // The socket is built and bound only once. A reconnect after Disconnect creates it
-            // again, while a failed Connect reuses it.
+            // The socket is built and bound only once. A reconnect after Disconnect or a failed
+            // Connect creates it again.
             if (_udpClient == null)
             {
                 _udpClient = new UdpClient
@@ -96,6 +96,8 @@ public class UDPClientServer : IUDPClientServer
         {
             _logger.Log($"Error starting UDP client [{_ipAddress}:{_port}]\r\n{e.Message}", this, LoggingLevel.Error);
             IsRunning = false;
+            _udpClient?.Close();
+            _udpClient = null;
         }
 
         return false;
