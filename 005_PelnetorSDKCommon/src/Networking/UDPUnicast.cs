@@ -139,6 +139,14 @@ public abstract class UDPUnicast : IUDPUnicast
                         break;
                 }
             }
+            catch (ObjectDisposedException) when (!_running)
+            {
+                return;
+            }
+            catch (Exception ex)
+            {
+                Logger.Log($"Error receiving UDP on port [{Port}]\r\n{ex.Message}", this, LoggingLevel.Error);
+            }
         }
     }
 
