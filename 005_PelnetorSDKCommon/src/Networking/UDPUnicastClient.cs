@@ -36,8 +36,14 @@ public class UDPUnicastClient : UDPUnicast, IUDPUnicastClient
         // and that would deadlock if run on the receive thread itself.
         ThreadPool.QueueUserWorkItem(state =>
         {
+            // A Disconnect made meanwhile has cleared the client and stays in force.
+            if (UDPClient == null)
+            {
+                return;
+            }
+
             Disconnect();
-            CreateAndInitSocket();
+            Initialise(_serverAddress);
         });
 
         return true;
