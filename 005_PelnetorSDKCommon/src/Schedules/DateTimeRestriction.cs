@@ -61,8 +61,8 @@ namespace Pelnetor.SDK.Common.Schedules
 
             // Schedules are cloned one by one so the copy can be edited on its own. Each entry
             // must be a TaskSchedule or the cast throws.
-            c.Schedules = new List<ITaskSchedule>();
-            foreach (var schedule in Schedules)
+            c.Schedules = Schedules == null ? null : new List<ITaskSchedule>();
+            foreach (var schedule in Schedules ?? Enumerable.Empty<ITaskSchedule>())
                 c.Schedules.Add(((TaskSchedule)schedule).Clone() as ITaskSchedule);
 
             return c;
