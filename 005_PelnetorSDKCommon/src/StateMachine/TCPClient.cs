@@ -108,7 +108,7 @@ public abstract class TCPClient<T> : ConnectionHandler where T: IRawData
             }
 
             Log("SendData [" + exp.Message + "]");
-            if (_reading == false)
+            if (_reading == false && ReadThreadRequired)
             {
                 return;
             }
@@ -205,7 +205,7 @@ public abstract class TCPClient<T> : ConnectionHandler where T: IRawData
         switch (AuthenticationType)
         {
             case TLSAuthenticationTypes.Certificate:
-                if (ClientFingerprints?.Count == 0)
+                if (ClientFingerprints == null || ClientFingerprints.Count == 0)
                 {
                     Logger.Log("No client fingerprints supplied", this);
                     return false;
