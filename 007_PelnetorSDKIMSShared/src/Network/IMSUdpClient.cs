@@ -39,14 +39,17 @@ namespace Pelnetor.SDK.IMS.Shared.Network
         /// </summary>
         public void Stop()
         {
-            try
+            lock (_clientLock)
             {
-                _client?.Close();
-                _client = null;
-            }
-            catch (Exception e)
-            {
-                LogError($"Error closing [{e.Message}]");
+                try
+                {
+                    _client?.Close();
+                    _client = null;
+                }
+                catch (Exception e)
+                {
+                    LogError($"Error closing [{e.Message}]");
+                }
             }
         }
 
@@ -66,7 +69,7 @@ namespace Pelnetor.SDK.IMS.Shared.Network
                 // Reopens the socket if an earlier failure closed it; Connect(port) must have run
                 // first so the end point is set.
                 Connect();
-                return _client?.SendAsync(rawData.ToArray(), rawData.Length);
+                return _client?.SendAsync(rawData.ToArray(), rawData.Length) ?? Task.CompletedTask;
             }
             catch (ObjectDisposedException)
             {
