@@ -31,7 +31,7 @@ namespace Pelnetor.SDK.IMS.Shared
             try
             {
                 // eg. Mar 16 23:13:54 
-                var timeSplit = logDate.Split(' ');
+                var timeSplit = logDate.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 if (timeSplit.Length != 3)
                 {
                     return DateTime.MinValue;
@@ -94,9 +94,9 @@ namespace Pelnetor.SDK.IMS.Shared
                 return Network.IMSLoggingLevel.Info;
             }
 
-            // Only debug, alert, err, emerg and critical are recognised; anything else, including
+            // Only debug, alert, err, emerg and crit/critical are recognised; anything else, including
             // "warning", becomes Info.
-            switch (levelSplit[1].ToLower())
+            switch (levelSplit[1].Split('[', ':')[0].ToLower())
             {
                 case "debug":
                     return Network.IMSLoggingLevel.Debug;
@@ -104,6 +104,7 @@ namespace Pelnetor.SDK.IMS.Shared
                 case "err": // An Error
                 case "emerg": // this level indicates that the system or app is no longer usable, and no further execution is possible.
                     return Network.IMSLoggingLevel.Error;
+                case "crit":
                 case "critical":
                     return Network.IMSLoggingLevel.Critical;
             }

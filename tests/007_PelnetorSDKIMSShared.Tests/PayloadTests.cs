@@ -107,6 +107,15 @@ public class RadarLogMessageTests
     }
 
     [Fact]
+    public void Parse_PaddedDayAndCritLevelWithProcessId_GivesTimeAndLevel()
+    {
+        var log = new RadarLogMessage("Mar  6 23:13:54 radar1 local7.crit[4061]: fan stopped", Guid.Empty, "radar1");
+
+        Assert.Equal(new DateTime(DateTime.UtcNow.Year, 3, 6, 23, 13, 54, DateTimeKind.Utc), log.Created);
+        Assert.Equal(IMSLoggingLevel.Critical, log.LogLevel);
+    }
+
+    [Fact]
     public void Parse_UnknownLevelOrMonth_FallsBack_AndShortLineThrows()
     {
         var before = DateTime.UtcNow.AddSeconds(-1);
