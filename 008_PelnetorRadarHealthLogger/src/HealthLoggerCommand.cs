@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
+using System.Globalization;
 using System.Net;
 using System.Reflection;
 using System.Text;
@@ -233,25 +234,25 @@ public sealed class HealthLoggerCommand : Command<HealthLoggerCommand.Settings>
         sb.Append(_lastHealthInfos
             .First(h => h.Type == RadarHealthInfoTypes.MotorDrive).Status);
         sb.Append(",");
-        sb.Append(_lastHealthInfos.First(h => h.Type == RadarHealthInfoTypes.MotorDrive).Value);
+        sb.Append(_lastHealthInfos.First(h => h.Type == RadarHealthInfoTypes.MotorDrive).Value.ToString(CultureInfo.InvariantCulture));
         sb.Append(",");
         sb.Append(_lastHealthInfos
             .First(h => h.Type == RadarHealthInfoTypes.Rotation).Status);
         sb.Append(",");
         // The raw rotation value is divided by 1000 and shown with three decimals, for example
         // 2500 becomes 2.500; the table uses the same scaling.
-        sb.Append((_lastHealthInfos.First(h => h.Type == RadarHealthInfoTypes.Rotation).Value / 1000.0).ToString("F3"));
+        sb.Append((_lastHealthInfos.First(h => h.Type == RadarHealthInfoTypes.Rotation).Value / 1000.0).ToString("F3", CultureInfo.InvariantCulture));
         sb.Append(",");
         sb.Append(_lastHealthInfos
             .First(h => h.Type == RadarHealthInfoTypes.MotorCurrent)
             .Status);
         sb.Append(",");
-        sb.Append(_lastHealthInfos.First(h => h.Type == RadarHealthInfoTypes.MotorCurrent).Value.ToString("F"));
+        sb.Append(_lastHealthInfos.First(h => h.Type == RadarHealthInfoTypes.MotorCurrent).Value.ToString("F", CultureInfo.InvariantCulture));
         sb.Append(",");
         sb.Append(_lastHealthInfos
             .First(h => h.Type == RadarHealthInfoTypes.Temperature).Status);
         sb.Append(",");
-        sb.Append(_lastHealthInfos.First(h => h.Type == RadarHealthInfoTypes.Temperature).Value.ToString("F"));
+        sb.Append(_lastHealthInfos.First(h => h.Type == RadarHealthInfoTypes.Temperature).Value.ToString("F", CultureInfo.InvariantCulture));
         return sb.ToString();
     }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -85,6 +86,31 @@ namespace Pelnetor.RadarHealthLogger.Tests
             }
             finally
             {
+                PressCtrlC();
+                await run.WaitAsync(Timeout);
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public async Task CsvKeepsItsColumnsOnACommaDecimalLocale()
+        {
+            var serial = Random.Shared.Next(10000, 99999);
+            var folder = Path.Combine(FilePathHelper.GetMachineFolder(null), "RadarHealthLogger", serial.ToString());
+            using var radar = new ColossusRadar(0, serial);
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            var run = Run("-i", "127.0.0.1", "-p", radar.Port.ToString());
+            try
+            {
+                var csv = Path.Combine(folder, $"Radar-{serial}-{DateTime.UtcNow:yyyyMMdd}.csv");
+                WaitFor(() => File.Exists(csv) && File.ReadAllLines(csv).Length >= 2);
+                Assert.EndsWith(",Healthy,400,Healthy,4.000,Healthy,1.20,Healthy,45.00", File.ReadAllLines(csv)[1]);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
                 PressCtrlC();
                 await run.WaitAsync(Timeout);
                 if (Directory.Exists(folder))
