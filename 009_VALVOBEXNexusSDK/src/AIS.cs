@@ -1004,15 +1004,19 @@ namespace VALVOBEX.Nexus.SDK
                 if (this.areas[e.Alarm.Index] != null)
                 {
                     bool validAlarm = false;
-                    // For areas, an alarm is raised only when a previous alarm exists and the
-                    // timestamps differ. The first alarm an area receives is only stored, which
-                    // differs from the guard zone branch.
+                    // For areas, an alarm is raised when its timestamp is not empty and differs
+                    // from the area's last alarm. The first alarm an area receives is also raised,
+                    // as in the guard zone branch.
                     if ((e.Alarm.Timestamp != string.Empty) && (this.areas[e.Alarm.Index].LastAlarm != null))
                     {
                         if (this.areas[e.Alarm.Index].LastAlarm.Timestamp != e.Alarm.Timestamp)
                         {
                             validAlarm = true;
                         }
+                    }
+                    else if (e.Alarm.Timestamp != string.Empty) //LastAlarm == null
+                    {
+                        validAlarm = true;
                     }
 
                     e.Previous = this.areas[e.Alarm.Index].LastAlarm;
