@@ -124,7 +124,7 @@ namespace VALVOBEX.Nexus.SDK
 			}
 
 			//Don't update if nothing changed
-			if (lastAlarm.Timestamp == this.alarmTimeStamp)
+			if (lastAlarm.Timestamp == this.alarmTimeStamp && lastAlarm.State == ((this.alarm) ? 1 : 0))
 				return;
 
 			// Index and Name both come from the track Id, not the MMSI, so the alarm follows
