@@ -15,7 +15,7 @@ namespace VALVOBEX.Nexus.SDK
     {
         public const string PROPERTY_NAME_ID = "Id";
         public const string PROPERTY_NAME_HEALTH = "Health";
-        public const string PROPERTY_NAME_LAST_BIT_RESULT = "LastBitResult";
+        public const string PROPERTY_NAME_LAST_BIT_RESULT = "LastBITResult";
         public const string PROPERTY_NAME_LAST_UDPNOTIFICATION = "LastUDPNotification";
         public const string PROPERTY_NAME_LOCKED = "Locked";
         public const string PROPERTY_NAME_ACTIVE = "Active";
@@ -162,7 +162,7 @@ namespace VALVOBEX.Nexus.SDK
                 }
 
                 // Runs on every assignment, even an unchanged value, so each status update
-                // restarts the countdown once the timer exists.
+                // restarts the countdown while the element is active.
                 ProcessRefreshTimeoutValue(refreshTimeout);
             }
         }
@@ -209,7 +209,7 @@ namespace VALVOBEX.Nexus.SDK
         private void ProcessRefreshTimeoutValue(short timeout)
         {
             refreshTimeout = timeout;
-            if (updateTimer != null)
+            if (updateTimer != null && active)
             {
                 updateTimer.Stop();
                 // Interval is in milliseconds, so the default 2 gives 2000 ms. It must be
