@@ -112,7 +112,7 @@ namespace VALVOBEX.Nexus.SDK
 			{
 				throw new SDKException(101);
 			}
-			if ((fields.Length < GroundSensor.EXPECTED_FIELDS) || (fields[0] != "$GNDS"))
+			if ((fields.Length <= GroundSensor.EXPECTED_FIELDS) || (fields[0] != "$GNDS"))
 			{
 				throw new SDKException(101);
 			}
@@ -149,9 +149,9 @@ namespace VALVOBEX.Nexus.SDK
 					int channels = 0;
 					for (int index = 0; index < this.channels.Length; index++)
 					{
-						// Stops at the first group whose index field lies beyond the received
+						// Stops at the first group whose name field lies beyond the received
 						// payload.
-						if ((6 + (index * 5)) >= fields.Length)
+						if ((10 + (index * 5)) >= fields.Length)
 						{
 							break;
 						}
