@@ -721,7 +721,7 @@ namespace VALVOBEX.Nexus.SDK
                         string[] schedIntervals = value.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
 
                         // Remove any missing intervals
-                        while (schedule.DVRScheduleData.Count > schedIntervals.Length)
+                        while (schedule.DVRScheduleData.Count > 0)
                         {
                             ScheduleData schdData = null;
                             foreach (ScheduleData item in schedule.DVRScheduleData)
@@ -742,6 +742,11 @@ namespace VALVOBEX.Nexus.SDK
                                     schdData = item;
                                     break;
                                 }
+                            }
+
+                            if (schdData == null)
+                            {
+                                break;
                             }
 
                             schedule.DVRScheduleData.Remove(schdData);
@@ -769,6 +774,14 @@ namespace VALVOBEX.Nexus.SDK
 
                                 schedule.DVRScheduleData.Add(schdData);
                                 data = null;
+                            }
+                            else if (index != NONE)
+                            {
+                                ScheduleData schdData = schedule.DVRScheduleData[index];
+                                ProcessIntervalData(interval, ref schdData);
+                                schdData.IntervalPropertyChanged -= this.scheduleData_IntervalPropertyChanged;
+                                schdData.IntervalPropertyChanged += new EventHandler(scheduleData_IntervalPropertyChanged);
+                                schedule.DVRScheduleData[index] = schdData;
                             }
                         }
                     }
@@ -948,7 +961,7 @@ namespace VALVOBEX.Nexus.SDK
             this.VideoIndicesConfig(intervalRecordData[11], ref config);
 
             // More Parse the Configuration Data
-            if (intervalRecordData.Length >= 13)
+            if (intervalRecordData.Length >= 14)
             {
                 short.TryParse(intervalRecordData[12], out alarmsSnapshot);
                 short.TryParse(intervalRecordData[13], out alarmGuardTime);
@@ -957,7 +970,7 @@ namespace VALVOBEX.Nexus.SDK
                 config.AlarmsTaken = alarmGuardTime;
             }
 
-            if (intervalRecordData.Length >= 15)
+            if (intervalRecordData.Length >= 16)
             {
                 short.TryParse(intervalRecordData[14], out scanListSnapshot);
                 short.TryParse(intervalRecordData[15], out scanListFrequency);
@@ -1113,6 +1126,7 @@ namespace VALVOBEX.Nexus.SDK
         private void VideoIndicesConfig(string videoConfigString, ref DVRConfigData intervalConfig)
         {
             string[] videoRecStates = videoConfigString.Split(new char[] { INNER_SEPARATOR_CHR }, StringSplitOptions.RemoveEmptyEntries);
+            intervalConfig.VideoIndexes.Clear();
 
             foreach (string state in videoRecStates)
             {
