@@ -114,8 +114,9 @@ namespace VALVOBEX.Nexus.SDK
                 throw new SDKException(101);
 
             // Parsed with SDK.Culture so the decimal separator matches the sender. When the text
-            // does not parse, TryParse leaves newOrientation at 0.
-            float.TryParse(substrings[1], NumberStyles.Any, SDK.Culture, out newOrientation);
+            // does not parse, the notification is reported as error 101.
+            if (!float.TryParse(substrings[1], NumberStyles.Any, SDK.Culture, out newOrientation))
+                throw new SDKException(101);
 
             // Captured before the property is assigned, because assigning it makes the comparison
             // always equal afterwards.
