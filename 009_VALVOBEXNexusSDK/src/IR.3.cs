@@ -1457,17 +1457,15 @@ namespace VALVOBEX.Nexus.SDK
             message.DeviceType = (int)DeviceDestinationDevices.DEVICE_CAMERA_04;
             message.DeviceId = Id;
 
-            // Three placeholders are added, so the reply is read as three Int16 values at indices
-            // 0 to 2.
+            // One placeholder is added, so the reply is read as a single Int16 threshold at index
+            // 0 and that one value is returned in all three outputs.
             responvemessage.AddParameter(low);
-            responvemessage.AddParameter(medium);
-            responvemessage.AddParameter(high);
 
             SDK.SendCommand(server.TCPSocket, message, ref responvemessage, (server.Timeout + 500));
 
             low = (Int16)responvemessage.Parameters[0];
-            medium = (Int16)responvemessage.Parameters[1];
-            high = (Int16)responvemessage.Parameters[2];
+            medium = low;
+            high = low;
 
             if (responvemessage.ReturnCode != (short)ReturnCodes.SUCCESS)
             {
