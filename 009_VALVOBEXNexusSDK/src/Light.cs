@@ -51,7 +51,7 @@ namespace VALVOBEX.Nexus.SDK
         /// Minimum number of comma-separated fields a notification must have to be accepted. Lines
         /// with fewer fields raise SDKException 101.
         /// </summary>
-        private const short EXPECTED_FIELDS = 10;
+        private const short EXPECTED_FIELDS = 12;
 
         private Server server;
         //LIGHT part
@@ -285,7 +285,7 @@ namespace VALVOBEX.Nexus.SDK
             // leaves before the final assignment and Active remains false.
             Active = false;
 
-            //$LIGHT,ID,HEALTH,LastBITResult,onOff,in_powerLevel,zoomPosition,strobeRate,strobeIntensity,strobeMode,strobeFrequency,ChargeEnabled
+            //$LIGHT,ID,HEALTH,LastBITResult,Sequence,onOff,in_powerLevel,zoomPosition,strobeRate,strobeIntensity,strobeMode,strobeFrequency,ChargeEnabled
             char[] delimiter = new char[] { ',' };
             // The notification is a plain comma-separated line whose first field must be the
             // literal "$LIGHT". Any other header, or a line with too few fields, is rejected with
