@@ -940,7 +940,7 @@ namespace VALVOBEX.Nexus.SDK
             float velocityMin = 0;
             float velocityMax = 0;
             int frequencyIndex = 0;
-            int frequency = 0;
+            float frequency = 0;
             int thresholdDetection = 0;
             int stc = 0;
             int rpmIndex = 0;
@@ -973,9 +973,9 @@ namespace VALVOBEX.Nexus.SDK
             float.TryParse(fields[13], System.Globalization.NumberStyles.Any, SDK.Culture, out velocityMin);
             float.TryParse(fields[14], System.Globalization.NumberStyles.Any, SDK.Culture, out velocityMax);
             int.TryParse(fields[15], System.Globalization.NumberStyles.Any, SDK.Culture, out frequencyIndex);
-            // The frequency is parsed as an integer here, so any fractional part in the
-            // notification fails to parse and becomes 0.
-            int.TryParse(fields[16], System.Globalization.NumberStyles.Any, SDK.Culture, out frequency);
+            // The frequency is parsed as a floating-point value, so any fractional part in the
+            // notification is kept.
+            float.TryParse(fields[16], System.Globalization.NumberStyles.Any, SDK.Culture, out frequency);
             int.TryParse(fields[17], System.Globalization.NumberStyles.Any, SDK.Culture, out thresholdDetection);
             int.TryParse(fields[18], System.Globalization.NumberStyles.Any, SDK.Culture, out stc);
             int.TryParse(fields[19], System.Globalization.NumberStyles.Any, SDK.Culture, out rpmIndex);
@@ -2723,9 +2723,11 @@ namespace VALVOBEX.Nexus.SDK
 
                 bool isNewAlarm;
 
-                // For areas, an alarm is raised only when an earlier alarm with a different
-                // timestamp is already stored. The first alarm seen for an area is only stored.
+                // For areas, an alarm is new when it has a timestamp and either no earlier alarm
+                // is stored or the stored one has a different timestamp.
                 if ((e.Alarm.Timestamp != string.Empty) && (areas[e.Alarm.Index].LastAlarm != null) && (areas[e.Alarm.Index].LastAlarm.Timestamp != e.Alarm.Timestamp))
+                    isNewAlarm = true;
+                else if ((e.Alarm.Timestamp != string.Empty) && (areas[e.Alarm.Index].LastAlarm == null))
                     isNewAlarm = true;
                 else
                     isNewAlarm = false;
