@@ -200,7 +200,7 @@ namespace VALVOBEX.Nexus.SDK
                        // not overwritten by later addresses.
                        if(this.controlRequested)
                             break;
-                       this.controlRequested = this.requester.Contains(ipAddresses[i].ToString());
+                       this.controlRequested = ContainsAddress(this.requester, ipAddresses[i].ToString());
                     }
                 }
             }
@@ -231,6 +231,24 @@ namespace VALVOBEX.Nexus.SDK
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Returns true if the address occurs in the text as a whole address, not as part of a longer one.
+        /// </summary>
+        private static bool ContainsAddress(string text, string address)
+        {
+            int index = text.IndexOf(address, StringComparison.Ordinal);
+            while (index >= 0)
+            {
+                int end = index + address.Length;
+                bool startOk = (index == 0) || !(char.IsLetterOrDigit(text[index - 1]) || text[index - 1] == '.');
+                bool endOk = (end == text.Length) || !(char.IsLetterOrDigit(text[end]) || text[end] == '.');
+                if (startOk && endOk)
+                    return true;
+                index = text.IndexOf(address, index + 1, StringComparison.Ordinal);
+            }
+            return false;
         }
 
         /// <summary>
