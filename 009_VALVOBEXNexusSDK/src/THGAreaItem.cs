@@ -42,7 +42,7 @@ namespace VALVOBEX.Nexus.SDK
     /// <summary>
     /// PROPERTY_NAME_WIDTH_GEO
     /// </summary>
-    public const string PROPERTY_NAME_WIDTH_GEO = "WidhtGeo";
+    public const string PROPERTY_NAME_WIDTH_GEO = "WidthGeo";
 
     /// <summary>
     /// PROPERTY_NAME_HEIGHT_GEO

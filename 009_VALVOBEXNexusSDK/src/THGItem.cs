@@ -21,7 +21,7 @@ namespace VALVOBEX.Nexus.SDK
     /// <summary>
     /// PROPERTY_NAME_DEVICE_ID
     /// </summary>
-    public const string PROPERTY_NAME_DEVICE_ID = "DeviceID";
+    public const string PROPERTY_NAME_DEVICE_ID = "DeviceId";
     
     /// <summary>
     /// PROPERTY_NAME_EMISSIVITY
@@ -41,7 +41,7 @@ namespace VALVOBEX.Nexus.SDK
     /// <summary>
     /// PROPERTY_NAME_OSD_ID
     /// </summary>
-    public const string PROPERTY_NAME_OSD_ID = "OsdId";
+    public const string PROPERTY_NAME_OSD_ID = "OSDId";
     
     /// <summary>
     /// PROPERTY_NAME_IS_GEO
