@@ -236,9 +236,10 @@ namespace VALVOBEX.Nexus.SDK
       set
       {
         this.alarm = value;
-        // Refreshing the alarm record here means the alarm state is kept only when the alarm
-        // timestamp is new.
+        // Refreshing the alarm record here rebuilds it when the alarm timestamp is new; the
+        // alarm state is always kept in step with this flag.
         UpdateTrackAlarm();
+        this.lastAlarm.State = (short)(this.alarm ? 1 : 0);
       }
     }
 
@@ -270,7 +271,7 @@ namespace VALVOBEX.Nexus.SDK
       {
         this.alarmTimeStamp = value;
         // Setting AlarmTimeStamp before Alarm means the record is built with the old alarm flag,
-        // and setting Alarm afterwards is skipped because the timestamps then match.
+        // until setting Alarm afterwards refreshes its state.
         UpdateTrackAlarm();
       }
     }
