@@ -249,7 +249,7 @@ namespace VALVOBEX.Nexus.SDK {
                             // A UInt64 is reinterpreted as Int64 before swapping. The bit pattern
                             // is kept, so a value above Int64.MaxValue still goes out as 8 raw
                             // bytes.
-                            byte[] paramBytes = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((Int64)internalMessage.Parameters[i]));
+                            byte[] paramBytes = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((Int64)(UInt64)internalMessage.Parameters[i]));
                             Array.Copy(paramBytes, 0, packet, packetPos, paramBytes.Length);
                             packetPos += paramBytes.Length;
                             paramsLen += (short)paramBytes.Length;
@@ -281,9 +281,8 @@ namespace VALVOBEX.Nexus.SDK {
                             packetPos++;
                             paramsLen += 1;
                         } else if (Type.GetTypeCode(paramsType[i]) == TypeCode.SByte) {
-                            // The SByte branch unboxes as byte, so a boxed sbyte throws
-                            // InvalidCastException here.
-                            packet[packetPos] = (byte)internalMessage.Parameters[i];
+                            // An SByte is sent as its raw byte, so -1 goes out as FF.
+                            packet[packetPos] = (byte)(sbyte)internalMessage.Parameters[i];
                             packetPos++;
                             paramsLen += 1;
                         }
@@ -375,7 +374,7 @@ namespace VALVOBEX.Nexus.SDK {
                                     } else if (Type.GetTypeCode(outputType[i]) == TypeCode.UInt16) {
                                         byte[] temp = new byte[2];
                                         Array.Copy(transPacket, bytePos, temp, 0, temp.Length);
-                                        serverResponse.Parameters[i] = IPAddress.NetworkToHostOrder(BitConverter.ToUInt16(temp, 0));
+                                        serverResponse.Parameters[i] = (UInt16)IPAddress.NetworkToHostOrder(BitConverter.ToInt16(temp, 0));
                                         bytePos += 2;
                                     } else if (Type.GetTypeCode(outputType[i]) == TypeCode.Int32) {
                                         byte[] temp = new byte[4];
@@ -385,7 +384,7 @@ namespace VALVOBEX.Nexus.SDK {
                                     } else if (Type.GetTypeCode(outputType[i]) == TypeCode.UInt32) {
                                         byte[] temp = new byte[4];
                                         Array.Copy(transPacket, bytePos, temp, 0, temp.Length);
-                                        serverResponse.Parameters[i] = IPAddress.NetworkToHostOrder(BitConverter.ToUInt32(temp, 0));
+                                        serverResponse.Parameters[i] = (UInt32)IPAddress.NetworkToHostOrder(BitConverter.ToInt32(temp, 0));
                                         bytePos += 4;
                                     } else if (Type.GetTypeCode(outputType[i]) == TypeCode.Int64) {
                                         byte[] temp = new byte[8];
@@ -770,7 +769,7 @@ namespace VALVOBEX.Nexus.SDK {
 
             // Create output file
             try {
-                fileWriter = new StreamWriter(filename);
+                fileWriter = new StreamWriter(filename, false, Encoding.GetEncoding(28591));
             }
             catch {
                 downloadResult = (short)SDKException.SDKExceptions.ERR_FILE_IO_ERROR;
@@ -782,14 +781,12 @@ namespace VALVOBEX.Nexus.SDK {
             getBytes = new byte[100];
             getResponse = string.Empty;
             while (CheckAvailable(serverSocket)) {
-                // The whole 100-byte buffer is decoded, so clearing it and trimming '\0' removes
-                // leftovers from a previous, longer read. Zero bytes inside the data are dropped
-                // as well.
+                // Only the bytes received are decoded, one character per byte, so leftovers from
+                // a previous, longer read are excluded and zero bytes inside the data are kept.
                 Array.Clear(getBytes, 0, getBytes.Length);
                 int bytesReceived = serverSocket.Receive(getBytes);
                 if (bytesReceived > 0) {
-                    string output = Encoding.ASCII.GetString(getBytes);
-                    output = output.Trim('\0');
+                    string output = Encoding.GetEncoding(28591).GetString(getBytes, 0, bytesReceived);
 
                     // headerCounter goes from 0 to 1 when the status line is seen, and to 2 once
                     // the blank line ending the headers is found. Body text is written only in
