@@ -26,8 +26,10 @@ namespace Pelnetor.CameraProvider.Common.Dallmeier
 		{
 			double tilt = adjustedTarget.Tilt;
 			// Pan is shifted by the mount offset plus 90° and wrapped to [-180, 180).
-			double pan = (adjustedTarget.Pan + Offset.Pan + 90 + 180) % 360 - 180;
-			double baseboardRotation = (Offset.Pan + 180) % 360 - 180;
+			double pan = ((adjustedTarget.Pan + Offset.Pan + 90 + 180) % 360 + 360) % 360 - 180;
+			double baseboardRotation = ((Offset.Pan + 180) % 360 + 360) % 360 - 180;
+			// Express pan within 180° of the baseboard rotation so a window across ±180° compares correctly.
+			pan = baseboardRotation + ((pan - baseboardRotation + 180) % 360 + 360) % 360 - 180;
 			if (pan < baseboardRotation - FieldOfView / 2 || pan > baseboardRotation + FieldOfView / 2)
 			{
 				return;
