@@ -180,6 +180,7 @@ namespace Pelnetor.CameraProvider.Common.Generic
         {
             try
             {
+                _lastServiceCall = DateTime.UtcNow;
                 return await function();
             }
             catch (HttpRequestException ex)
@@ -239,7 +240,8 @@ namespace Pelnetor.CameraProvider.Common.Generic
             }
             catch (Exception)
             {
-                stream.Seek(0, SeekOrigin.Begin);
+                if (stream.CanSeek)
+                    stream.Seek(0, SeekOrigin.Begin);
 
                 return new FaultException(new FaultReason("Unknown"), new FaultCode("Unknown"), stream.ToString());
             }
