@@ -60,5 +60,19 @@ namespace Pelnetor.CameraProvider.Common.Part2.Tests
             Assert.True(camera.IsConnected);
             Assert.Equal(2, device.Calls.Count(c => c == "POST api/user/authenticate"));
         }
+
+        [Fact]
+        public async Task HyperSpike_SignsInOnceAnUnreachableDeviceAnswers()
+        {
+            var free = new HyperSpikeCamera(0);
+            free.Dispose();
+            var camera = Start(free, "admin");
+            await camera.SendHealth();
+            Assert.False(camera.IsConnected);
+
+            using var device = new HyperSpikeCamera(free.Port);
+            await camera.SendHealth();
+            Assert.True(camera.IsConnected);
+        }
     }
 }

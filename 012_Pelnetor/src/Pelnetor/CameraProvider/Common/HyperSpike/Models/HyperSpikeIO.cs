@@ -262,9 +262,8 @@ namespace Pelnetor.CameraProvider.Common.HyperSpike.Models
                                 return;
                             }
 
-                            // The step is stored unclamped, but the value sent is clamped to the
-                            // device range 0 to 100.
-                            _lastRelativeZoom = t.Result.Zoom + command.ZoomSpeed * 5;
+                            // The step is stored and sent clamped to the device range 0 to 100.
+                            _lastRelativeZoom = Math.Max(0, Math.Min(100, t.Result.Zoom + command.ZoomSpeed * 5));
 
                             var response = await SendRequest<CameraRequest, CameraResponse>("api/actions/camera", new CameraRequest
                             {
@@ -280,7 +279,7 @@ namespace Pelnetor.CameraProvider.Common.HyperSpike.Models
                     }
                     else
                     {
-                        _lastRelativeZoom += command.ZoomSpeed * 5;
+                        _lastRelativeZoom = Math.Max(0, Math.Min(100, _lastRelativeZoom + command.ZoomSpeed * 5));
 
                         var response = await SendRequest<CameraRequest, CameraResponse>("api/actions/camera", new CameraRequest
                         {
@@ -324,7 +323,9 @@ namespace Pelnetor.CameraProvider.Common.HyperSpike.Models
                     {
                         // Tilt is driven toward the configured limit in that direction, so a
                         // continuous tilt stops at MinTilt or MaxTilt.
-                        request.Tilt.Rel = (float)(command.TiltSpeed > 0 ? MaxTilt : MinTilt);
+                        var ptu = await GetRequest<PtuResponse>("api/actions/ptu", "", new List<HttpStatusCode> { HttpStatusCode.OK });
+                        var currentTilt = ptu.Success ? ptu.Tilt?.Abs ?? 0 : 0;
+                        request.Tilt.Rel = (float)((command.TiltSpeed > 0 ? MaxTilt : MinTilt) - currentTilt);
                         request.Tilt.Vel = (float)command.TiltSpeed * 10;
                     }
                 }
@@ -859,28 +860,33 @@ namespace Pelnetor.CameraProvider.Common.HyperSpike.Models
                 return;
             }
             _authenticating = true;
-
-            _client.DefaultRequestHeaders.Remove("Authorization");
-            _connectionFaulted = false;
-
-            // Sign-in is the only POST and the only request sent without an existing token.
-            var response = await SendRequest<AuthorisationRequest, AuthorisationResponse>("api/user/authenticate",
-                new AuthorisationRequest { Password = Password, Username = UserName }, new List<HttpStatusCode> { HttpStatusCode.OK }, true, null, false);
-
-            if (!response.Success)
+            try
             {
-                DoFaulted();
-                Logger.Log("Failed to authenticate - " + response.Error, this, LoggingLevel.Error);
+                _client.DefaultRequestHeaders.Remove("Authorization");
+                _connectionFaulted = false;
+
+                // Sign-in is the only POST and the only request sent without an existing token.
+                var response = await SendRequest<AuthorisationRequest, AuthorisationResponse>("api/user/authenticate",
+                    new AuthorisationRequest { Password = Password, Username = UserName }, new List<HttpStatusCode> { HttpStatusCode.OK }, true, null, false);
+
+                if (!response.Success)
+                {
+                    DoFaulted();
+                    Logger.Log("Failed to authenticate - " + response.Error, this, LoggingLevel.Error);
+                }
+                else
+                {
+                    _lastTokenUpdate = DateTime.UtcNow;
+                    _client.DefaultRequestHeaders.Add("Authorization", "Bearer " + response.Token);
+                    // The track list is refreshed after each sign-in, so names stay current for the
+                    // status.
+                    await GetTracks();
+                }
             }
-            else
+            finally
             {
-                _lastTokenUpdate = DateTime.UtcNow;
-                _client.DefaultRequestHeaders.Add("Authorization", "Bearer " + response.Token);
-                // The track list is refreshed after each sign-in, so names stay current for the
-                // status.
-                await GetTracks();
+                _authenticating = false;
             }
-            _authenticating = false;
         }
 
         /// <summary>
@@ -907,7 +913,15 @@ namespace Pelnetor.CameraProvider.Common.HyperSpike.Models
                 };
             }
 
-            var response = await GetResponseMessage<T>(await _client.GetAsync(path + parameters), successCodes, responsePreProcessor);
+            T response;
+            try
+            {
+                response = await GetResponseMessage<T>(await _client.GetAsync(path + parameters), successCodes, responsePreProcessor);
+            }
+            catch (Exception e)
+            {
+                response = new T { Success = false, Error = e.Message };
+            }
 
             // A response counts as good only when it has a success status and no error text. A
             // good response clears the fault flag.
@@ -952,18 +966,25 @@ namespace Pelnetor.CameraProvider.Common.HyperSpike.Models
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
             TU response;
-            // Updates use PUT unless POST is asked for.
-            if (usePost)
+            try
             {
-                response = await GetResponseMessage<TU>(
-                    await _client.PostAsync(path,
-                        content), successCodes, responsePreProcessor);
+                // Updates use PUT unless POST is asked for.
+                if (usePost)
+                {
+                    response = await GetResponseMessage<TU>(
+                        await _client.PostAsync(path,
+                            content), successCodes, responsePreProcessor);
+                }
+                else
+                {
+                    response = await GetResponseMessage<TU>(
+                        await _client.PutAsync(path,
+                            content), successCodes, responsePreProcessor);
+                }
             }
-            else
+            catch (Exception e)
             {
-                response = await GetResponseMessage<TU>(
-                    await _client.PutAsync(path,
-                        content), successCodes, responsePreProcessor);
+                response = new TU { Success = false, Error = e.Message };
             }
 
             if (response.Success && string.IsNullOrEmpty(response.Error))
