@@ -403,19 +403,25 @@ namespace Pelnetor.CameraProvider.Common.Milestone
             // set; callers see false until the camera list has been loaded.
             Task.Run(async () =>
             {
-                var ret = await _serverConnection.Login();
-
-                // Connected is set only after a successful login and camera load; _connecting is
-                // cleared either way so a later Connect can retry.
-                if (ret != null)
+                try
                 {
-                    await GetCameras();
-                    
-                    PubSubManager?.Subscribe<VmsProviderRequestDetailsCommand>(VmsProviderRequestDetailsCommmandHandler);
-                    
-                    Connected = true;
+                    var ret = await _serverConnection.Login();
+
+                    // Connected is set only after a successful login and camera load; _connecting is
+                    // cleared either way so a later Connect can retry.
+                    if (ret != null)
+                    {
+                        await GetCameras();
+                        
+                        PubSubManager?.Subscribe<VmsProviderRequestDetailsCommand>(VmsProviderRequestDetailsCommmandHandler);
+                        
+                        Connected = true;
+                    }
                 }
-                _connecting = false;
+                finally
+                {
+                    _connecting = false;
+                }
             });
         }
 
