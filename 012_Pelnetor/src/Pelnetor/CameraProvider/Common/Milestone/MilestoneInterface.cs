@@ -57,6 +57,8 @@ namespace Pelnetor.CameraProvider.Common.Milestone
             // to use others.
             RecorderCommandServicePort = 7563;
             RecorderStatusServicePort = 7563;
+            // The management server defaults to the HTTPS port.
+            Port = 443;
 
             // These settings are process-wide, so they affect every HTTP connection in the
             // process; the callback accepts a certificate only when it has no policy errors.

@@ -40,7 +40,7 @@ namespace Pelnetor.CameraProvider.Common.Milestone.Server
 
             var timeout = TimeSpan.FromMinutes(1);
 
-            Uri address = new Uri($"https://{hostname}:{443}/ManagementServer/ServerCommandService.svc");
+            Uri address = new Uri($"https://{hostname}:{port}/ManagementServer/ServerCommandService.svc");
             Server = new MilestoneServer.ServerCommandServiceClient(GetBindingForEndpoint(timeout), new EndpointAddress(address));
             Server.ClientCredentials.UserName.UserName = username;
             Server.ClientCredentials.UserName.Password = password;
