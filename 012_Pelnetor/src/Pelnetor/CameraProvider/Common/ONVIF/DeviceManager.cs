@@ -758,13 +758,13 @@ namespace Pelnetor.CameraProvider.Common.ONVIF
 
             var spaces = nodesResult.SupportedPTZSpaces;
 
-            var absZoomSpace = spaces.AbsoluteZoomPositionSpace?.FirstOrDefault(s => s.URI == "http://www.onvif.org/ver10/tptz/ZoomSpaces/PositionGenericSpace");
+            var absZoomSpace = spaces?.AbsoluteZoomPositionSpace?.FirstOrDefault(s => s.URI == "http://www.onvif.org/ver10/tptz/ZoomSpaces/PositionGenericSpace");
             if (absZoomSpace != null)
             {
                 limits.ZoomRange = new OnvifDevice.FloatRange { Min = absZoomSpace.XRange.Min, Max = absZoomSpace.XRange.Max };
             }
 
-            var absPtSpace = spaces.AbsolutePanTiltPositionSpace.FirstOrDefault(s => s.URI == "http://www.onvif.org/ver10/tptz/PanTiltSpaces/PositionGenericSpace");
+            var absPtSpace = spaces?.AbsolutePanTiltPositionSpace?.FirstOrDefault(s => s.URI == "http://www.onvif.org/ver10/tptz/PanTiltSpaces/PositionGenericSpace");
             if (absPtSpace == null)
             {
                 return limits;
