@@ -182,7 +182,7 @@ namespace Pelnetor.CameraProvider.Common.ONVIF
             {
                 connected = await ControlTarget.CheckConnection();
             }
-            if (!connected)
+            if (!connected || cancellationToken.IsCancellationRequested)
             {
                 CurrentConnectionState = ConnectionState.Disconnected;
                 return;
@@ -211,6 +211,7 @@ namespace Pelnetor.CameraProvider.Common.ONVIF
 
         protected override void DisconnectHandler()
         {
+            _cancellationTokenSource?.Cancel(throwOnFirstException: false);
             if (IsConnected)
             {
                 ControlTarget.Stop();
