@@ -33,6 +33,11 @@ namespace Pelnetor.CameraProvider.Common.Part2.Tests
             Assert.Equal(0.5, zoom, 3);
             Assert.All(device.Frames, f => Assert.Equal(3, f[0]));
             Assert.Equal(0, device.BadFrames);
+
+            // A zoom speed zooms in (command 2 bit 0x20) while moving.
+            Bus.Publish(new CameraRelativeCommand { CameraId = camera.Id, ZoomSpeed = 0.5, HasChanged = true });
+            await Until(() => device.Frames.Count == 6);
+            Assert.Equal(0x20, device.Frames[5][2]);
         }
 
         [Fact]

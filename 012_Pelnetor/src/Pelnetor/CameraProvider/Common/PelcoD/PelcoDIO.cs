@@ -158,6 +158,16 @@ namespace Pelnetor.CameraProvider.Common.PelcoD
                 dataValue.Com2 ^= (1 << 4);
             }
 
+            // Zoom
+            if (zoomSpeed > double.Epsilon)
+            {
+                dataValue.Com2 ^= (1 << 5);
+            }
+            else if (zoomSpeed < -double.Epsilon)
+            {
+                dataValue.Com2 ^= (1 << 6);
+            }
+
             // Construct packet
             PelcoDPacket.CalculateChecksum(dataValue);
 
