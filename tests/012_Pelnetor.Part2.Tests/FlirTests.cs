@@ -48,6 +48,24 @@ namespace Pelnetor.CameraProvider.Common.Part2.Tests
         }
     
         [Fact]
+        public async Task Flir_StopsZoomingWhilePanningOnAtTheSameSpeeds()
+        {
+            using var server = new NexusServer(0);
+            var camera = Start<FLIRPT606Z>(c => { c.IPAddress = "127.0.0.1"; c.Port = (ushort)server.Port; });
+            await camera.SendHealth();
+            await Until(() => camera.IsConnected && camera.HaveControl);
+
+            Bus.Publish(new CameraRelativeCommand { CameraId = camera.Id, PanSpeed = 0.5, TiltSpeed = 0.2, ZoomSpeed = 3, HasChanged = true });
+            await Until(() => server.IrZoom > 0);
+            Bus.Publish(new CameraRelativeCommand { CameraId = camera.Id, PanSpeed = 0.5, TiltSpeed = 0.2, HasChanged = true });
+            await Task.Delay(300);
+            var zoom = server.IrZoom;
+            await Task.Delay(300);
+            Assert.Equal(zoom, server.IrZoom);
+            camera.Disconnect();
+        }
+
+        [Fact]
         public async Task Flir_WaitsForTheControlTokenBeforeMoving()
         {
             using var server = new NexusServer(0);

@@ -88,6 +88,7 @@ namespace Pelnetor.CameraProvider.Common.VALVOBEX
 				// device handles.
 				if (_valvobexServer.IsControlOwned())
 				{
+					_requestControlTimer.Stop();
 					SetupPTZ();
 					HandleConnected();
 					return;
@@ -119,6 +120,7 @@ namespace Pelnetor.CameraProvider.Common.VALVOBEX
 			}
 			catch (SDKException)
 			{
+				_requestControlTimer.Start(AuthorityTimeout, AuthorityTimeout);
 			}
 		}
 
@@ -271,10 +273,12 @@ namespace Pelnetor.CameraProvider.Common.VALVOBEX
 				return Task.CompletedTask;
 			}
 
-			// A repeat is skipped only when both speeds are within 0.05 of the last sent values
-			// and both are non-zero. A zero speed always goes through, so a stop is never dropped.
+			// A repeat is skipped only when both speeds are within 0.05 of the last sent values,
+			// both are non-zero and no zoom is running or requested. A zero speed always goes
+			// through, so a stop is never dropped.
 			if (Math.Abs(command.PanSpeed - _lastPanSpeed) < 0.05 && Math.Abs(command.TiltSpeed - _lastTiltSpeed) < 0.05 &&
-			    Math.Abs(command.PanSpeed - 0.0d) > Double.Epsilon && Math.Abs(command.TiltSpeed - 0.0d) > Double.Epsilon)
+			    Math.Abs(command.PanSpeed - 0.0d) > Double.Epsilon && Math.Abs(command.TiltSpeed - 0.0d) > Double.Epsilon &&
+			    !_zooming && Math.Abs(command.ZoomSpeed) < double.Epsilon)
 			{
 				return Task.CompletedTask;
 			}
@@ -291,7 +295,7 @@ namespace Pelnetor.CameraProvider.Common.VALVOBEX
 				double tiltSpeed = command.TiltSpeed;
 				// Above 25 % zoom, speed is reduced so the image moves at a usable rate. For
 				// example, at 60 % zoom a speed of 0.8 becomes 0.8 / 1.6 = 0.5.
-				if (_camera.ZoomPercentage > 25)
+				if (_camera != null && _camera.ZoomPercentage > 25)
 				{
 					panSpeed /= (1 + _camera.ZoomPercentage / (float)100);
 					tiltSpeed /= (1 + _camera.ZoomPercentage / (float)100);
@@ -312,7 +316,7 @@ namespace Pelnetor.CameraProvider.Common.VALVOBEX
 				}
 				else
 				{
-					_camera.ZoomStop();
+					_camera?.ZoomStop();
 				}
 			}
 			else
@@ -460,9 +464,9 @@ namespace Pelnetor.CameraProvider.Common.VALVOBEX
 				return;
 			}
 
-			// The zoom fraction is passed here, while the relative path passes a percentage, so a
-			// table step matches against different scales on the two paths.
-			short zoomLevel = GetIRZoomLevel(ThermalZoomLevels, adjustedTarget.Zoom);
+			// The zoom fraction is scaled to a percentage here, as on the relative path, so a
+			// table step matches against the same scale on the two paths.
+			short zoomLevel = GetIRZoomLevel(ThermalZoomLevels, adjustedTarget.Zoom * MaxProtocolZoomValue);
 			if (_irZoom == zoomLevel)
 			{
 				return;
@@ -502,7 +506,7 @@ namespace Pelnetor.CameraProvider.Common.VALVOBEX
 		/// </summary>
 		protected override Task AbsoluteZoomCommand(float zoom)
 		{
-			if (!IsConnected)
+			if (!IsConnected || _ptz == null)
 			{
 				return Task.CompletedTask;
 			}
