@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -16,11 +17,16 @@ namespace Pelnetor.CameraProvider.Common.Part2.Tests
         public async Task Vision360_MovesSeeksPresetsShowsTextAndKeepsAlive()
         {
             using var device = new Vision360Camera(0);
+            var details = new ConcurrentQueue<CameraDetailsCommand>();
+            Bus.Subscribe<CameraDetailsCommand>(details.Enqueue, true);
             var camera = Start<PredatorHDx30Thermal>(c => { c.IPAddress = "127.0.0.1"; c.Port = (ushort)device.Port; });
             await camera.SendHealth();
             // Connected: login, authority and both streams read, overlays cleared.
             await Until(() => camera.IsConnected && device.Commands.Count(c => c.StartsWith("SETUSEROSD")) >= 4);
             Assert.Contains("REPORTSTREAM ID=1", device.Commands);
+            // The stream is offered as an RTSP address.
+            await Until(() => !details.IsEmpty);
+            Assert.Equal(new[] { "rtsp://127.0.0.1:554/h264main" }, details.Single().RTSPStreams);
 
             // A manual move shows the manual text on both streams (first line) and moves at the scaled speeds.
             Bus.Publish(new CameraRelativeCommand { CameraId = camera.Id, PanSpeed = -0.5, ZoomSpeed = 0.25, HasChanged = true });

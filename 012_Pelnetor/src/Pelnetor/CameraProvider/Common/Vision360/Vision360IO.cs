@@ -382,7 +382,7 @@ namespace Pelnetor.CameraProvider.Common.Vision360
             var command = await base.GetCameraDetailsCommand();
 
             // The RTSP address is built from the camera address on port 554 with path h264main.
-            command.RTSPStreams = new List<string> {new UriBuilder("http", IPAddress, 554, "h264main").Uri.ToString()};
+            command.RTSPStreams = new List<string> {new UriBuilder("rtsp", IPAddress, 554, "h264main").Uri.ToString()};
 
             return command;
         }
