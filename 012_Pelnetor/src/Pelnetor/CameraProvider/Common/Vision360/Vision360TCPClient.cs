@@ -16,6 +16,7 @@ namespace Pelnetor.CameraProvider.Common.Vision360
         /// </summary>
         private readonly GalvazaTimer _keepAliveTimer;
         private bool _keepAliveGood;
+        private readonly object _sendLock = new object();
 
         public event EventHandler<ConnectionStateEventArgs> OnConnectionChanged;
 
@@ -31,20 +32,23 @@ namespace Pelnetor.CameraProvider.Common.Vision360
         {
             // Returns empty when not connected, and also when reading the reply fails, after
             // faulting the connection.
-            if (ClientStream == null) return string.Empty;
-
-            base.SendData(new RawData(data));
-
-            try
+            lock (_sendLock)
             {
-                var dat = ExtractFromStream();
-                return dat == null ? string.Empty : System.Text.Encoding.UTF8.GetString(dat.Data);
+                if (ClientStream == null) return string.Empty;
+
+                base.SendData(new RawData(data));
+
+                try
+                {
+                    var dat = ExtractFromStream();
+                    return dat == null ? string.Empty : System.Text.Encoding.UTF8.GetString(dat.Data);
+                }
+                catch (Exception)
+                {
+                    Fault();
+                }
+                return string.Empty;
             }
-            catch (Exception)
-            {
-                Fault();
-            }
-            return string.Empty;
         }
 
         public override bool Connected => base.Connected && _keepAliveGood;
