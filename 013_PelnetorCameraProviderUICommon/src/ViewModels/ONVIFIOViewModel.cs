@@ -289,6 +289,7 @@ namespace Pelnetor.CameraProvider.UI.Common.ViewModels
 
 				_hasSlaveMediaProfile = value;
 				NotifyPropertyChanged("HasSlaveMediaProfile");
+				NotifyPropertyChanged("ShowSlaveMediaProfiles");
 			}
 		}
 
