@@ -39,11 +39,11 @@ namespace Pelnetor.Core.Upgrade.Versions
                         continue;
 
                     var sectionsElement = document.Elements.SingleOrDefault(element => element.Name == @"Sections");
-                    var configSections = sectionsElement.Value.AsBsonArray;
-                    // This return exits the whole command, so the remaining configurations are not
-                    // processed.
+                    var configSections = sectionsElement.Value as BsonArray;
+                    // A configuration without sections is skipped, and later configurations are
+                    // still upgraded.
                     if (configSections == null)
-                        return;
+                        continue;
 
                     var carriagewaysSectionElement = document.Elements.SingleOrDefault(e => e.Name == @"ParentId");
 
@@ -52,10 +52,9 @@ namespace Pelnetor.Core.Upgrade.Versions
                     // Finds the configuration's parent carriageway by matching ParentId against
                     // the carriageway's _id.
                     var carriagewayDoc = carriageways.FirstOrDefault(c => c.Elements.Any(e => e.Name == @"_id" && e.Value.AsNullableGuid == carriagewayId));
-                    // As above, a missing carriageway ends the whole command rather than only this
-                    // configuration.
+                    // A missing carriageway skips only this configuration.
                     if (carriagewayDoc == null)
-                        return;
+                        continue;
 
                     sectionsElement = carriagewayDoc.GetElement(@"Sections");
                     var sections = sectionsElement.Value.AsBsonArray;

@@ -192,6 +192,36 @@ namespace Pelnetor.Core.Upgrade.Versions.Tests
             Assert.Equal(2, test["BreakCondition"].AsInt32);
         }
 
+        private const string Carriageway = "77777777-0000-0000-0000-000000000001";
+        private const string Section = "77777777-0000-0000-0000-000000000002";
+
+        /// <summary>
+        /// A traffic analysis configuration under parentId, with its Sections as stored.
+        /// </summary>
+        private static string TrafficAnalysis(string id, string parentId, string sections) =>
+            $"{{ _id: UUID('{id}'), _t: ['Entity', 'TrafficAnalysisConfiguration'], ParentId: UUID('{parentId}'), Sections: {sections} }}";
+
+        private static readonly string CarriagewayWithSection =
+            $"{{ _id: UUID('{Carriageway}'), _t: ['Entity', 'Carriageway'], Sections: [ {{ _id: UUID('{Section}'), Name: 'North' }} ] }}";
+
+        [Fact]
+        public void Upgrade00028_SkipsConfigurationsWithoutSectionsOrCarriageway_AndUpgradesTheNextOne()
+        {
+            var store = Seed(new[]
+            {
+                CarriagewayWithSection,
+                TrafficAnalysis("88888888-0000-0000-0000-000000000001", "77777777-0000-0000-0000-000000000009", $"[ UUID('{Section}') ]"),
+                TrafficAnalysis("88888888-0000-0000-0000-000000000004", Carriageway, "null"),
+                TrafficAnalysis("88888888-0000-0000-0000-000000000002", Carriageway, $"[ UUID('{Section}') ]"),
+            });
+
+            Assert.True(new Upgrade00028().Upgrade(_logger, store, _lrm));
+
+            var section = Get(store, "88888888-0000-0000-0000-000000000002")["Sections"][0].AsBsonArray;
+            Assert.Equal(Guid.Parse(Section), section[0].AsGuid);
+            Assert.Equal("North", section[1].AsString);
+        }
+
         [Fact]
         public void Upgrade00022_PlacesEchodyneRadarsRelativeToTheSiteOrigin()
         {
