@@ -44,7 +44,7 @@ namespace Pelnetor.Core.Upgrade.Versions
                             // NumericProperty3 may be absent or null and is then skipped by
                             // UpgradePropertyTest; the first two must exist as documents or the
                             // cast throws.
-                            UpgradePropertyTest(ruleConfigDoc.Elements.FirstOrDefault(e => e.Name == "NumericProperty3").Value?.AsBsonDocument);
+                            UpgradePropertyTest(ruleConfigDoc.Elements.FirstOrDefault(e => e.Name == "NumericProperty3").Value as BsonDocument);
                             // Read before the Remove calls below, because the old fields are gone
                             // once removed.
                             var speedMin = ruleConfigDoc.Elements.FirstOrDefault(e => e.Name == "SpeedMin").Value.AsDouble;
