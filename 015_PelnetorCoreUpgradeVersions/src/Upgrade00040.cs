@@ -39,14 +39,15 @@ namespace Pelnetor.Core.Upgrade.Versions
                     // Each old section entry is an array whose first item is the section id and
                     // whose last item is the reported name.
                     var sectionConfigs = configDocument.Elements.SingleOrDefault(element => element.Name == "Sections")
-                        .Value.AsBsonArray;
+                        .Value as BsonArray;
 
-                    if (sectionConfigs == null)
+                    if (sectionConfigs == null || sectionConfigs.Any(s => !s.IsBsonArray))
                     {
-                        // This returns rather than continues, so one configuration without
-                        // sections ends the whole step and later configurations are left
-                        // unchanged.
-                        return;
+                        // A configuration without sections is skipped, and so is one whose sections
+                        // are still bare ids (4.10.0.1 used to stop at a configuration without its
+                        // carriageway and leave the later ones so); later configurations are still
+                        // upgraded.
+                        continue;
                     }
 
                     var carriagewayId = configDocument.Elements.SingleOrDefault(e => e.Name == "ParentId").Value
@@ -57,9 +58,9 @@ namespace Pelnetor.Core.Upgrade.Versions
 
                     if (carriageway == null)
                     {
-                        // A configuration whose parent carriageway is not found also ends the step
-                        // here, not just this document.
-                        return;
+                        // A configuration whose parent carriageway is not found is skipped; the
+                        // step carries on with the next document.
+                        continue;
                     }
 
                     var configId = configDocument.Elements.SingleOrDefault(e => e.Name == "_id").Value.AsNullableGuid ?? Guid.Empty;

@@ -223,6 +223,28 @@ namespace Pelnetor.Core.Upgrade.Versions.Tests
         }
 
         [Fact]
+        public void Upgrade00040_SkipsConfigurationsWithoutSectionsOrCarriageway_OrWithBareIds_AndUpgradesTheRest()
+        {
+            // The 4.10.0.1 step once stopped at a configuration without its carriageway, so the
+            // ones after it kept bare ids instead of [id, name] pairs.
+            var bare = $"[ UUID('{Section}') ]";
+            var pairs = $"[ [ UUID('{Section}'), 'North' ] ]";
+            var store = Seed(new[]
+            {
+                CarriagewayWithSection,
+                TrafficAnalysis("88888888-0000-0000-0000-000000000001", "77777777-0000-0000-0000-000000000009", pairs),
+                TrafficAnalysis("88888888-0000-0000-0000-000000000004", Carriageway, "null"),
+                TrafficAnalysis("88888888-0000-0000-0000-000000000002", Carriageway, bare),
+                TrafficAnalysis("88888888-0000-0000-0000-000000000003", Carriageway, pairs),
+            });
+
+            Assert.True(new Upgrade00040().Upgrade(_logger, store, _lrm));
+
+            Assert.Equal(Guid.Parse(Section), Get(store, "88888888-0000-0000-0000-000000000002")["Sections"][0].AsGuid);
+            Assert.Equal("North", Get(store, "88888888-0000-0000-0000-000000000003")["Sections"][0]["ReportedName"].AsString);
+        }
+
+        [Fact]
         public void Upgrade00022_PlacesEchodyneRadarsRelativeToTheSiteOrigin()
         {
             var store = Seed(OldDocuments);
