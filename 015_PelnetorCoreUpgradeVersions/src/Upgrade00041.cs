@@ -84,7 +84,7 @@ namespace Pelnetor.Core.Upgrade.Versions
                         .Where(n => IsDocumentOfType(n, "RuleConfig")))
                     {
                         var propertyTest = bsonRuleConfigDocument.Elements.FirstOrDefault(e => e.Name == "SpeedFilter")
-                            .Value.AsBsonDocument;
+                            .Value as BsonDocument;
 
                         // The SpeedFilter document is edited in place, so the change reaches the
                         // carriageway that is saved below.
