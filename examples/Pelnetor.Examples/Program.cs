@@ -17,7 +17,7 @@ namespace Pelnetor.Examples
             ["013"] = args => CameraUiExample.Run(Port(args, 80)),
         };
 
-        // The names the parts' issues use for the same examples.
+        // Other names for the same examples.
         private static readonly Dictionary<string, string> Names = new Dictionary<string, string>
         {
             ["common"] = "005", ["nexus"] = "009", ["camera-ui"] = "013",

@@ -23,7 +23,7 @@ using Simulator.Security.Plugin;
 namespace Simulator.Plugins.Tests;
 
 /// <summary>
-/// The host's wiring of gaps/010-011.md over a store in a fresh folder; the test stands in for the
+/// The host's wiring of the simulator plug-ins over a store in a fresh folder; the test stands in for the
 /// client shell (its ICoreOperations and ICommandManager) and for the operator at the prompt.
 /// </summary>
 public sealed class PluginHost : ICoreOperations, ICommandManager, IDisposable
