@@ -214,7 +214,7 @@ namespace VALVOBEX.Nexus.SDK
             {
                 // Nonzero device return codes are shifted into the 600 range. For example, return
                 // code 3 becomes SDKException(603).
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -231,7 +231,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -258,7 +258,7 @@ namespace VALVOBEX.Nexus.SDK
             count = (Int16)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -275,7 +275,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -297,7 +297,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -315,7 +315,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -334,7 +334,7 @@ namespace VALVOBEX.Nexus.SDK
             mode = (Int16)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -351,7 +351,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -369,7 +369,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -388,7 +388,7 @@ namespace VALVOBEX.Nexus.SDK
             mode = (Int16)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -405,7 +405,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -423,7 +423,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -442,7 +442,7 @@ namespace VALVOBEX.Nexus.SDK
             time = (Int16)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -460,7 +460,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -479,7 +479,7 @@ namespace VALVOBEX.Nexus.SDK
             back_home = (Int16)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -496,7 +496,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -515,7 +515,7 @@ namespace VALVOBEX.Nexus.SDK
             dirty = (Int16)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -535,7 +535,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -555,7 +555,7 @@ namespace VALVOBEX.Nexus.SDK
             enabled = (Int16)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -573,7 +573,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -593,7 +593,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -615,7 +615,7 @@ namespace VALVOBEX.Nexus.SDK
             id = (Int16)responseMessage.Parameters[1];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -636,7 +636,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -660,7 +660,7 @@ namespace VALVOBEX.Nexus.SDK
             address = (string)responseMessage.Parameters[2];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -679,7 +679,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -699,7 +699,7 @@ namespace VALVOBEX.Nexus.SDK
             elementid = (string)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -718,7 +718,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -738,7 +738,7 @@ namespace VALVOBEX.Nexus.SDK
             action = (Int16)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -756,7 +756,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -776,7 +776,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -801,7 +801,7 @@ namespace VALVOBEX.Nexus.SDK
             id = (Int16)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -820,7 +820,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -840,7 +840,7 @@ namespace VALVOBEX.Nexus.SDK
             name = (string)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -859,7 +859,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -879,7 +879,7 @@ namespace VALVOBEX.Nexus.SDK
             cycles = (Int16)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -899,7 +899,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -921,7 +921,7 @@ namespace VALVOBEX.Nexus.SDK
             ids = (string)responseMessage.Parameters[1];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -940,7 +940,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -960,7 +960,7 @@ namespace VALVOBEX.Nexus.SDK
             mode = (Int16)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -978,7 +978,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -997,7 +997,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1017,7 +1017,7 @@ namespace VALVOBEX.Nexus.SDK
             ids = (string)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1036,7 +1036,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1056,7 +1056,7 @@ namespace VALVOBEX.Nexus.SDK
             file = (string)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1075,7 +1075,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1095,7 +1095,7 @@ namespace VALVOBEX.Nexus.SDK
             list = (Int16)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1114,7 +1114,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1134,7 +1134,7 @@ namespace VALVOBEX.Nexus.SDK
             subject = (string)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1153,7 +1153,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1173,7 +1173,7 @@ namespace VALVOBEX.Nexus.SDK
             type = (Int16)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1191,7 +1191,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1210,7 +1210,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1230,7 +1230,7 @@ namespace VALVOBEX.Nexus.SDK
             type = (Int16)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1248,7 +1248,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1267,7 +1267,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1287,7 +1287,7 @@ namespace VALVOBEX.Nexus.SDK
             time = (Int16)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1306,7 +1306,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1326,7 +1326,7 @@ namespace VALVOBEX.Nexus.SDK
             bodynotification = (string)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1346,7 +1346,7 @@ namespace VALVOBEX.Nexus.SDK
             dirty = (Int16)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1365,7 +1365,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1385,7 +1385,7 @@ namespace VALVOBEX.Nexus.SDK
             name = (string)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1408,7 +1408,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1428,7 +1428,7 @@ namespace VALVOBEX.Nexus.SDK
             actionsmask = (Int32)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1451,7 +1451,7 @@ namespace VALVOBEX.Nexus.SDK
             lastnmea = (string)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1475,7 +1475,7 @@ namespace VALVOBEX.Nexus.SDK
             settingsreturns = (string)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1494,7 +1494,7 @@ namespace VALVOBEX.Nexus.SDK
             settings = (string)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1516,7 +1516,7 @@ namespace VALVOBEX.Nexus.SDK
             settingsreturns = (string)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1537,7 +1537,7 @@ namespace VALVOBEX.Nexus.SDK
             settings = (string)responseMessage.Parameters[0];
             if (responseMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(responseMessage.ReturnCode + 600));
+                throw new SDKException((short)(responseMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 

@@ -47,7 +47,7 @@ namespace VALVOBEX.Nexus.SDK
                 // surfaces as SDKException 605. The sum is cast back to short, so a return code
                 // above 32167 would wrap negative; for example, 32200 + 600 = 32800 becomes
                 // -32736.
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -71,7 +71,7 @@ namespace VALVOBEX.Nexus.SDK
             level = (short)retval.Parameters[0];
             mask = (short)retval.Parameters[1];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -90,7 +90,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(imageorientation);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -110,7 +110,7 @@ namespace VALVOBEX.Nexus.SDK
             // be changed even when the call throws.
             imageorientation = (short)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -127,7 +127,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(wdrvalue);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -144,7 +144,7 @@ namespace VALVOBEX.Nexus.SDK
             // This is a float read-back; the seed above is also a float so the two stay matched.
             wdrvalue = (float)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -163,7 +163,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(percentage);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -183,7 +183,7 @@ namespace VALVOBEX.Nexus.SDK
             // even when this call throws.
             percentage = (float)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -203,7 +203,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(title);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -219,7 +219,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             title = (short)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -253,7 +253,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(blink);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -268,7 +268,7 @@ namespace VALVOBEX.Nexus.SDK
             // No parameters are sent; the command alone clears the OSD.
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -295,7 +295,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(characters);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -315,7 +315,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(mode);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -333,7 +333,7 @@ namespace VALVOBEX.Nexus.SDK
             // the call throws.
             mode = (short)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -350,7 +350,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(position);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -366,7 +366,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             position = (short)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -382,7 +382,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(crosshair);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -398,7 +398,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             crosshair = (short)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -415,7 +415,7 @@ namespace VALVOBEX.Nexus.SDK
             message.DeviceId = Id;
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -432,7 +432,7 @@ namespace VALVOBEX.Nexus.SDK
             // by every other command here.
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 600);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -451,7 +451,7 @@ namespace VALVOBEX.Nexus.SDK
             // when the call throws.
             level = (float)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -471,7 +471,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(autocamera);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -489,7 +489,7 @@ namespace VALVOBEX.Nexus.SDK
             // the return code check.
             autocamera = (short)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -507,7 +507,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(cameraselection);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -526,7 +526,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             cameraselection = (short)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -541,7 +541,7 @@ namespace VALVOBEX.Nexus.SDK
             // This command carries no parameters; SubFunction 5 alone selects the change.
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -557,7 +557,7 @@ namespace VALVOBEX.Nexus.SDK
             // parameters.
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -575,7 +575,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(mode);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -591,7 +591,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             mode = (short)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -609,7 +609,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(mode);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -625,7 +625,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             mode = (short)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -673,7 +673,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(frequency);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -696,7 +696,7 @@ namespace VALVOBEX.Nexus.SDK
             resolution = (short)retval.Parameters[1];
             frequency = (short)retval.Parameters[2];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -716,7 +716,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(mode);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -732,7 +732,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             mode = (short)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -750,7 +750,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(mode);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -766,7 +766,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             mode = (short)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -796,7 +796,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(mode);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -814,7 +814,7 @@ namespace VALVOBEX.Nexus.SDK
             // the call throws.
             mode = (short)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -833,7 +833,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(gating);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -849,7 +849,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             gating = (short)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -867,7 +867,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(autogating);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -883,7 +883,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             autogating = (short)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -899,7 +899,7 @@ namespace VALVOBEX.Nexus.SDK
             // Stop is the command that ends the change begun by Increment or Decrement.
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -913,7 +913,7 @@ namespace VALVOBEX.Nexus.SDK
             message.DeviceId = Id;
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -929,7 +929,7 @@ namespace VALVOBEX.Nexus.SDK
             // Decrement was sent last.
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -946,7 +946,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(gatingtime);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -965,7 +965,7 @@ namespace VALVOBEX.Nexus.SDK
             // when the call throws.
             gatingtime = (int)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -985,7 +985,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(gatingtimepercentage);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -1003,7 +1003,7 @@ namespace VALVOBEX.Nexus.SDK
             // when the call throws.
             gatingtimepercentage = (float)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -1024,7 +1024,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(laser);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -1040,7 +1040,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             laser = (short)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -1060,7 +1060,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(laserinterlock);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -1076,7 +1076,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             laserinterlock = (short)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -1093,7 +1093,7 @@ namespace VALVOBEX.Nexus.SDK
             // Decrement.
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -1107,7 +1107,7 @@ namespace VALVOBEX.Nexus.SDK
             message.DeviceId = Id;
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -1121,7 +1121,7 @@ namespace VALVOBEX.Nexus.SDK
             message.DeviceId = Id;
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -1137,7 +1137,7 @@ namespace VALVOBEX.Nexus.SDK
             // pattern as divergence.
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -1151,7 +1151,7 @@ namespace VALVOBEX.Nexus.SDK
             message.DeviceId = Id;
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -1166,7 +1166,7 @@ namespace VALVOBEX.Nexus.SDK
             // Stop carries no parameters and ends either an increment or a decrement of intensity.
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -1186,7 +1186,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(mode);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -1202,7 +1202,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             mode = (short)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -1222,7 +1222,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(stabparam);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -1240,7 +1240,7 @@ namespace VALVOBEX.Nexus.SDK
             // when the call throws.
             stabparam = (short)retval.Parameters[0];
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
 
@@ -1261,7 +1261,7 @@ namespace VALVOBEX.Nexus.SDK
             message.AddParameter(paraminc);
             SDK.SendCommand(this.server.TCPSocket, message, ref retval, this.server.Timeout + 400);
             if (retval.ReturnCode != 0) {
-                throw (new SDKException((short)(retval.ReturnCode + 600)));
+                throw (new SDKException((short)(retval.ReturnCode + SDKException.S_BASE)));
             }
         }
     }

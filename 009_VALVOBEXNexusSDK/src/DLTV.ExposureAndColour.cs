@@ -34,7 +34,7 @@ namespace VALVOBEX.Nexus.SDK
             // example, a return code of 5 gives 605. The sum is narrowed to Int16, so a very large
             // return code would wrap rather than keep its value.
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// This is the first setter, and all setters follow the same pattern. The value goes into
@@ -56,7 +56,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(exposurecompensation);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void ExposureCompensationGet(ref short exposurecompensation)// Fn 7,sFn 10,DevTp=4,Pm ec(16S)*/
         {
@@ -74,7 +74,7 @@ namespace VALVOBEX.Nexus.SDK
             // this line before the exception is thrown.
             exposurecompensation = (short)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void ExposureCompensationPositionSet(short exposurecompensationposition)// Fn 7,sFn 11,DevTp=4,Pm ecp(16S)*/
         {
@@ -87,7 +87,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(exposurecompensationposition);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void ExposureCompensationPositionGet(ref short exposurecompensationposition)// Fn 7,sFn 12,DevTp=4,Pm ecp(16S)*/
         {
@@ -102,7 +102,7 @@ namespace VALVOBEX.Nexus.SDK
             // As in the other getters, this is assigned before the error check.
             exposurecompensationposition = (short)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void BackLightCompensationSet(short backlightcompensation)// Fn 7,sFn 13,DevTp=4,Pm blc(16S)*/
         {
@@ -115,7 +115,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(backlightcompensation);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void BackLightCompensationGet(ref short backlightcompensation)// Fn 7,sFn 14,DevTp=4,Pm blc(16S)*/
         {
@@ -131,7 +131,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             backlightcompensation = (short)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// This is a trigger command with no parameters. Only the return code is checked, and
@@ -149,7 +149,7 @@ namespace VALVOBEX.Nexus.SDK
             // this call cannot fail on Parameters[0].
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// This is a parameterless command like LensInitialize. It uses subfunction 16 and the same
@@ -165,7 +165,7 @@ namespace VALVOBEX.Nexus.SDK
             m.DeviceId = Id;
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// This is a parameterless trigger on subfunction 17. Any outcome other than a zero return
@@ -181,7 +181,7 @@ namespace VALVOBEX.Nexus.SDK
             m.DeviceId = Id;
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Red gain is a short. It is paired with RGainGet on subfunction 19, and the blue and
@@ -198,7 +198,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(rgain);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void RGainGet(ref short rgain)// Fn 7,sFn 19,DevTp=4,Pm rg(16S)*/
         {
@@ -214,7 +214,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             rgain = (short)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void BGainSet(short bgain)// Fn 7,sFn 20,DevTp=4,Pm bg(16S)*/
         {
@@ -227,7 +227,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(bgain);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void BGainGet(ref short bgain)// Fn 7,sFn 21,DevTp=4,Pm bg(16S)*/
         {
@@ -241,7 +241,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             bgain = (short)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// This is a parameterless step command. The step size is decided by the camera, since no
@@ -257,7 +257,7 @@ namespace VALVOBEX.Nexus.SDK
             m.DeviceId = Id;
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// This is the opposite step to ShutterIncrement, on subfunction 23. Subfunction 24 is not
@@ -273,7 +273,7 @@ namespace VALVOBEX.Nexus.SDK
             m.DeviceId = Id;
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Subfunction numbering resumes at 25 here, not 24.
@@ -289,7 +289,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(sensup);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void SensUpGet(ref short sensup)// Fn 7,sFn 26,DevTp=4,Pm su(16S)*/
         {
@@ -303,7 +303,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             sensup = (short)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void DNRSet(short dnr)// Fn 7,sFn 27,DevTp=4,Pm dnr(16S)*/
         {
@@ -316,7 +316,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(dnr);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void DNRGet(ref short dnr)// Fn 7,sFn 28,DevTp=4,Pm dnr(16S)*/
         {
@@ -330,7 +330,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             dnr = (short)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// The exposure time goes out as a float in milliseconds, as the parameter name and
@@ -348,7 +348,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(miliseconds);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void ExposureTimeGet(ref float miliseconds)// Fn 7,sFn 30,DevTp=4,Pm et(f)*/
         {
@@ -365,7 +365,7 @@ namespace VALVOBEX.Nexus.SDK
             // If the value is a boxed object, this unboxing cast needs exactly a float.
             miliseconds = (float)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void AutoExposureTrigger()// Fn 7,sFn 31,DevTp=4, no parameter*/
         {
@@ -377,7 +377,7 @@ namespace VALVOBEX.Nexus.SDK
             m.DeviceId = Id;
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// From this call on, several commands use the 600 margin instead of 400. The green gain
@@ -395,7 +395,7 @@ namespace VALVOBEX.Nexus.SDK
             // This uses the larger 600 margin, matching GGainGet.
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void GGainGet(ref short ggain)// Fn 7,sFn 33,DevTp=4,Pm gg(16S)*/
         {
@@ -409,7 +409,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             ggain = (short)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void ColorCorrectionModeSet(short mode)// Fn 7,sFn 34,DevTp=4,Pm md(16S)*/
         {
@@ -422,7 +422,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(mode);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void ColorCorrectionModeGet(ref short mode)// Fn 7,sFn 35,DevTp=4,Pm md(16S)*/
         {
@@ -436,7 +436,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             mode = (short)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Percentage setters send a float, unlike the position setters, which send a short.
@@ -452,7 +452,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(percentage);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void ExposureTimePercentageGet(ref float percentage)// Fn 7,sFn 37,DevTp=4,Pm pc(f)*/
         {
@@ -466,7 +466,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             percentage = (float)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void ATWRangeModeSet(short mode)// Fn 7,sFn 38,DevTp=4,Pm md(16S)*/
         {
@@ -479,7 +479,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(mode);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void ATWRangeModeGet(ref short mode)// Fn 7,sFn 39,DevTp=4,Pm md(16S)*/
         {
@@ -493,7 +493,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             mode = (short)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void WhiteBalanceROIModeSet(short mode)// Fn 7,sFn 40,DevTp=4,Pm md(16S)*/
         {
@@ -506,7 +506,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(mode);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void WhiteBalanceROIModeGet(ref short mode)// Fn 7,sFn 41,DevTp=4,Pm md(16S)*/
         {
@@ -520,7 +520,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             mode = (short)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void WhiteBalanceROIActivePresetSet(short activepreset)// Fn 7,sFn 42,DevTp=4,Pm ap(16S)*/
         {
@@ -533,7 +533,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(activepreset);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void WhiteBalanceROIActivePresetGet(ref short activepreset)// Fn 7,sFn 43,DevTp=4,Pm ap(16S)*/
         {
@@ -547,7 +547,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             activepreset = (short)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// The red gain offset is a float percentage. It uses a different subfunction and parameter
@@ -564,7 +564,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(rgainoffsetpercentage);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void RGainOffsetPercentageGet(ref float rgainoffsetpercentage)// Fn 7,sFn 45,DevTp=4,Pm rop(f)*/
         {
@@ -578,7 +578,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             rgainoffsetpercentage = (float)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void BGainOffsetPercentageSet(float bgainoffsetpercentage)// Fn 7,sFn 46,DevTp=4,Pm bop(f)*/
         {
@@ -591,7 +591,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(bgainoffsetpercentage);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void BGainOffsetPercentageGet(ref float bgainoffsetpercentage)// Fn 7,sFn 47,DevTp=4,Pm bop(f)*/
         {
@@ -605,7 +605,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             bgainoffsetpercentage = (float)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void GammaModeSet(short mode)// Fn 7,sFn 48,DevTp=4,Pm md(16S)*/
         {
@@ -618,7 +618,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(mode);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void GammaModeGet(ref short mode)// Fn 7,sFn 49,DevTp=4,Pm md(16S)*/
         {
@@ -632,7 +632,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             mode = (short)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// The on/off flag is sent as a short, not a bool. The values the camera accepts are
@@ -649,7 +649,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(onoff);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void AutoExposureSpotOnOffGet(ref short onoff)// Fn 7,sFn 51,DevTp=4,Pm md(16S)*/
         {
@@ -663,7 +663,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             onoff = (short)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Parameter order matters: x goes first and y second, and AutoExposureSpotPositionGet
@@ -682,7 +682,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(posy);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void AutoExposureSpotPositionGet(ref short posx, ref short posy)// Fn 7,sFn 53,DevTp=4,Pm x(16S),y(16S)*/
         {
@@ -704,7 +704,7 @@ namespace VALVOBEX.Nexus.SDK
             // Parameters[1] absent.
             posy = (short)r.Parameters[1];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void ChromaSuppressSet(short chroma)// Fn 7,sFn 54,DevTp=4,Pm ch(16S)*/
         {
@@ -717,7 +717,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(chroma);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void ChromaSuppressGet(ref short chroma)// Fn 7,sFn 55,DevTp=4,Pm ch(16S)*/
         {
@@ -731,7 +731,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             chroma = (short)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void BlackLevelCorrectionSet(short blacklevelcorrection)// Fn 7,sFn 56,DevTp=4,Pm blc(16S)*/
         {
@@ -744,7 +744,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(blacklevelcorrection);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void BlackLevelCorrectionGet(ref short blacklevelcorrection)// Fn 7,sFn 57,DevTp=4,Pm blc(16S)*/
         {
@@ -758,7 +758,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             blacklevelcorrection = (short)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// This is a parameterless toggle. Calling it twice sends two separate commands, and no
@@ -774,7 +774,7 @@ namespace VALVOBEX.Nexus.SDK
             m.DeviceId = Id;
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// The frame integration time is a float in milliseconds. Its valid range is reported by
@@ -791,7 +791,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(miliseconds);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void FrameIntegrationGet(ref float miliseconds)// Fn 7,sFn 60,DevTp=4,Pm fit(f)*/
         {
@@ -805,7 +805,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             miliseconds = (float)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void FrameIntegrationPercentageSet(float percentage)// Fn 7,sFn 61,DevTp=4,Pm pc(f)*/
         {
@@ -818,7 +818,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(percentage);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void FrameIntegrationPercentageGet(ref float percentage)// Fn 7,sFn 62,DevTp=4,Pm pc(f)*/
         {
@@ -832,7 +832,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             percentage = (float)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void ColorPaletteSet(short colorpalette)// Fn 7,sFn 63,DevTp=4,Pm cp(16S)*/
         {
@@ -845,7 +845,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(colorpalette);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void ColorPaletteGet(ref short colorpalette)// Fn 7,sFn 64,DevTp=4,Pm cp(16S)*/
         {
@@ -859,7 +859,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 600);
             colorpalette = (short)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// This returns two floats: the minimum into mintime and the maximum into maxtime. The
@@ -882,7 +882,7 @@ namespace VALVOBEX.Nexus.SDK
             mintime = (float)r.Parameters[0];
             maxtime = (float)r.Parameters[1];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// This has the same layout as ExposureTimeRangeGet, but uses subfunction 66 for frame
@@ -902,7 +902,7 @@ namespace VALVOBEX.Nexus.SDK
             mintime = (float)r.Parameters[0];
             maxtime = (float)r.Parameters[1];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// This is a percentage form of exposure compensation on its own subfunction, separate from
@@ -919,7 +919,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(percentage);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void ExpCompPercentageGet(ref float percentage)// Fn 7,sFn 68,DevTp=4,Pm pc(f)*/
         {
@@ -933,7 +933,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             percentage = (float)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// The sharpness position is a short. SharpnessPercentageSet sets the same quantity as a
@@ -950,7 +950,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(sharpnessposition);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void SharpnessPositionGet(ref short sharpnessposition)// Fn 7,sFn 70,DevTp=4,Pm sp(16S)*/
         {
@@ -964,7 +964,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             sharpnessposition = (short)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void SharpnessPercentageSet(float percentage)// Fn 7,sFn 71,DevTp=4,Pm pc(f)*/
         {
@@ -977,7 +977,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(percentage);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         public void SharpnessPercentageGet(ref float percentage)// Fn 7,sFn 72,DevTp=4,Pm pc(f)*/
         {
@@ -991,7 +991,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             percentage = (float)r.Parameters[0];
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// This sends a float percentage on subfunction 73 and has no matching getter in this
@@ -1008,7 +1008,7 @@ namespace VALVOBEX.Nexus.SDK
             m.AddParameter(percentage);
             SDK.SendCommand(server.TCPSocket, m, ref r, server.Timeout + 400);
             if (r.ReturnCode != 0)
-                throw new SDKException((Int16)(r.ReturnCode + 600));
+                throw new SDKException((Int16)(r.ReturnCode + SDKException.S_BASE));
         }
     }
 }

@@ -51,7 +51,7 @@ namespace VALVOBEX.Nexus.SDK
                 // default unchecked context: a ReturnCode of 32200 gives 32800, which becomes
                 // -32736. Parameters[0] is read before this check, so the caller's magnification
                 // has already been overwritten when this throws.
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -84,7 +84,7 @@ namespace VALVOBEX.Nexus.SDK
             {
                 // A zero ReturnCode is the only success signal for a setter; the method then
                 // returns with nothing to report.
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -117,7 +117,7 @@ namespace VALVOBEX.Nexus.SDK
             {
                 // timetostop has already been assigned from Parameters[0] when this throws, as in
                 // every getter in this class.
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -146,7 +146,7 @@ namespace VALVOBEX.Nexus.SDK
             {
                 // Only the return code comes back. Nothing in this reply tells the caller whether
                 // control now sits with the front panel or the remote.
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -179,7 +179,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -211,7 +211,7 @@ namespace VALVOBEX.Nexus.SDK
             {
                 // enable is overwritten from Parameters[0] before this check, so a caught
                 // exception leaves it holding the reply's value rather than the caller's.
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -240,7 +240,7 @@ namespace VALVOBEX.Nexus.SDK
             {
                 // Per the summary, a failure to persist the toggled setting comes back as an error
                 // and is raised here as ReturnCode + 600.
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -268,7 +268,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -298,7 +298,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -327,7 +327,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -357,7 +357,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -385,7 +385,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -416,7 +416,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -445,7 +445,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -473,7 +473,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -502,7 +502,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -530,7 +530,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -559,7 +559,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -586,7 +586,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -615,7 +615,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -640,7 +640,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -664,7 +664,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -689,7 +689,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -717,7 +717,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -745,7 +745,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -770,7 +770,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -797,7 +797,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -824,7 +824,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -853,7 +853,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -884,7 +884,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -913,7 +913,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -938,7 +938,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -961,7 +961,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -985,7 +985,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1011,7 +1011,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1040,7 +1040,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1070,7 +1070,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1099,7 +1099,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1139,7 +1139,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1181,7 +1181,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1209,7 +1209,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1238,7 +1238,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1267,7 +1267,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1295,7 +1295,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1324,7 +1324,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1351,7 +1351,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1379,7 +1379,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1406,7 +1406,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1434,7 +1434,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1461,7 +1461,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1489,7 +1489,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1514,7 +1514,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1537,7 +1537,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1561,7 +1561,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1588,7 +1588,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1616,7 +1616,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1645,7 +1645,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1674,7 +1674,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1701,7 +1701,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1729,7 +1729,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1756,7 +1756,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1784,7 +1784,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1810,7 +1810,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1837,7 +1837,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1863,7 +1863,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1890,7 +1890,7 @@ namespace VALVOBEX.Nexus.SDK
             /* Check if the command failed */
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1917,8 +1917,8 @@ namespace VALVOBEX.Nexus.SDK
             if (response.ReturnCode != 0)
             {
                 // Like every command in this class, failure reaches the caller only as
-                // SDKException(ReturnCode + 600).
-                throw new SDKException((short)(response.ReturnCode + 600));
+                // SDKException(ReturnCode + SDKException.S_BASE).
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
     }

@@ -26,7 +26,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             // The (short) cast applies to the sum, so a ReturnCode large enough to push the sum
             // past 32767 wraps to a negative code in an unchecked context.
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -48,7 +48,7 @@ namespace VALVOBEX.Nexus.SDK
             // caller's variable may already hold whatever the reply carried when the exception is
             // thrown.
             stabparampercentage = (float)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -63,7 +63,7 @@ namespace VALVOBEX.Nexus.SDK
             tx.AddParameter(mode);
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -79,7 +79,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             mode = (short)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -100,7 +100,7 @@ namespace VALVOBEX.Nexus.SDK
 
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -115,7 +115,7 @@ namespace VALVOBEX.Nexus.SDK
             tx.AddParameter(parameter);
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -131,7 +131,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             parameter = (short)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -146,7 +146,7 @@ namespace VALVOBEX.Nexus.SDK
             tx.AddParameter(level);
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -164,7 +164,7 @@ namespace VALVOBEX.Nexus.SDK
             // The cast must match the type seeded into rx above (float here). Changing the seed
             // type without changing this cast breaks the read.
             level = (float)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -179,7 +179,7 @@ namespace VALVOBEX.Nexus.SDK
             tx.AddParameter(parameter);
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -195,7 +195,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             parameter = (short)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -214,7 +214,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             mode = (short)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -229,7 +229,7 @@ namespace VALVOBEX.Nexus.SDK
             tx.AddParameter(mode);
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -245,7 +245,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             mode = (short)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -260,7 +260,7 @@ namespace VALVOBEX.Nexus.SDK
            
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -275,7 +275,7 @@ namespace VALVOBEX.Nexus.SDK
            
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -296,7 +296,7 @@ namespace VALVOBEX.Nexus.SDK
             // The longer allowance gives the device time to save or reload its configuration
             // before it replies.
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 1000);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -311,7 +311,7 @@ namespace VALVOBEX.Nexus.SDK
 
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 1000);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -328,7 +328,7 @@ namespace VALVOBEX.Nexus.SDK
             // Uses the 1000 allowance like the defaults calls; the reply is still awaited and
             // checked like any other command.
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 1000);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -346,7 +346,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             info = (string)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -363,7 +363,7 @@ namespace VALVOBEX.Nexus.SDK
             // Changing the boot source uses the longer 1000 allowance like the other
             // configuration-changing calls in this group.
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 1000);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -379,7 +379,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 1000);
             bootfrom = (short)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -397,7 +397,7 @@ namespace VALVOBEX.Nexus.SDK
           
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 1000);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -416,7 +416,7 @@ namespace VALVOBEX.Nexus.SDK
             tx.AddParameter(wiper);
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -432,7 +432,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             wiper = (short)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -447,7 +447,7 @@ namespace VALVOBEX.Nexus.SDK
             tx.AddParameter(washer);
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -463,7 +463,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             washer = (short)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -489,7 +489,7 @@ namespace VALVOBEX.Nexus.SDK
             right = (float)rx.Parameters[1];
             top = (float)rx.Parameters[2];
             bottom = (float)rx.Parameters[3];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -505,7 +505,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             url = (string)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -523,7 +523,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             range = (int)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -544,7 +544,7 @@ namespace VALVOBEX.Nexus.SDK
             tx.AddParameter(index);
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -560,7 +560,7 @@ namespace VALVOBEX.Nexus.SDK
             tx.AddParameter(index);
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -587,7 +587,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             rx_data = (string)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -610,7 +610,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             rx_data = (string)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -626,7 +626,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             preset = (short)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -642,7 +642,7 @@ namespace VALVOBEX.Nexus.SDK
             tx.AddParameter(index);
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -665,7 +665,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             rx_data = (string)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -684,7 +684,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             rx_data = (string)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -707,7 +707,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             health = (short)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -726,7 +726,7 @@ namespace VALVOBEX.Nexus.SDK
 
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -744,7 +744,7 @@ namespace VALVOBEX.Nexus.SDK
 
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
         }
 
         public void BITResult(ref short bit_result)
@@ -760,7 +760,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             bit_result = (short)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
         }
 
         public void LastNMEAGet(ref string lastnmea)
@@ -776,7 +776,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             lastnmea = (string)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -796,7 +796,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 3000);
             bitresult = (string)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
         }
 
         public void DeviceVersionGet(ref string rx_data)
@@ -812,7 +812,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             rx_data = (string)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
         }
         public void DeviceInfoGet(ref string rx_data)
         {
@@ -827,7 +827,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             rx_data = (string)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Sends the settings string and reads back a response string in the same exchange. Like
@@ -849,7 +849,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 1000);
             settingsreturns = (string)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
         }
 
         public void WebSettingsGet(ref string settings)
@@ -865,7 +865,7 @@ namespace VALVOBEX.Nexus.SDK
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             settings = (string)rx.Parameters[0];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -889,7 +889,7 @@ namespace VALVOBEX.Nexus.SDK
 
 
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
         }
 
         public void ExpertModeGet(ref short onoff, ref short type, ref short etx, ref short erx)
@@ -913,7 +913,7 @@ namespace VALVOBEX.Nexus.SDK
             type = (short)rx.Parameters[1];
             etx = (short)rx.Parameters[2];
             erx = (short)rx.Parameters[3];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -943,7 +943,7 @@ namespace VALVOBEX.Nexus.SDK
             // length of datarx.
             countrx = (short)rx.Parameters[0];
             datarx = (string)rx.Parameters[1];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -967,7 +967,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, tx, ref rx, server.Timeout + 400);
             countrx = (short)rx.Parameters[0];
             datarx = (string)rx.Parameters[1];
-            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + 600));
+            if (rx.ReturnCode != 0) throw new SDKException((short)(rx.ReturnCode + SDKException.S_BASE));
         }
     }
 }

@@ -38,7 +38,7 @@ namespace VALVOBEX.Nexus.SDK
                 // Device errors are shifted into the SDK error range by adding 600, so device code
                 // 5 is raised as 605; the sum is cast to short, so a code above 32167 would wrap
                 // around to a negative value.
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -57,7 +57,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -78,7 +78,7 @@ namespace VALVOBEX.Nexus.SDK
             gammaoffset = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -98,7 +98,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -118,7 +118,7 @@ namespace VALVOBEX.Nexus.SDK
             sharpness = (float)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -137,7 +137,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -158,7 +158,7 @@ namespace VALVOBEX.Nexus.SDK
             percentage = (float)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -179,7 +179,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -199,7 +199,7 @@ namespace VALVOBEX.Nexus.SDK
             antiflickermode = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -218,7 +218,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -238,7 +238,7 @@ namespace VALVOBEX.Nexus.SDK
             aemeteringmode = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -262,7 +262,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 1500);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -282,7 +282,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 1500);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -308,7 +308,7 @@ namespace VALVOBEX.Nexus.SDK
             power = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -328,7 +328,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -349,7 +349,7 @@ namespace VALVOBEX.Nexus.SDK
             heaterstatus = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -369,7 +369,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -390,7 +390,7 @@ namespace VALVOBEX.Nexus.SDK
             heaterstatus = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -413,7 +413,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 1500);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -434,7 +434,7 @@ namespace VALVOBEX.Nexus.SDK
             temperaturemonitor = (float)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -454,7 +454,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -475,7 +475,7 @@ namespace VALVOBEX.Nexus.SDK
             pictureeffect = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -495,7 +495,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -516,7 +516,7 @@ namespace VALVOBEX.Nexus.SDK
             digitaleffect = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -536,7 +536,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -557,7 +557,7 @@ namespace VALVOBEX.Nexus.SDK
             flipmode = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -577,7 +577,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -598,7 +598,7 @@ namespace VALVOBEX.Nexus.SDK
             reversemode = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -617,7 +617,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -637,7 +637,7 @@ namespace VALVOBEX.Nexus.SDK
             freeze = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -656,7 +656,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -676,7 +676,7 @@ namespace VALVOBEX.Nexus.SDK
             format = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -695,7 +695,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -715,7 +715,7 @@ namespace VALVOBEX.Nexus.SDK
             binning = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -736,7 +736,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -756,7 +756,7 @@ namespace VALVOBEX.Nexus.SDK
             mode = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -775,7 +775,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -795,7 +795,7 @@ namespace VALVOBEX.Nexus.SDK
             position = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -814,7 +814,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -834,7 +834,7 @@ namespace VALVOBEX.Nexus.SDK
             mode = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -853,7 +853,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -873,7 +873,7 @@ namespace VALVOBEX.Nexus.SDK
             mode = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -892,7 +892,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -912,7 +912,7 @@ namespace VALVOBEX.Nexus.SDK
             level = (float)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -931,7 +931,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -951,7 +951,7 @@ namespace VALVOBEX.Nexus.SDK
             level = (float)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -970,7 +970,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -990,7 +990,7 @@ namespace VALVOBEX.Nexus.SDK
             level = (float)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1009,7 +1009,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1029,7 +1029,7 @@ namespace VALVOBEX.Nexus.SDK
             mode = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1048,7 +1048,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1068,7 +1068,7 @@ namespace VALVOBEX.Nexus.SDK
             preset = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1086,7 +1086,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1106,7 +1106,7 @@ namespace VALVOBEX.Nexus.SDK
             number = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1132,7 +1132,7 @@ namespace VALVOBEX.Nexus.SDK
             name = (string)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1151,7 +1151,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1171,7 +1171,7 @@ namespace VALVOBEX.Nexus.SDK
             mode = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1194,7 +1194,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1222,7 +1222,7 @@ namespace VALVOBEX.Nexus.SDK
             compensationlevel = (short)response.Parameters[2];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1242,7 +1242,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1262,7 +1262,7 @@ namespace VALVOBEX.Nexus.SDK
             defectivepixelcorrection = (short)response.Parameters[0];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1280,7 +1280,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1302,7 +1302,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 600);
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1326,7 +1326,7 @@ namespace VALVOBEX.Nexus.SDK
             value3d = (short)response.Parameters[1];
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
 
         }

@@ -1363,7 +1363,7 @@ namespace VALVOBEX.Nexus.SDK
                 // A non-zero return code from the camera is reported by adding 600 to it. For
                 // example, return code 3 becomes SDKException 603. The sum is cast to short, so a
                 // very large return code would wrap around.
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1394,7 +1394,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1417,7 +1417,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1442,7 +1442,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1465,7 +1465,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1490,7 +1490,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1513,7 +1513,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1538,7 +1538,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1561,7 +1561,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1586,7 +1586,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1609,7 +1609,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1630,7 +1630,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1651,7 +1651,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1674,7 +1674,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1699,7 +1699,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1722,7 +1722,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1747,7 +1747,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1770,7 +1770,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1795,7 +1795,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1818,7 +1818,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1843,7 +1843,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1874,7 +1874,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1897,7 +1897,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (confirmMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(confirmMessage.ReturnCode + 600));
+                throw new SDKException((short)(confirmMessage.ReturnCode + SDKException.S_BASE));
             }
         }
     }

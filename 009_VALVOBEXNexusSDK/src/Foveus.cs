@@ -392,7 +392,7 @@ namespace VALVOBEX.Nexus.SDK
 			// A non-zero device return code is mapped into the SDK error range by adding 600; for
 			// example, return code 5 is raised as SDKException 605.
 			if (receivedMessage.ReturnCode != 0)
-				throw new SDKException((Int16)(receivedMessage.ReturnCode + 600));
+				throw new SDKException((Int16)(receivedMessage.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -449,7 +449,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, sendMessage, ref receivedMessage, this.server.Timeout + 400);
 
 			if (receivedMessage.ReturnCode != 0)
-				throw new SDKException((Int16)(receivedMessage.ReturnCode + 600));
+				throw new SDKException((Int16)(receivedMessage.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -478,7 +478,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, sendMessage, ref receivedMessage, this.server.Timeout + 400);
 
 			if (receivedMessage.ReturnCode != 0)
-				throw new SDKException((Int16)(receivedMessage.ReturnCode + 600));
+				throw new SDKException((Int16)(receivedMessage.ReturnCode + SDKException.S_BASE));
 		}
 
         /// <summary>
@@ -511,7 +511,7 @@ namespace VALVOBEX.Nexus.SDK
             source = (Int16)receivedMessage.Parameters[0];
 
             if (receivedMessage.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedMessage.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -540,7 +540,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, sendMessage, ref receivedMessage, this.server.Timeout + 400);
 
             if (receivedMessage.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedMessage.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -568,7 +568,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, sendMessage, ref receivedMessage, this.server.Timeout + 400);
 
             if (receivedMessage.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedMessage.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -596,7 +596,7 @@ namespace VALVOBEX.Nexus.SDK
             temperatue = (Int16)receivedMessage.Parameters[0];
 
             if (receivedMessage.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedMessage.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -622,7 +622,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, sendMessage, ref receivedMessage, this.server.Timeout + 400);
 
             if (receivedMessage.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedMessage.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -648,7 +648,7 @@ namespace VALVOBEX.Nexus.SDK
             percent = (Int16)receivedMessage.Parameters[0];
 
             if (receivedMessage.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedMessage.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -682,7 +682,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, sendMessage, ref receivedMessage, this.server.Timeout + 400);
 
             if (receivedMessage.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedMessage.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -711,7 +711,7 @@ namespace VALVOBEX.Nexus.SDK
 			health = (Int16)receivedMessage.Parameters[0];
 
 			if (receivedMessage.ReturnCode != 0)
-				throw new SDKException((Int16)(receivedMessage.ReturnCode + 600));
+				throw new SDKException((Int16)(receivedMessage.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -734,7 +734,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, sendMessage, ref receivedMessage, this.server.Timeout + 400);
 
 			if (receivedMessage.ReturnCode != 0)
-				throw new SDKException((Int16)(receivedMessage.ReturnCode + 600));
+				throw new SDKException((Int16)(receivedMessage.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -753,7 +753,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, sendMessage, ref receivedMessage, this.server.Timeout + 400);
 
 			if (receivedMessage.ReturnCode != 0)
-				throw new SDKException((Int16)(receivedMessage.ReturnCode + 600));
+				throw new SDKException((Int16)(receivedMessage.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -781,7 +781,7 @@ namespace VALVOBEX.Nexus.SDK
 			bit_result = (Int16)receivedMessage.Parameters[0];
 
 			if (receivedMessage.ReturnCode != 0)
-				throw new SDKException((Int16)(receivedMessage.ReturnCode + 600));
+				throw new SDKException((Int16)(receivedMessage.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -807,7 +807,7 @@ namespace VALVOBEX.Nexus.SDK
 			lastnmea = (String)receivedMessage.Parameters[0];
 
 			if (receivedMessage.ReturnCode != 0)
-				throw new SDKException((Int16)(receivedMessage.ReturnCode + 600));
+				throw new SDKException((Int16)(receivedMessage.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -833,7 +833,7 @@ namespace VALVOBEX.Nexus.SDK
 			bitresult = (String)receivedMessage.Parameters[0];
 
 			if (receivedMessage.ReturnCode != 0)
-				throw new SDKException((Int16)(receivedMessage.ReturnCode + 600));
+				throw new SDKException((Int16)(receivedMessage.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -859,7 +859,7 @@ namespace VALVOBEX.Nexus.SDK
 			rx_data = (String)receivedMessage.Parameters[0];
 
 			if (receivedMessage.ReturnCode != 0)
-				throw new SDKException((Int16)(receivedMessage.ReturnCode + 600));
+				throw new SDKException((Int16)(receivedMessage.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -883,7 +883,7 @@ namespace VALVOBEX.Nexus.SDK
 			rx_data = (String)receivedMessage.Parameters[0];
 
 			if (receivedMessage.ReturnCode != 0)
-				throw new SDKException((Int16)(receivedMessage.ReturnCode + 600));
+				throw new SDKException((Int16)(receivedMessage.ReturnCode + SDKException.S_BASE));
 		}
 	}
 }

@@ -237,7 +237,7 @@ namespace VALVOBEX.Nexus.SDK
 			// example, return code 3 becomes SDKException(603).
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -264,7 +264,7 @@ namespace VALVOBEX.Nexus.SDK
 			rx_data = (string)response.Parameters[0];
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -292,7 +292,7 @@ namespace VALVOBEX.Nexus.SDK
 			health = (short) response.Parameters[0];
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -312,7 +312,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, message, ref response, this.server.Timeout + 400);
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -332,7 +332,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, message, ref response, this.server.Timeout + 400);
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -358,7 +358,7 @@ namespace VALVOBEX.Nexus.SDK
 			bit_result = (short) response.Parameters[0];
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -382,7 +382,7 @@ namespace VALVOBEX.Nexus.SDK
 			lastnmea = (string) response.Parameters[0];
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -408,7 +408,7 @@ namespace VALVOBEX.Nexus.SDK
 			bitresult = (string) response.Parameters[0];
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -432,7 +432,7 @@ namespace VALVOBEX.Nexus.SDK
 			rx_data = (string) response.Parameters[0];
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -456,7 +456,7 @@ namespace VALVOBEX.Nexus.SDK
 			rx_data = (string) response.Parameters[0];
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 	}

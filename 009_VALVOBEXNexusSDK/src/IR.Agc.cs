@@ -42,7 +42,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to set the Offset percentage value.
@@ -75,7 +75,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to set the Offset counts value.
@@ -138,7 +138,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get the Offset counts value.
@@ -168,7 +168,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get the AGC mode.
@@ -230,7 +230,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -261,7 +261,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to increment the Offset counts.
@@ -289,7 +289,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -319,7 +319,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get the AGC lowlimit percentage.
@@ -349,7 +349,7 @@ namespace VALVOBEX.Nexus.SDK
             lowlimit = (int)msgResp.Parameters[0];
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -378,7 +378,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get the AGC highlimit percentage.
@@ -408,7 +408,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -437,7 +437,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get the AGC maxgain.
@@ -466,7 +466,7 @@ namespace VALVOBEX.Nexus.SDK
             maxgain = (short)msgResp.Parameters[0];
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -496,7 +496,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get AGC Pseudogain.
@@ -525,7 +525,7 @@ namespace VALVOBEX.Nexus.SDK
             pseudogain = (int)msgResp.Parameters[0];
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -554,7 +554,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get AGC Filter Rate.
@@ -584,7 +584,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -616,7 +616,7 @@ namespace VALVOBEX.Nexus.SDK
             roi_names = (string)msgResp.Parameters[0];
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -646,7 +646,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get Active ROI.
@@ -676,7 +676,7 @@ namespace VALVOBEX.Nexus.SDK
             activeroi = (string)msgResp.Parameters[0];
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -713,7 +713,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get ROI parameters.
@@ -760,7 +760,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -789,7 +789,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get Brightness Bias.
@@ -818,7 +818,7 @@ namespace VALVOBEX.Nexus.SDK
             brightnessbias = (short)msgResp.Parameters[0];
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -847,7 +847,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get Brightness user offset.
@@ -876,7 +876,7 @@ namespace VALVOBEX.Nexus.SDK
             brightness = (float)msgResp.Parameters[0];
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -906,7 +906,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get Contrast user offset.
@@ -935,7 +935,7 @@ namespace VALVOBEX.Nexus.SDK
             contrast = (float)msgResp.Parameters[0];
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -965,7 +965,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get Scene Preset.
@@ -995,7 +995,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1022,7 +1022,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1048,7 +1048,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1075,7 +1075,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1102,7 +1102,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1131,7 +1131,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get AGC Keep settings at restart.
@@ -1161,7 +1161,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1197,7 +1197,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1228,7 +1228,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1257,7 +1257,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get Scene Preset number.
@@ -1288,7 +1288,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1325,7 +1325,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get ROI parameters in percentage.
@@ -1371,7 +1371,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1401,7 +1401,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get AGC Filter.
@@ -1431,7 +1431,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1460,7 +1460,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get AGC Filter percentage.
@@ -1490,7 +1490,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1521,7 +1521,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get the Gain and Offset counts values.
@@ -1555,7 +1555,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1584,7 +1584,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get Advanced mode.
@@ -1614,7 +1614,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1643,7 +1643,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get Instalert value.
@@ -1673,7 +1673,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1702,7 +1702,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get ICE alert value.
@@ -1732,7 +1732,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1761,7 +1761,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get FireFighter.
@@ -1791,7 +1791,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1823,7 +1823,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
         /// <summary>
         /// Function to get FireFighter Display Parameters.
@@ -1857,7 +1857,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1901,7 +1901,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Receive a 0 return code for success, all other values are failure codes
             if (msgResp.ReturnCode != (short)ERROR_CODE.SDKE_SUCCESS)
-                throw new SDKException((short)(msgResp.ReturnCode + 600));
+                throw new SDKException((short)(msgResp.ReturnCode + SDKException.S_BASE));
         }
     }
 }

@@ -28,11 +28,11 @@ namespace VALVOBEX.Nexus.SDK
 
             // Function 15 groups the FPA, DDE, AGC and MSX image pipeline commands. Each Set and
             // Get pair uses consecutive sub-function numbers, starting here at 39.
-            request.Function = (short)15;
-            request.SubFunction = (short)39;
+            request.Function = 15;
+            request.SubFunction = 39;
             // All commands in this class target device type 5, so DeviceId must be this camera's
             // Id for the server to route them.
-            request.DeviceType = (short)5;  //Camera
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             // Seeding the response with a float tells SendCommand the type and count of the
@@ -52,7 +52,7 @@ namespace VALVOBEX.Nexus.SDK
                 // Device return codes are shifted by 600 into the SDK's error-code space and
                 // narrowed to short. For example, a device return code of 3 surfaces as
                 // SDKException code 603.
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -71,9 +71,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)40;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 40;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The parameter is added as a short. Its type decides how it is encoded, so changing
@@ -84,7 +84,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -101,9 +101,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)41;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 41;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             // The response slot is seeded as a short to match the short cast below. A different
@@ -118,7 +118,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -137,9 +137,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)42;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 42;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // A float parameter is encoded differently from a short, so this must stay a float to
@@ -150,7 +150,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -167,9 +167,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)43;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 43;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The seed value only fixes the slot's type. The result comes from the device reply.
@@ -181,7 +181,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -198,9 +198,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)44;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 44;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The contrast is sent as a short. An out-of-range value is passed through unchanged
@@ -211,7 +211,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -228,9 +228,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)45;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 45;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             response.AddParameter(contrast);
@@ -241,7 +241,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -258,9 +258,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)46;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 46;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The tail value is a float, matching the float read back by sub-function 47.
@@ -270,7 +270,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -287,9 +287,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)47;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 47;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             response.AddParameter(tail);
@@ -300,7 +300,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -317,9 +317,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)48;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 48;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The threshold is sent as a short, matching the short read back by sub-function 49.
@@ -329,7 +329,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -346,9 +346,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)49;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 49;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             response.AddParameter(threshold);
@@ -359,7 +359,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -376,9 +376,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)50;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 50;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The damping factor is sent as a float, matching sub-function 51's float reply.
@@ -388,7 +388,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -405,9 +405,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)51;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 51;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             response.AddParameter(dampingfactor);
@@ -418,7 +418,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -435,9 +435,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)52;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 52;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // Percent per bin is sent as a float, paired with Get sub-function 53.
@@ -447,7 +447,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -464,9 +464,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)53;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 53;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             response.AddParameter(percentperbin);
@@ -477,7 +477,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -494,9 +494,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)54;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 54;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // Linear percent is sent as a float, paired with Get sub-function 55.
@@ -506,7 +506,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -523,9 +523,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)55;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 55;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             response.AddParameter(linearpercent);
@@ -536,7 +536,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -553,9 +553,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)56;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 56;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // Detail headroom is sent as a float, paired with Get sub-function 57.
@@ -565,7 +565,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -582,9 +582,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)57;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 57;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             response.AddParameter(detailheadroom);
@@ -595,7 +595,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -612,9 +612,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)58;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 58;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // Sigma R is sent as a float, paired with Get sub-function 59.
@@ -624,7 +624,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -641,9 +641,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)59;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 59;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             response.AddParameter(sigmar);
@@ -654,7 +654,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -671,9 +671,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)60;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 60;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // Enable is a short rather than a bool. The client passes any value through and the
@@ -684,7 +684,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -701,9 +701,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)61;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 61;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             response.AddParameter(enable);
@@ -714,7 +714,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -731,9 +731,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)62;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 62;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The interval is a short, so a value above 32767 cannot be expressed by this call.
@@ -743,7 +743,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -760,9 +760,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)63;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 63;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             response.AddParameter(ffcinterval);
@@ -773,7 +773,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -790,9 +790,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)64;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 64;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // Per the summary, any non-zero value activates the state. This method itself does no
@@ -803,7 +803,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -820,9 +820,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)65;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 65;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             response.AddParameter(gaoffcstate);
@@ -834,7 +834,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -851,9 +851,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)66;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 66;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // Sub-function 66 takes the gain as a float percentage, unlike
@@ -864,7 +864,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -881,9 +881,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)67;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 67;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             response.AddParameter(gain);
@@ -894,7 +894,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -911,9 +911,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)68;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 68;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The MSX enable flag is a short and goes to the device unchanged.
@@ -923,7 +923,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -940,9 +940,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)69;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 69;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             response.AddParameter(enable);
@@ -953,7 +953,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -970,9 +970,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)70;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 70;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The parallax distance is a short and is sent to the device without conversion.
@@ -982,7 +982,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -999,9 +999,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)15;
-            request.SubFunction = (short)71;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 15;
+            request.SubFunction = 71;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             response.AddParameter(distance);
@@ -1012,7 +1012,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1033,9 +1033,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)16;
-            request.SubFunction = (short)1;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 16;
+            request.SubFunction = 1;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The parameters are positional, in the order index, upper limit, lower limit.
@@ -1049,7 +1049,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1066,9 +1066,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)16;
-            request.SubFunction = (short)2;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 16;
+            request.SubFunction = 2;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // Only the index is sent. The device decides what happens for an index that holds no
@@ -1079,7 +1079,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1101,9 +1101,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)16;
-            request.SubFunction = (short)3;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 16;
+            request.SubFunction = 3;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The index is the only request parameter. The three response slots below are separate
@@ -1126,7 +1126,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1148,9 +1148,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)1;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 1;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The four float slots are seeded in the order left, right, top, bottom. Parameters 0
@@ -1171,7 +1171,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1188,9 +1188,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)2;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 2;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             request.AddParameter(rate);
@@ -1202,7 +1202,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1219,9 +1219,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)3;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 3;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             // The frame rate is read back as a float, matching the float sent by FrameRateSet.
@@ -1233,7 +1233,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1250,9 +1250,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)4;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 4;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The quality is sent as a short. VideoQualityPercentageSet sends a float through
@@ -1263,7 +1263,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1280,9 +1280,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)5;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 5;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             response.AddParameter(quality);
@@ -1293,7 +1293,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1310,9 +1310,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)6;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 6;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The preset is a short. Valid values presumably lie below the count returned by
@@ -1323,7 +1323,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1340,9 +1340,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)7;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 7;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             response.AddParameter(preset);
@@ -1353,7 +1353,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1370,9 +1370,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)8;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 8;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             // The count is read as a short and may be zero if the device reports no presets.
@@ -1384,7 +1384,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1402,9 +1402,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)9;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 9;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The index travels in the request, and the quality for that preset comes back as a
@@ -1418,7 +1418,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1435,9 +1435,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)10;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 10;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // This is the float percentage variant of video quality, separate from the short
@@ -1448,7 +1448,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1465,9 +1465,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)11;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 11;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             response.AddParameter(quality);
@@ -1478,7 +1478,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1495,9 +1495,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)12;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 12;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The size is a short code rather than pixel dimensions. VideoOutputSizeGet returns
@@ -1508,7 +1508,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1525,9 +1525,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)13;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 13;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             response.AddParameter(size);
@@ -1538,7 +1538,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1555,9 +1555,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)14;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 14;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The format is a short code, passed through unchanged.
@@ -1567,7 +1567,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1584,9 +1584,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)15;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 15;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             response.AddParameter(format);
@@ -1597,7 +1597,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1614,9 +1614,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)16;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 16;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             // The slot is seeded with the caller's string only to fix its type as string. The URL
@@ -1632,7 +1632,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1649,9 +1649,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)17;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 17;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The mode is a short code, passed through unchanged.
@@ -1661,7 +1661,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1678,9 +1678,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)18;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 18;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             response.AddParameter(mode);
@@ -1691,7 +1691,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1709,9 +1709,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)19;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 19;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The slots are seeded with columns first and rows second. Parameters 0 and 1 below
@@ -1726,7 +1726,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1744,9 +1744,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)20;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 20;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The order is columns then rows, the same as in FPASizeGet.
@@ -1760,7 +1760,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1778,9 +1778,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)21;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 21;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The order is columns then rows, the same as in FPASizeGet.
@@ -1794,7 +1794,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1811,9 +1811,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)22;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 22;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             // This is the stream's native rate, which is separate from the rate set by
@@ -1826,7 +1826,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1843,9 +1843,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)23;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 23;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
             
             // The EZOOM state is read-only here, and this class has no matching Set command.
@@ -1857,7 +1857,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1878,9 +1878,9 @@ namespace VALVOBEX.Nexus.SDK
             Message request = new Message();
             Message response = new Message();
 
-            request.Function = (short)17;
-            request.SubFunction = (short)24;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 17;
+            request.SubFunction = 24;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // Each successful call replaces the single IMA file kept on the camera, so an earlier
@@ -1889,7 +1889,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
         ///<summary>
@@ -1907,9 +1907,9 @@ namespace VALVOBEX.Nexus.SDK
             Message response = new Message();
 
             // Function 18 holds the wiper command, which has the single sub-function 1.
-            request.Function = (short)18;
-            request.SubFunction = (short)1;
-            request.DeviceType = (short)5;  //Camera
+            request.Function = 18;
+            request.SubFunction = 1;
+            request.DeviceType = 5;  //Camera
             request.DeviceId = Id;
 
             // The wiper action is chosen by a short code that the device interprets.
@@ -1919,7 +1919,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (response.ReturnCode != 0)
             {
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
             }
         }
     }

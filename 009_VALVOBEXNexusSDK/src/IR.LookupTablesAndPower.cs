@@ -35,7 +35,7 @@ namespace VALVOBEX.Nexus.SDK
             // return code of 5 becomes SDKException 605. The sum is cast to Int16, so return codes
             // above 32167 would wrap.
             if(receivemsg.ReturnCode!=0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 400);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 400);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace VALVOBEX.Nexus.SDK
             enable = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 400);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace VALVOBEX.Nexus.SDK
             enable = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 400);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace VALVOBEX.Nexus.SDK
             enable = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -208,7 +208,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 400);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -230,7 +230,7 @@ namespace VALVOBEX.Nexus.SDK
             enable = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -251,7 +251,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 400);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -273,7 +273,7 @@ namespace VALVOBEX.Nexus.SDK
             enable = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -291,7 +291,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 400);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -314,7 +314,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 400);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -345,7 +345,7 @@ namespace VALVOBEX.Nexus.SDK
             brightnessfactor = (float)receivemsg.Parameters[3];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -366,7 +366,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 500);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -388,7 +388,7 @@ namespace VALVOBEX.Nexus.SDK
             filter = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -409,7 +409,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 1500);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -431,7 +431,7 @@ namespace VALVOBEX.Nexus.SDK
             polarity = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -451,7 +451,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 1500);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -473,7 +473,7 @@ namespace VALVOBEX.Nexus.SDK
             lut = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -494,7 +494,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 1500);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -516,7 +516,7 @@ namespace VALVOBEX.Nexus.SDK
             enable = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -537,7 +537,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -559,7 +559,7 @@ namespace VALVOBEX.Nexus.SDK
             index = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -578,7 +578,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -600,7 +600,7 @@ namespace VALVOBEX.Nexus.SDK
             count = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -625,7 +625,7 @@ namespace VALVOBEX.Nexus.SDK
             name = (string)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -644,7 +644,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -664,7 +664,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -686,7 +686,7 @@ namespace VALVOBEX.Nexus.SDK
             imagemode = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -706,7 +706,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -728,7 +728,7 @@ namespace VALVOBEX.Nexus.SDK
             guilevel = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -750,7 +750,7 @@ namespace VALVOBEX.Nexus.SDK
             names = (string)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -773,7 +773,7 @@ namespace VALVOBEX.Nexus.SDK
             reversecapability = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -794,7 +794,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 1500);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -816,7 +816,7 @@ namespace VALVOBEX.Nexus.SDK
             athermalization = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -834,7 +834,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -853,7 +853,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -872,7 +872,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 1500);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -890,7 +890,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 1500);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -913,7 +913,7 @@ namespace VALVOBEX.Nexus.SDK
             power = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -936,7 +936,7 @@ namespace VALVOBEX.Nexus.SDK
             heater = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -956,7 +956,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 400);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -978,7 +978,7 @@ namespace VALVOBEX.Nexus.SDK
             defrosterstatus = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -998,7 +998,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 400);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -1020,7 +1020,7 @@ namespace VALVOBEX.Nexus.SDK
             status = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -1041,7 +1041,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 3000);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -1061,7 +1061,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 1500);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -1080,7 +1080,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 1500);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -1101,7 +1101,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 1500);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -1123,7 +1123,7 @@ namespace VALVOBEX.Nexus.SDK
             electroniczoom = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -1144,7 +1144,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 1500);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -1166,7 +1166,7 @@ namespace VALVOBEX.Nexus.SDK
             electroniczoom = (Single)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -1186,7 +1186,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 1500);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -1207,7 +1207,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 400);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -1230,7 +1230,7 @@ namespace VALVOBEX.Nexus.SDK
             electroniczoompercentage = (Single)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -1250,7 +1250,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 1500);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -1272,7 +1272,7 @@ namespace VALVOBEX.Nexus.SDK
             enable = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -1291,7 +1291,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 1500);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -1312,7 +1312,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 1500);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -1334,7 +1334,7 @@ namespace VALVOBEX.Nexus.SDK
             freeze = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -1354,7 +1354,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, sendmsg, ref receivemsg, server.Timeout + 400);
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
         /// <summary>
@@ -1376,7 +1376,7 @@ namespace VALVOBEX.Nexus.SDK
             imageorientation = (Int16)receivemsg.Parameters[0];
 
             if (receivemsg.ReturnCode != 0)
-            { throw new SDKException((Int16)(receivemsg.ReturnCode + 600)); }
+            { throw new SDKException((Int16)(receivemsg.ReturnCode + SDKException.S_BASE)); }
         }
 
 #endregion

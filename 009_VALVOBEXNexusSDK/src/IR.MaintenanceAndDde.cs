@@ -51,7 +51,7 @@ namespace VALVOBEX.Nexus.SDK
 				// The camera's return code is offset by 600 before it becomes an SDKException, so
 				// a camera code of 5 is raised as 605. The sum is narrowed back to short, so in an
 				// unchecked context a code of 32200 gives 32800, which wraps to -32736.
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -82,7 +82,7 @@ namespace VALVOBEX.Nexus.SDK
 			// all IR errors the same way.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -117,7 +117,7 @@ namespace VALVOBEX.Nexus.SDK
 			// through the camera's return code. No check is made on this side.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -153,7 +153,7 @@ namespace VALVOBEX.Nexus.SDK
 			// activesource has already been overwritten from the reply when this check throws.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -180,7 +180,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -208,7 +208,7 @@ namespace VALVOBEX.Nexus.SDK
 			// A failure here leaves it unknown to the caller which defaults, if any, were applied.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -255,7 +255,7 @@ namespace VALVOBEX.Nexus.SDK
 			// r1 to r4 are all updated before this check, even when it throws.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -282,7 +282,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -319,7 +319,7 @@ namespace VALVOBEX.Nexus.SDK
 			// throws.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -355,7 +355,7 @@ namespace VALVOBEX.Nexus.SDK
 			// On error, temperature still holds the value copied from the reply.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -383,7 +383,7 @@ namespace VALVOBEX.Nexus.SDK
 			// request.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -417,7 +417,7 @@ namespace VALVOBEX.Nexus.SDK
 			// code.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -453,7 +453,7 @@ namespace VALVOBEX.Nexus.SDK
 			// testpattern is written from the reply before this check.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -488,7 +488,7 @@ namespace VALVOBEX.Nexus.SDK
 			// time is already updated when this throws.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -535,7 +535,7 @@ namespace VALVOBEX.Nexus.SDK
 			// rx_data has already been replaced by the reply string when this throws.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -580,7 +580,7 @@ namespace VALVOBEX.Nexus.SDK
 			// rx_data has already been overwritten before this check.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -615,7 +615,7 @@ namespace VALVOBEX.Nexus.SDK
 			// time holds the reply value even when an exception follows.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -642,7 +642,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -675,7 +675,7 @@ namespace VALVOBEX.Nexus.SDK
 			// A nonzero code means the camera reported an error for this cooler request.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -710,7 +710,7 @@ namespace VALVOBEX.Nexus.SDK
 			// cooleractive is updated from the reply before this check.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -755,7 +755,7 @@ namespace VALVOBEX.Nexus.SDK
 			// rx_data is replaced from the reply before this check.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -799,7 +799,7 @@ namespace VALVOBEX.Nexus.SDK
 			// rx_data is replaced from the reply before this check.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -835,7 +835,7 @@ namespace VALVOBEX.Nexus.SDK
 			// temperature holds the reply value even when this throws.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -870,7 +870,7 @@ namespace VALVOBEX.Nexus.SDK
 			// partnumber is replaced by reply position 0 before this check.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -905,7 +905,7 @@ namespace VALVOBEX.Nexus.SDK
 			// serial is updated before this check.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -933,7 +933,7 @@ namespace VALVOBEX.Nexus.SDK
 			// Failure here is reported with the same code+600 mapping.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		} 
 		
@@ -964,7 +964,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1000,7 +1000,7 @@ namespace VALVOBEX.Nexus.SDK
 			// position is written before the return code is checked.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1030,7 +1030,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1063,7 +1063,7 @@ namespace VALVOBEX.Nexus.SDK
 			
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1093,7 +1093,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1127,7 +1127,7 @@ namespace VALVOBEX.Nexus.SDK
 			// ddenhancement is updated before this check.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1157,7 +1157,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1190,7 +1190,7 @@ namespace VALVOBEX.Nexus.SDK
 			
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1220,7 +1220,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1253,7 +1253,7 @@ namespace VALVOBEX.Nexus.SDK
 			
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1283,7 +1283,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1316,7 +1316,7 @@ namespace VALVOBEX.Nexus.SDK
 			
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1346,7 +1346,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1379,7 +1379,7 @@ namespace VALVOBEX.Nexus.SDK
 			
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1409,7 +1409,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1442,7 +1442,7 @@ namespace VALVOBEX.Nexus.SDK
 			
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1472,7 +1472,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1505,7 +1505,7 @@ namespace VALVOBEX.Nexus.SDK
 			
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1535,7 +1535,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1568,7 +1568,7 @@ namespace VALVOBEX.Nexus.SDK
 			
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1598,7 +1598,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1631,7 +1631,7 @@ namespace VALVOBEX.Nexus.SDK
 			
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1661,7 +1661,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1694,7 +1694,7 @@ namespace VALVOBEX.Nexus.SDK
 			
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1720,7 +1720,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1747,7 +1747,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1774,7 +1774,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1804,7 +1804,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1837,7 +1837,7 @@ namespace VALVOBEX.Nexus.SDK
 			
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1868,7 +1868,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1901,7 +1901,7 @@ namespace VALVOBEX.Nexus.SDK
 			
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1931,7 +1931,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1964,7 +1964,7 @@ namespace VALVOBEX.Nexus.SDK
 			
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -1994,7 +1994,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -2027,7 +2027,7 @@ namespace VALVOBEX.Nexus.SDK
 			
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -2057,7 +2057,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -2091,7 +2091,7 @@ namespace VALVOBEX.Nexus.SDK
 			// percentage is replaced from the reply before this check.
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 		
@@ -2123,7 +2123,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (recv.ReturnCode != 0)
 			{
-				throw new SDKException((short)((short)recv.ReturnCode + 600));
+				throw new SDKException((short)((short)recv.ReturnCode + SDKException.S_BASE));
 			}
 		}
 	} // End class IR

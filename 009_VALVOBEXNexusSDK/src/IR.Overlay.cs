@@ -42,7 +42,7 @@ namespace VALVOBEX.Nexus.SDK
             // 600 is added to the camera's code before it is wrapped, to map it into the exception
             // code range used here. For example, a ReturnCode of 3 raises SDKException(603). In
             // the default unchecked context, a sum above 32767 wraps to a negative short.
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -73,7 +73,7 @@ namespace VALVOBEX.Nexus.SDK
          // any other numeric type throws InvalidCastException.
          mode = (short)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -94,7 +94,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(param);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -119,7 +119,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          param = (short)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -152,7 +152,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(increment);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -171,7 +171,7 @@ namespace VALVOBEX.Nexus.SDK
          // state.
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -187,7 +187,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.DeviceId = Id;
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -203,7 +203,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.DeviceId = Id;
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -225,7 +225,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(parampercentage);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -248,7 +248,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          parampercentage = (float)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -268,7 +268,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(mode);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -290,7 +290,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          mode = (short)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -306,7 +306,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.DeviceId = Id;
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -327,7 +327,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(parameter);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -349,7 +349,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          parameter = (short)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -371,7 +371,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(level);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -393,7 +393,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          level = (float)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -415,7 +415,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(parameter);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -438,7 +438,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          parameter = (short)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -461,7 +461,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          mode = (short)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -485,7 +485,7 @@ namespace VALVOBEX.Nexus.SDK
          // gives them more time than the other commands before the call gives up.
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 600);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -507,7 +507,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 600);
          level = (float)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -527,7 +527,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(mode);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -548,7 +548,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          mode = (short)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -564,7 +564,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.DeviceId = Id;
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -584,7 +584,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(blendmode);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -605,7 +605,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          blendmode = (short)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -627,7 +627,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(blendlevel);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -648,7 +648,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          blendlevel = (float)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -669,7 +669,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(blendlevel);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -690,7 +690,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          blendlevel = (float)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -742,7 +742,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(blendmodeindex);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -765,7 +765,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(blendoffset);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -787,7 +787,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          blendoffset = (short)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -809,7 +809,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(blendoffset);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -831,7 +831,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          blendoffset = (short)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
       #region Feature - for use with NEXUS Configuration Tool
@@ -854,7 +854,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(operationalmode);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -876,7 +876,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          operationalmode = (short)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
       #endregion
@@ -910,7 +910,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(key);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -945,7 +945,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(key);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -980,7 +980,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(key);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
       #region Feature - for use with NEXUS Configuration Tool
@@ -1044,7 +1044,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(overlay);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1109,7 +1109,7 @@ namespace VALVOBEX.Nexus.SDK
          // comparing the value numerically.
          overlay = (short)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1130,7 +1130,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(mode);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1151,7 +1151,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          mode = (short)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1171,7 +1171,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(position);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1192,7 +1192,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          position = (short)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1230,7 +1230,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(level);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1256,7 +1256,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          level = (short)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1276,7 +1276,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(enable);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1294,7 +1294,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          enable = (short)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1311,7 +1311,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(enable);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1329,7 +1329,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          enable = (short)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1350,7 +1350,7 @@ namespace VALVOBEX.Nexus.SDK
          // The same margin is used for the field-mask, label, crosshair and pointer commands.
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1369,7 +1369,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
          mask = (int)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1391,7 +1391,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(label);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1416,7 +1416,7 @@ namespace VALVOBEX.Nexus.SDK
          // before the error check.
          label = (string)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1439,7 +1439,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + 400);
          onoff = (short)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1459,7 +1459,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(crosshair);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1480,7 +1480,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
          crosshair = (short)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1498,7 +1498,7 @@ namespace VALVOBEX.Nexus.SDK
          // mode can be read with CrosshairGet.
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1519,7 +1519,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(pointer);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1540,7 +1540,7 @@ namespace VALVOBEX.Nexus.SDK
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
          pointer = (short)sdk_msg_response.Parameters[0];
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1557,7 +1557,7 @@ namespace VALVOBEX.Nexus.SDK
          // The pointer toggle takes no parameter. The resulting mode can be read with PointerGet.
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
 
@@ -1586,7 +1586,7 @@ namespace VALVOBEX.Nexus.SDK
          sdk_msg_request.AddParameter(y);
          SDK.SendCommand(server.TCPSocket, sdk_msg_request, ref sdk_msg_response, server.Timeout + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
          if (sdk_msg_response.ReturnCode != 0) {
-            throw new SDKException((short)(sdk_msg_response.ReturnCode + 600));
+            throw new SDKException((short)(sdk_msg_response.ReturnCode + SDKException.S_BASE));
          }
       }
       #endregion

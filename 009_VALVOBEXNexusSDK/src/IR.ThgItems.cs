@@ -38,7 +38,7 @@ namespace VALVOBEX.Nexus.SDK
       {
         // The cast to Int16 keeps the error code within the short range, so ReturnCode plus 600
         // must stay at most 32767.
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -68,7 +68,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -93,7 +93,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -118,7 +118,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -138,7 +138,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -168,7 +168,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -194,7 +194,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -240,7 +240,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -262,7 +262,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -311,7 +311,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -334,7 +334,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -360,7 +360,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -383,7 +383,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -409,7 +409,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -432,7 +432,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -458,7 +458,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -488,7 +488,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -514,7 +514,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -536,7 +536,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -561,7 +561,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -583,7 +583,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -608,7 +608,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -634,7 +634,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -659,7 +659,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -681,7 +681,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 
@@ -706,7 +706,7 @@ namespace VALVOBEX.Nexus.SDK
       //Verify Return Code
       if (response.ReturnCode != 0)
       {
-        throw new SDKException((Int16)(response.ReturnCode + 600));
+        throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
       }
     }
 

@@ -75,7 +75,7 @@ namespace VALVOBEX.Nexus.SDK
 			// 5 surfaces as 605; the sum is narrowed to Int16, so a code above 32167 wraps to a
 			// negative number.
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -106,7 +106,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -141,7 +141,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			// The ref value has already been replaced by this point, even when this check throws.
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -171,7 +171,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -202,7 +202,7 @@ namespace VALVOBEX.Nexus.SDK
 			emissivity = (float)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -231,7 +231,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -262,7 +262,7 @@ namespace VALVOBEX.Nexus.SDK
 			distance = (float)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -290,7 +290,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -321,7 +321,7 @@ namespace VALVOBEX.Nexus.SDK
 			relhum = (float)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -350,7 +350,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -382,7 +382,7 @@ namespace VALVOBEX.Nexus.SDK
 			atmtemp = (float)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -412,7 +412,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -444,7 +444,7 @@ namespace VALVOBEX.Nexus.SDK
 			estatmtrans = (float)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -474,7 +474,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -506,7 +506,7 @@ namespace VALVOBEX.Nexus.SDK
 			extopttemp = (float)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -536,7 +536,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -569,7 +569,7 @@ namespace VALVOBEX.Nexus.SDK
 			extopttemp = (float)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -610,7 +610,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -650,7 +650,7 @@ namespace VALVOBEX.Nexus.SDK
 			enable = (Int16)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -686,7 +686,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -725,7 +725,7 @@ namespace VALVOBEX.Nexus.SDK
 			enable = (Int16)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -766,7 +766,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -809,7 +809,7 @@ namespace VALVOBEX.Nexus.SDK
 			hysteresis = (float)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -848,7 +848,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -890,7 +890,7 @@ namespace VALVOBEX.Nexus.SDK
 			duration = (Int16)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -932,7 +932,7 @@ namespace VALVOBEX.Nexus.SDK
 			ycoord = (float)response.Parameters[1];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -981,7 +981,7 @@ namespace VALVOBEX.Nexus.SDK
 			height = (float)response.Parameters[3];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -1019,7 +1019,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -1061,7 +1061,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -1101,7 +1101,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -1145,7 +1145,7 @@ namespace VALVOBEX.Nexus.SDK
 			showmin = (Int16)response.Parameters[1];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -1191,7 +1191,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -1243,7 +1243,7 @@ namespace VALVOBEX.Nexus.SDK
 			lowvalue = (float)response.Parameters[4];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -1276,7 +1276,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -1312,7 +1312,7 @@ namespace VALVOBEX.Nexus.SDK
 			enabled = (Int16)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -1363,7 +1363,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -1419,7 +1419,7 @@ namespace VALVOBEX.Nexus.SDK
 			mark = (Int16)response.Parameters[3];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -1458,7 +1458,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -1503,7 +1503,7 @@ namespace VALVOBEX.Nexus.SDK
 			timeformat = (Int16)response.Parameters[3];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -1538,7 +1538,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -1578,7 +1578,7 @@ namespace VALVOBEX.Nexus.SDK
 			high = (Int16)response.Parameters[1];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -1620,7 +1620,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -1668,7 +1668,7 @@ namespace VALVOBEX.Nexus.SDK
 			value = (float)response.Parameters[4];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -1692,7 +1692,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + RADIOMETRIC_INITIAL_CHECKER_INTERVAL);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -1732,7 +1732,7 @@ namespace VALVOBEX.Nexus.SDK
 			temperature = (float)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -1784,7 +1784,7 @@ namespace VALVOBEX.Nexus.SDK
 			mediantemperature = (float)response.Parameters[3];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
 
 
@@ -1824,7 +1824,7 @@ namespace VALVOBEX.Nexus.SDK
             // id has already been replaced with the reply's string by this point, even when this
             // check throws.
             if (response.ReturnCode != 0)
-                throw new SDKException((Int16)(response.ReturnCode + 600));
+                throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
         }
 
 
@@ -1859,7 +1859,7 @@ namespace VALVOBEX.Nexus.SDK
             data = (short)response.Parameters[0];
 
             if (response.ReturnCode != 0)
-                throw new SDKException((Int16)(response.ReturnCode + 600));
+                throw new SDKException((Int16)(response.ReturnCode + SDKException.S_BASE));
         }
 
 
@@ -1891,7 +1891,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, command, ref response, server.Timeout  + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException ((Int16)(response.ReturnCode + 600)) ;
+				throw new SDKException ((Int16)(response.ReturnCode + SDKException.S_BASE)) ;
         }
     }
 }

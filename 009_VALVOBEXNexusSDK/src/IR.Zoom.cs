@@ -449,7 +449,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, request, ref response, this.server.Timeout + 1500);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -477,7 +477,7 @@ namespace VALVOBEX.Nexus.SDK
 			fov = (short)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -499,7 +499,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, request, ref response, this.server.Timeout + 1500);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -523,7 +523,7 @@ namespace VALVOBEX.Nexus.SDK
 			fovdegrees = (float)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -547,7 +547,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, request, ref response, this.server.Timeout + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -571,7 +571,7 @@ namespace VALVOBEX.Nexus.SDK
 			zoom = (float)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -593,7 +593,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, request, ref response, this.server.Timeout + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -617,7 +617,7 @@ namespace VALVOBEX.Nexus.SDK
 			zoomrate = (float)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -635,7 +635,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, request, ref response, this.server.Timeout + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -653,7 +653,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, request, ref response, this.server.Timeout + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -671,7 +671,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, request, ref response, this.server.Timeout + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -694,7 +694,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, request, ref response, this.server.Timeout + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -718,7 +718,7 @@ namespace VALVOBEX.Nexus.SDK
 			slave_zoom = (short)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -741,7 +741,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, request, ref response, this.server.Timeout + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -765,7 +765,7 @@ namespace VALVOBEX.Nexus.SDK
 			zoomextender = (short)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -788,7 +788,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, request, ref response, this.server.Timeout + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -813,7 +813,7 @@ namespace VALVOBEX.Nexus.SDK
 			magnification = (float)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -843,7 +843,7 @@ namespace VALVOBEX.Nexus.SDK
 			max_fov = (float)response.Parameters[1];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -865,7 +865,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, request, ref response, this.server.Timeout + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -889,7 +889,7 @@ namespace VALVOBEX.Nexus.SDK
 			timetostop = (short)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -909,7 +909,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, request, ref response, this.server.Timeout + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -931,7 +931,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, request, ref response, this.server.Timeout + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -955,7 +955,7 @@ namespace VALVOBEX.Nexus.SDK
 			opticalzoom = (float)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -978,7 +978,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, request, ref response, this.server.Timeout + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -1003,7 +1003,7 @@ namespace VALVOBEX.Nexus.SDK
 			opticalzoompercentage = (float)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -1027,7 +1027,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, request, ref response, this.server.Timeout + 1500);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -1055,7 +1055,7 @@ namespace VALVOBEX.Nexus.SDK
 			zoom = (int)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -1077,7 +1077,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, request, ref response, this.server.Timeout + 1500);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -1101,7 +1101,7 @@ namespace VALVOBEX.Nexus.SDK
 			enabled = (short)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -1120,7 +1120,7 @@ namespace VALVOBEX.Nexus.SDK
 			request.AddParameter(increment);
 			SDK.SendCommand(server.TCPSocket, request, ref response, server.Timeout + 400);
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -1144,7 +1144,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, request, ref response, this.server.Timeout + 1500);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -1168,7 +1168,7 @@ namespace VALVOBEX.Nexus.SDK
 			focus = (float)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -1190,7 +1190,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, request, ref response, this.server.Timeout + 1500);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -1214,7 +1214,7 @@ namespace VALVOBEX.Nexus.SDK
 			focus = (short)response.Parameters[0];
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 
 		/// <summary>
@@ -1237,7 +1237,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, request, ref response, this.server.Timeout + 400);
 
 			if (response.ReturnCode != 0)
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 		}
 		#endregion IR Specific functions
 	}

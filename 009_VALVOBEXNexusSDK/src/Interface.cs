@@ -77,7 +77,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, pMessage, ref pReturnValuesMessage, this.server.Timeout + 500);
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace VALVOBEX.Nexus.SDK
             mode = (short)pReturnValuesMessage.Parameters[0];
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, pMessage, ref pReturnValuesMessage, this.server.Timeout + 500);
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -156,7 +156,7 @@ namespace VALVOBEX.Nexus.SDK
             mode = (short)pReturnValuesMessage.Parameters[0];
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -191,7 +191,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, pMessage, ref pReturnValuesMessage, this.server.Timeout + 500);
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -228,7 +228,7 @@ namespace VALVOBEX.Nexus.SDK
             action = (short)pReturnValuesMessage.Parameters[0];
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -268,7 +268,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, pMessage, ref pReturnValuesMessage, this.server.Timeout + 500);
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -313,7 +313,7 @@ namespace VALVOBEX.Nexus.SDK
             name = (string)pReturnValuesMessage.Parameters[1];
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, pMessage, ref pReturnValuesMessage, this.server.Timeout + 500);
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -376,7 +376,7 @@ namespace VALVOBEX.Nexus.SDK
             count = (short)pReturnValuesMessage.Parameters[0];
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -422,7 +422,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, pMessage, ref pReturnValuesMessage, this.server.Timeout + 500);
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -472,7 +472,7 @@ namespace VALVOBEX.Nexus.SDK
             actionoff = (short)pReturnValuesMessage.Parameters[1];
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -503,7 +503,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, pMessage, ref pReturnValuesMessage, this.server.Timeout + 500);
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -535,7 +535,7 @@ namespace VALVOBEX.Nexus.SDK
             count = (short)pReturnValuesMessage.Parameters[0];
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -556,7 +556,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, pMessage, ref pReturnValuesMessage, this.server.Timeout + 500);
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -575,7 +575,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, pMessage, ref pReturnValuesMessage, this.server.Timeout + 500);
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -602,7 +602,7 @@ namespace VALVOBEX.Nexus.SDK
             power = (short)pReturnValuesMessage.Parameters[0];
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
     }
 }

@@ -483,7 +483,7 @@ namespace VALVOBEX.Nexus.SDK
 			if(reply.ReturnCode != 0)
 			{
 				throw new SDKException(
-					(short)(reply.ReturnCode + 600));
+					(short)(reply.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -502,7 +502,7 @@ namespace VALVOBEX.Nexus.SDK
 			if(reply.ReturnCode != 0)
 			{
 				throw new SDKException(
-					(short)(reply.ReturnCode + 600));
+					(short)(reply.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -522,7 +522,7 @@ namespace VALVOBEX.Nexus.SDK
 			if(reply.ReturnCode != 0)
 			{
 				throw new SDKException(
-					(short)(reply.ReturnCode + 600));
+					(short)(reply.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -549,7 +549,7 @@ namespace VALVOBEX.Nexus.SDK
 			if(reply.ReturnCode != 0)
 			{
 				throw new SDKException(
-					(short)(reply.ReturnCode + 600));
+					(short)(reply.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -572,7 +572,7 @@ namespace VALVOBEX.Nexus.SDK
 			if(reply.ReturnCode != 0)
 			{
 				throw new SDKException(
-					(short)(reply.ReturnCode + 600));
+					(short)(reply.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -593,7 +593,7 @@ namespace VALVOBEX.Nexus.SDK
 			if(reply.ReturnCode != 0)
 			{
 				throw new SDKException(
-					(short)(reply.ReturnCode + 600));
+					(short)(reply.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -618,7 +618,7 @@ namespace VALVOBEX.Nexus.SDK
 			if(reply.ReturnCode != 0)
 			{
 				throw new SDKException(
-					(short)(reply.ReturnCode + 600));
+					(short)(reply.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -648,7 +648,7 @@ namespace VALVOBEX.Nexus.SDK
 			if(reply.ReturnCode != 0)
 			{
 				throw new SDKException(
-					(short)(reply.ReturnCode + 600));
+					(short)(reply.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -677,7 +677,7 @@ namespace VALVOBEX.Nexus.SDK
 			if(reply.ReturnCode != 0)
 			{
 				throw new SDKException(
-					(short)(reply.ReturnCode + 600));
+					(short)(reply.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -702,7 +702,7 @@ namespace VALVOBEX.Nexus.SDK
             if (reply.ReturnCode != 0)
             {
                 throw new SDKException(
-                    (short)(reply.ReturnCode + 600));
+                    (short)(reply.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -721,7 +721,7 @@ namespace VALVOBEX.Nexus.SDK
             if (reply.ReturnCode != 0)
             {
                 throw new SDKException(
-                    (short)(reply.ReturnCode + 600));
+                    (short)(reply.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -740,7 +740,7 @@ namespace VALVOBEX.Nexus.SDK
             if (reply.ReturnCode != 0)
             {
                 throw new SDKException(
-                    (short)(reply.ReturnCode + 600));
+                    (short)(reply.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -763,7 +763,7 @@ namespace VALVOBEX.Nexus.SDK
             if (reply.ReturnCode != 0)
             {
                 throw new SDKException(
-                    (short)(reply.ReturnCode + 600));
+                    (short)(reply.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -786,7 +786,7 @@ namespace VALVOBEX.Nexus.SDK
             if (reply.ReturnCode != 0)
             {
                 throw new SDKException(
-                    (short)(reply.ReturnCode + 600));
+                    (short)(reply.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -810,7 +810,7 @@ namespace VALVOBEX.Nexus.SDK
             if (reply.ReturnCode != 0)
             {
                 throw new SDKException(
-                    (short)(reply.ReturnCode + 600));
+                    (short)(reply.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -833,7 +833,7 @@ namespace VALVOBEX.Nexus.SDK
             if (reply.ReturnCode != 0)
             {
                 throw new SDKException(
-                    (short)(reply.ReturnCode + 600));
+                    (short)(reply.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -856,7 +856,7 @@ namespace VALVOBEX.Nexus.SDK
             if (reply.ReturnCode != 0)
             {
                 throw new SDKException(
-                    (short)(reply.ReturnCode + 600));
+                    (short)(reply.ReturnCode + SDKException.S_BASE));
             }
         }
 

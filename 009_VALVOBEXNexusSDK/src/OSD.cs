@@ -581,7 +581,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -602,7 +602,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -623,7 +623,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -644,7 +644,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -665,7 +665,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -692,7 +692,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -713,7 +713,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -748,7 +748,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -783,7 +783,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -816,7 +816,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -841,7 +841,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -864,7 +864,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -885,7 +885,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -906,7 +906,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -927,7 +927,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -952,7 +952,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -978,7 +978,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1004,7 +1004,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1030,7 +1030,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1054,7 +1054,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1081,7 +1081,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1107,7 +1107,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1134,7 +1134,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1157,7 +1157,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1183,7 +1183,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1209,7 +1209,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1236,7 +1236,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1259,7 +1259,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1285,7 +1285,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1315,7 +1315,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1348,7 +1348,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1375,7 +1375,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1405,7 +1405,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1438,7 +1438,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1475,7 +1475,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <param name="id">The label Id</param>
@@ -1497,7 +1497,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <param name="id">The label Id</param>
@@ -1522,7 +1522,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1550,7 +1550,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1579,7 +1579,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1605,7 +1605,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1634,7 +1634,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1661,7 +1661,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1691,7 +1691,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1717,7 +1717,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1744,7 +1744,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1768,7 +1768,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1795,7 +1795,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1821,7 +1821,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1848,7 +1848,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1872,7 +1872,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1899,7 +1899,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void LRFAutoSet(Int16 autoonoff, Int16 mode, Int16 time)
@@ -1922,7 +1922,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void LRFAutoGet(ref Int16 autoonoff, ref Int16 mode, ref Int16 time)
@@ -1950,7 +1950,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -1976,7 +1976,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -2003,7 +2003,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -2031,7 +2031,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -2061,7 +2061,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -2085,7 +2085,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -2112,7 +2112,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -2133,7 +2133,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -2159,7 +2159,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -2186,7 +2186,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -2212,7 +2212,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -2239,7 +2239,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -2260,7 +2260,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -2286,7 +2286,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -2313,7 +2313,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
         
         /// <summary>
@@ -2336,7 +2336,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -2360,7 +2360,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -2386,7 +2386,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void ClearDisplay()
@@ -2404,7 +2404,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconsLevelSet(Int16 level)
@@ -2425,7 +2425,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconsLevelGet(ref Int16 level)
@@ -2447,7 +2447,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -2470,7 +2470,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconPCEnableSet(Int16 enable)
@@ -2491,7 +2491,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconPCEnableGet(ref Int16 enable)
@@ -2513,7 +2513,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconPCEnableToggle()
@@ -2531,7 +2531,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconJCUEnableSet(Int16 enable)
@@ -2550,7 +2550,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconJCUEnableGet(ref Int16 enable)
@@ -2572,7 +2572,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconJCUEnableToggle()
@@ -2590,7 +2590,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconAzimuthEnableSet(Int16 enable)
@@ -2609,7 +2609,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconAzimuthEnableGet(ref Int16 enable)
@@ -2631,7 +2631,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconAzimuthEnableToggle()
@@ -2649,7 +2649,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconElevationEnableSet(Int16 enable)
@@ -2668,7 +2668,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconElevationEnableGet(ref Int16 enable)
@@ -2690,7 +2690,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconElevationEnableToggle()
@@ -2708,7 +2708,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconsStabilizationEnableSet(Int16 enable)
@@ -2727,7 +2727,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconStabilizationEnableGet(ref Int16 enable)
@@ -2749,7 +2749,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconStabilizationEnableToggle()
@@ -2767,7 +2767,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void ThemeSet(Int16 theme)
@@ -2788,7 +2788,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void ThemeGet(ref Int16 theme)
@@ -2810,7 +2810,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconVALVOBEXEnableSet(Int16 enable)
@@ -2829,7 +2829,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconVALVOBEXEnableGet(ref Int16 enable)
@@ -2851,7 +2851,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconVALVOBEXEnableToggle()
@@ -2869,7 +2869,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconCameraEnableSet(Int16 enable)
@@ -2888,7 +2888,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconCameraEnableGet(ref Int16 enable)
@@ -2910,7 +2910,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void IconCameraEnableToggle()
@@ -2928,7 +2928,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void RawCommandSend(Int16 cmd_timeout, Int16 rx_expected, String tx_data, ref String rx_data)
@@ -2957,7 +2957,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void RawCommandASCIISend(Int16 cmd_timeout, Int16 rx_expected, String tx_data, ref String rx_data)
@@ -2982,7 +2982,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void HealthGet(ref Int16 health)
@@ -3006,7 +3006,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void BITExecute()
@@ -3026,7 +3026,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void BITAbort()
@@ -3044,7 +3044,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void BITResult(ref Int16 bit_result)
@@ -3068,7 +3068,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void LastNMEAGet(ref String lastnmea)
@@ -3091,7 +3091,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void LongBITResult(ref String bitresult)
@@ -3113,7 +3113,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void DeviceVersionGet(ref string rx_data)
@@ -3135,7 +3135,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void DeviceInfoGet(ref string rx_data)
@@ -3157,7 +3157,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void WebSettingsSet(string settings, ref string settingsreturns)
@@ -3180,7 +3180,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void WebSettingsGet(ref string settings)
@@ -3202,7 +3202,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -3234,7 +3234,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -3269,7 +3269,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void ExpertDataWrite(Int16 counttx, Int16 timeoutrx, String datatx, ref Int16 countrx, ref String datarx)
@@ -3298,7 +3298,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
 
         public void ExpertDataRead(Int16 timeoutrx, ref Int16 countrx, ref String datarx)
@@ -3325,7 +3325,7 @@ namespace VALVOBEX.Nexus.SDK
 
             // Check Return Code
             if (receivedResponse.ReturnCode != 0)
-                throw new SDKException((Int16)(receivedResponse.ReturnCode + 600));
+                throw new SDKException((Int16)(receivedResponse.ReturnCode + SDKException.S_BASE));
         }
         #endregion
     }

@@ -654,7 +654,7 @@ namespace VALVOBEX.Nexus.SDK
 			{
 				// Controller return codes are offset by 600, so return code 3 raises SDKException
 				// 603. The sum is cast to short, so it has to stay at or below 32767 to fit.
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -684,7 +684,7 @@ namespace VALVOBEX.Nexus.SDK
 			state = (short)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -708,7 +708,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -733,7 +733,7 @@ namespace VALVOBEX.Nexus.SDK
 			state = (short)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -757,7 +757,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -782,7 +782,7 @@ namespace VALVOBEX.Nexus.SDK
 			state = (short)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -802,7 +802,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -824,7 +824,7 @@ namespace VALVOBEX.Nexus.SDK
 			time = (int)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -843,7 +843,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -864,7 +864,7 @@ namespace VALVOBEX.Nexus.SDK
 			time = (int)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -883,7 +883,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -904,7 +904,7 @@ namespace VALVOBEX.Nexus.SDK
 			count = (int)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -927,7 +927,7 @@ namespace VALVOBEX.Nexus.SDK
 			temperature = (float)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -950,7 +950,7 @@ namespace VALVOBEX.Nexus.SDK
 			temperature = (float)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -974,7 +974,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1001,7 +1001,7 @@ namespace VALVOBEX.Nexus.SDK
 			visible = (short)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1023,7 +1023,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1048,7 +1048,7 @@ namespace VALVOBEX.Nexus.SDK
 			visible = (short)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1070,7 +1070,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1095,7 +1095,7 @@ namespace VALVOBEX.Nexus.SDK
 			visible = (short)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1125,7 +1125,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1155,7 +1155,7 @@ namespace VALVOBEX.Nexus.SDK
 			character = (short)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1179,7 +1179,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1204,7 +1204,7 @@ namespace VALVOBEX.Nexus.SDK
 			mode = (short)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1227,7 +1227,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1252,7 +1252,7 @@ namespace VALVOBEX.Nexus.SDK
 			format = (short)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1273,7 +1273,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1293,7 +1293,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1319,7 +1319,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1346,7 +1346,7 @@ namespace VALVOBEX.Nexus.SDK
 			value = (short)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1372,7 +1372,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1401,7 +1401,7 @@ namespace VALVOBEX.Nexus.SDK
 			positiony = (short)rxMsg.Parameters[1];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1426,7 +1426,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1454,7 +1454,7 @@ namespace VALVOBEX.Nexus.SDK
 			positiony = (short)rxMsg.Parameters[1];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1476,7 +1476,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1501,7 +1501,7 @@ namespace VALVOBEX.Nexus.SDK
 			onoff = (short)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1524,7 +1524,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1549,7 +1549,7 @@ namespace VALVOBEX.Nexus.SDK
 			time = (short)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1574,7 +1574,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1602,7 +1602,7 @@ namespace VALVOBEX.Nexus.SDK
 			text = (string)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1626,7 +1626,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1653,7 +1653,7 @@ namespace VALVOBEX.Nexus.SDK
 			major = (short)rxMsg.Parameters[1];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1675,7 +1675,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1702,7 +1702,7 @@ namespace VALVOBEX.Nexus.SDK
 			major = (short)rxMsg.Parameters[1];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1727,7 +1727,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1754,7 +1754,7 @@ namespace VALVOBEX.Nexus.SDK
 			address = (string)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1777,7 +1777,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1802,7 +1802,7 @@ namespace VALVOBEX.Nexus.SDK
 			input = (short)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1838,7 +1838,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1884,7 +1884,7 @@ namespace VALVOBEX.Nexus.SDK
 			output8 = (short)rxMsg.Parameters[7];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1905,7 +1905,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1928,7 +1928,7 @@ namespace VALVOBEX.Nexus.SDK
 			preset = (short)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1962,7 +1962,7 @@ namespace VALVOBEX.Nexus.SDK
 			dq = (short)rxMsg.Parameters[3];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -1990,7 +1990,7 @@ namespace VALVOBEX.Nexus.SDK
 			z = (short)rxMsg.Parameters[2];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -2017,7 +2017,7 @@ namespace VALVOBEX.Nexus.SDK
 			z = (short)rxMsg.Parameters[2];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -2039,7 +2039,7 @@ namespace VALVOBEX.Nexus.SDK
 			version = (string)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -2070,7 +2070,7 @@ namespace VALVOBEX.Nexus.SDK
 			rx_data = (string)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -2101,7 +2101,7 @@ namespace VALVOBEX.Nexus.SDK
 			rx_data = (string)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -2124,7 +2124,7 @@ namespace VALVOBEX.Nexus.SDK
 			health = (short)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -2144,7 +2144,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -2162,7 +2162,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -2184,7 +2184,7 @@ namespace VALVOBEX.Nexus.SDK
 			bit_result = (short)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -2206,7 +2206,7 @@ namespace VALVOBEX.Nexus.SDK
 			lastnmea = (string)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -2229,7 +2229,7 @@ namespace VALVOBEX.Nexus.SDK
 			bitresult = (string)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -2252,7 +2252,7 @@ namespace VALVOBEX.Nexus.SDK
 			rx_data = (string)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -2273,7 +2273,7 @@ namespace VALVOBEX.Nexus.SDK
 			rx_data = (string)rxMsg.Parameters[0];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -2302,7 +2302,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(server.TCPSocket, txMsg, ref rxMsg, server.Timeout + 400);
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -2335,7 +2335,7 @@ namespace VALVOBEX.Nexus.SDK
 			erx = (short)rxMsg.Parameters[3];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -2370,7 +2370,7 @@ namespace VALVOBEX.Nexus.SDK
 			datarx = (string)rxMsg.Parameters[1];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 
@@ -2400,7 +2400,7 @@ namespace VALVOBEX.Nexus.SDK
 			datarx = (string)rxMsg.Parameters[1];
 			if (rxMsg.ReturnCode != 0)
 			{
-				throw new SDKException((short)(rxMsg.ReturnCode + 600));
+				throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
 			} 
 		}
 	}

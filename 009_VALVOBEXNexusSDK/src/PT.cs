@@ -826,7 +826,7 @@ namespace VALVOBEX.Nexus.SDK
             {
                 // The offset keeps device codes apart from client-side ones. For example, device
                 // code 14 becomes 614.
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -848,7 +848,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -882,7 +882,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -911,7 +911,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -945,7 +945,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -968,7 +968,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -994,7 +994,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1015,7 +1015,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1041,7 +1041,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1062,7 +1062,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1087,7 +1087,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1107,7 +1107,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1132,7 +1132,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1155,7 +1155,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1181,7 +1181,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1210,7 +1210,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1240,7 +1240,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1265,7 +1265,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1295,7 +1295,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1320,7 +1320,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1344,7 +1344,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1368,7 +1368,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1399,7 +1399,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1421,7 +1421,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1445,7 +1445,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1467,7 +1467,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1491,7 +1491,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1513,7 +1513,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1537,7 +1537,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1562,7 +1562,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1583,7 +1583,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1603,7 +1603,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1629,7 +1629,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1655,7 +1655,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1685,7 +1685,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1707,7 +1707,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1733,7 +1733,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1758,7 +1758,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1789,7 +1789,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1812,7 +1812,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1836,7 +1836,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1867,7 +1867,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1896,7 +1896,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1918,7 +1918,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1940,7 +1940,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1960,7 +1960,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -1980,7 +1980,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2005,7 +2005,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2028,7 +2028,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2057,7 +2057,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2079,7 +2079,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2101,7 +2101,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2126,7 +2126,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2148,7 +2148,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2173,7 +2173,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2196,7 +2196,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2221,7 +2221,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2243,7 +2243,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2268,7 +2268,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2288,7 +2288,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2308,7 +2308,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2328,7 +2328,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2348,7 +2348,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2368,7 +2368,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2393,7 +2393,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2422,7 +2422,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2468,7 +2468,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2489,7 +2489,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2511,7 +2511,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2535,7 +2535,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2556,7 +2556,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2576,7 +2576,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2597,7 +2597,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2621,7 +2621,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2654,7 +2654,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2706,7 +2706,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2741,7 +2741,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2788,7 +2788,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2808,7 +2808,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2828,7 +2828,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2849,7 +2849,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2870,7 +2870,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2894,7 +2894,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2915,7 +2915,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2936,7 +2936,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2957,7 +2957,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2978,7 +2978,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -2999,7 +2999,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3021,7 +3021,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3043,7 +3043,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3068,7 +3068,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3090,7 +3090,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3112,7 +3112,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3133,7 +3133,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3154,7 +3154,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3184,7 +3184,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3227,7 +3227,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3251,7 +3251,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3275,7 +3275,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3296,7 +3296,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3319,7 +3319,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3343,7 +3343,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3363,7 +3363,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3384,7 +3384,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3408,7 +3408,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3428,7 +3428,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3449,7 +3449,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3473,7 +3473,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3493,7 +3493,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3514,7 +3514,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3538,7 +3538,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3558,7 +3558,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3579,7 +3579,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3603,7 +3603,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3623,7 +3623,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3644,7 +3644,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3668,7 +3668,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3689,7 +3689,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3713,7 +3713,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3734,7 +3734,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3754,7 +3754,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3778,7 +3778,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3798,7 +3798,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3818,7 +3818,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3839,7 +3839,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3861,7 +3861,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3881,7 +3881,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3903,7 +3903,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3924,7 +3924,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3948,7 +3948,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3969,7 +3969,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -3993,7 +3993,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4014,7 +4014,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4038,7 +4038,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4064,7 +4064,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4090,7 +4090,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4110,7 +4110,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4131,7 +4131,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4155,7 +4155,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4176,7 +4176,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4200,7 +4200,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4221,7 +4221,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4245,7 +4245,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4266,7 +4266,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4290,7 +4290,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4311,7 +4311,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4335,7 +4335,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4356,7 +4356,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4380,7 +4380,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4400,7 +4400,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4421,7 +4421,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4445,7 +4445,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4466,7 +4466,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4490,7 +4490,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4510,7 +4510,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4530,7 +4530,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4551,7 +4551,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4575,7 +4575,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4595,7 +4595,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4616,7 +4616,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4640,7 +4640,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4660,7 +4660,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4681,7 +4681,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4705,7 +4705,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4725,7 +4725,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4746,7 +4746,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4770,7 +4770,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4790,7 +4790,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4811,7 +4811,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4832,7 +4832,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4853,7 +4853,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4885,7 +4885,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4913,7 +4913,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4937,7 +4937,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4957,7 +4957,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -4977,7 +4977,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -5001,7 +5001,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -5026,7 +5026,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -5051,7 +5051,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -5075,7 +5075,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -5099,7 +5099,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -5123,7 +5123,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -5153,7 +5153,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -5186,7 +5186,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -5214,7 +5214,7 @@ namespace VALVOBEX.Nexus.SDK
 
             if (rxMessage.ReturnCode != 0)
             {
-                throw new SDKException((short)(rxMessage.ReturnCode + 600));
+                throw new SDKException((short)(rxMessage.ReturnCode + SDKException.S_BASE));
             }
         }
 

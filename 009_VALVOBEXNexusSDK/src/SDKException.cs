@@ -285,7 +285,7 @@ namespace VALVOBEX.Nexus.SDK {
 		#endregion
 		
 		/// <summary>
-		/// Switches on literal numbers that mirror the constants above. A new constant needs both a
+		/// Switches on the constants above. A new constant needs both a
 		/// string field and a case here, or it falls through to the undefined text.
 		/// </summary>
 		string ParseErrorCode(short errorCode) {
@@ -293,251 +293,251 @@ namespace VALVOBEX.Nexus.SDK {
 			// message in place.
 			String errorString = UNDEFINED_ERROR_STR;
 			switch (errorCode) {
-					case 0:
+					case NO_ERROR:
 						errorString = NO_ERROR_STR;
 						break;
-					case 1:
+					case INTERNAL_ERROR:
 						errorString = INTERNAL_ERROR_STR;
 						break;
-					case 2:
+					case INVALID_PARAMETER:
 						errorString = INVALID_PARAMETER_STR;
 						break;
-					case 3:
+					case PARAMETER_OUT_OF_RANGE:
 						errorString = PARAMETER_OUT_OF_RANGE_STR;
 						break;
-					case 4:
+					case INCORRECT_BYTES:
 						errorString = INCORRECT_BYTES_STR;
 						break;
-					case 5:
+					case BIND_ERROR:
 						errorString = BIND_ERROR_STR;
 						break;
 
 			
-					case 101:
+					case INITIALIZATION_ERROR:
 						errorString = INITIALIZATION_ERROR_STR;
 						break;
-					case 102:
+					case END_ERROR:
 						errorString = END_ERROR_STR;
 						break;
-					case 103:
+					case NOT_INITIALIZED:
 						errorString = NOT_INITIALIZED_STR;
 						break;
-					case 104:
+					case ALREADY_INITIALIZED:
 						errorString = ALREADY_INITIALIZED_STR;
 						break;
 
 			
-					case 201:
+					case INVALID_SESSION_ID:
 						errorString = INVALID_SESSION_ID_STR;
 						break;
-					case 202:
+					case SESSION_NOT_OPEN:
 						errorString = SESSION_NOT_OPEN_STR;
 						break;
-					case 203:
+					case SESSION_ALREADY_OPEN:
 						errorString = SESSION_ALREADY_OPEN_STR;
 						break;
-					case 204:
+					case SESSION_OPEN_ERROR:
 						errorString = SESSION_OPEN_ERROR_STR;
 						break;
-					case 205:
+					case SESSION_CLOSE_ERROR:
 						errorString = SESSION_CLOSE_ERROR_STR;
 						break;
-					case 206:
+					case NO_SESSIONS_AVAILABLE:
 						errorString = NO_SESSIONS_AVAILABLE_STR;
 						break;
-					case 207:
+					case ALREADY_LISTENING:
 						errorString = ALREADY_LISTENING_STR;
 						break;
 
 
-					case 301:
+					case CONNECTION_TIMEOUT:
 						errorString = CONNECTION_TIMEOUT_STR;
 						break;
-					case 302:
+					case CONNECTION_NOT_OPEN:
 						errorString = CONNECTION_NOT_OPEN_STR;
 						break;
-					case 303:
+					case ERROR_CONNECTING:
 						errorString = ERROR_CONNECTING_STR;
 						break;
-					case 304:
+					case CLOSING_ERROR:
 						errorString = CLOSING_ERROR_STR;
 						break;
-					case 305:
+					case BROKEN_CONNECTION:
 						errorString = BROKEN_CONNECTION_STR;
 						break;
-					case 306:
+					case CONNECTION_ALREADY_OPEN:
 						errorString = CONNECTION_ALREADY_OPEN_STR;
 						break;
-					case 307:
+					case CONNECTION_ALREADY_CLOSED:
 						errorString = CONNECTION_ALREADY_CLOSED_STR;
 						break;
-					case 308:
+					case ERROR_IN_TRANSMISSION:
 						errorString = ERROR_IN_TRANSMISSION_STR;
 						break;
-					case 309:
+					case ERROR_IN_RECEPTION:
 						errorString = ERROR_IN_RECEPTION_STR;
 						break;
-					case 310:
+					case CONNECTION_IN_PROGRESS:
 						errorString = CONNECTION_IN_PROGRESS_STR;
 						break;
 
 
-					case 401:
+					case INVALID_SERVER_ID:
 						errorString = INVALID_SERVER_ID_STR;
 						break;
-					case 402:
+					case INFO_NOT_AVAILABLE:
 						errorString = INFO_NOT_AVAILABLE_STR;
 						break;
-					case 403:
+					case DISCOVERY_ALREADY_STARTED:
 						errorString = DISCOVERY_ALREADY_STARTED_STR;
 						break;
-					case 404:
+					case DISCOVERY_NOT_STARTED:
 						errorString = DISCOVERY_NOT_STARTED_STR;
 						break;
 
 
-					case 501:
+					case INCORRECT_STX:
 						errorString = INCORRECT_STX_STR;
 						break;
-					case 502:
+					case INCORRECT_ETX:
 						errorString = INCORRECT_ETX_STR;
 						break;
-					case 503:
+					case INCORRECT_CHECKSUM:
 						errorString = INCORRECT_CHECKSUM_STR;
 						break;
-					case 505:
+					case INVALID_DEV_TYPE:
 						errorString = INVALID_DEV_TYPE_STR;
 						break;
-					case 506:
+					case INVALID_DEV_ID:
 						errorString = INVALID_DEV_ID_STR;
 						break;
-					case 507:
+					case INVALID_FUNCTION:
 						errorString = INVALID_FUNCTION_STR;
 						break;
-					case 508:
+					case INVALID_SUBFUNCTION:
 						errorString = INVALID_SUBFUNCTION_STR;
 						break;
-					case 509:
+					case INCORRECT_CONTROL:
 						errorString = INCORRECT_CONTROL_STR;
 						break;
-					case 510:
+					case INVALID_NUM_BYTES_FOR_FUNCTION:
 						errorString = INVALID_NUM_BYTES_FOR_FUNCTION_STR;
 						break;
-					case 517:
+					case GENERIC_ERROR:
 						errorString = GENERIC_ERROR_STR;
 						break;
-					case 525:
+					case PROTOCOL_ERROR:
 						errorString = PROTOCOL_ERROR_STR;
 						break;
 
 
-					case 601:
+					case S_INCORRECT_STX:
 						errorString = S_INCORRECT_STX_STR;
 						break;
-					case 602:
+					case S_INCORRECT_ETX:
 						errorString = S_INCORRECT_ETX_STR;
 						break;
-					case 603:
+					case S_INCORRECT_CHECKSUM:
 						errorString = S_INCORRECT_CHECKSUM_STR;
 						break;
-					case 604:
+					case S_INCORRECT_NUMBYTES:
 						errorString = S_INCORRECT_NUMBYTES_STR;
 						break;
-					case 605:
+					case S_INVALID_DEV_TYPE:
 						errorString = S_INVALID_DEV_TYPE_STR;
 						break;
-					case 606:
+					case S_INVALID_DEV_ID:
 						errorString = S_INVALID_DEV_ID_STR;
 						break;
-					case 607:
+					case S_INVALID_FUNCTION:
 						errorString = S_INVALID_FUNCTION_STR;
 						break;
-					case 608:
+					case S_INVALID_SUBFUNCTION:
 						errorString = S_INVALID_SUBFUNCTION_STR;
 						break;
-					case 609:
+					case S_INCORRECT_CONTROL:
 						errorString = S_INCORRECT_CONTROL_STR;
 						break;
-					case 610:
+					case S_INVALID_NUM_BYTES_FOR_FUNCTION:
 						errorString = S_INVALID_NUM_BYTES_FOR_FUNCTION_STR;
 						break;
-					case 611:
+					case S_DEVICE_BUSY:
 						errorString = S_DEVICE_BUSY_STR;
 						break;
-					case 612:
+					case S_DEVICE_NOT_REACHABLE:
 						errorString = S_DEVICE_NOT_REACHABLE_STR;
 						break;
-					case 613:
+					case S_DEVICE_TIMEOUT:
 						errorString = S_DEVICE_TIMEOUT_STR;
 						break;
-					case 614:
+					case S_PARAMETER_OUT_OF_RANGE:
 						errorString = S_PARAMETER_OUT_OF_RANGE_STR;
 						break;
-					case 615:
+					case S_PERMISSION_DENIED:
 						errorString = S_PERMISSION_DENIED_STR;
 						break;
-					case 616:
+					case S_ALREADY_CONNECTED:
 						errorString = S_ALREADY_CONNECTED_STR;
 						break;
-					case 617:
+					case S_GENERIC_ERROR:
 						errorString = S_GENERIC_ERROR_STR;
 						break;
-					case 618:
+					case S_NOT_EXISTING_OBJECT:
 						errorString = S_NOT_EXISTING_OBJECT_STR;
 						break;
-					case 619:
+					case S_WRONG_RECEPTION:
 						errorString = S_WRONG_RECEPTION_STR;
 						break;
-					case 620:
+					case S_WRONG_TRANSMISSION:
 						errorString = S_WRONG_TRANSMISSION_STR;
 						break;
-					case 621:
+					case S_NETWORK_CLIENT_NOT_AUTHORIZED:
 						errorString = S_NETWORK_CLIENT_NOT_AUTHORIZED_STR;
 						break;
-					case 622:
+					case S_FUNCTION_NOT_AVAILABLE_FOR_THIS_DRIVER:
 						errorString = S_FUNCTION_NOT_AVAILABLE_FOR_THIS_DRIVER_STR;
 						break;
-					case 623:
+					case S_DEVICE_NOT_READY:
 						errorString = S_DEVICE_NOT_READY_STR;
 						break;
-					case 624:
+					case S_FUNCTION_NOT_AVAILABLE_IN_THIS_MODE:
 						errorString = S_FUNCTION_NOT_AVAILABLE_IN_THIS_MODE_STR;
 						break;
-					case 625:
+					case S_NOT_EXISTING_DEVICE:
 						errorString = S_NOT_EXISTING_DEVICE_STR;
 						break;
 
-					case 701:
+					case WEB_CONNECTION_ERROR:
 						errorString = WEB_CONNECTION_ERROR_STR;
 						break;
-					case 702:
+					case WEB_UPLOAD_ERROR:
 						errorString = WEB_UPLOAD_ERROR_STR;
 						break;
-					case 703:
+					case WEB_DOWNLOAD_ERROR:
 						errorString = WEB_DOWNLOAD_ERROR_STR;
 						break;
-					case 704:
+					case WEB_TIMEOUT:
 						errorString = WEB_TIMEOUT_STR;
 						break;
-					case 705:
+					case WEB_FILE_ERROR:
 						errorString = WEB_FILE_ERROR_STR;
 						break;
 
 					// Server codes above 699 are placed after the web cases. The order has no
 					// effect on the result, because each case is an exact match.
-					case 760:
+					case S_DATABASE_ERROR:
 						errorString = S_DATABASE_ERROR_STR;
 						break;
-					case 761:
+					case S_NEXUS_ERROR:
 						errorString = S_NEXUS_ERROR_STR;
 						break;
-					case 762:
+					case S_CLIP_CREATION_ERROR:
 						errorString = S_CLIP_CREATION_ERROR_STR;
 						break;
-					case 763:
+					case S_BACKUP_CREATION_ERROR:
 						errorString = S_BACKUP_CREATION_ERROR_STR;
 						break;
-					case 764:
+					case S_BACKUP_CREATION_QUOTA_ERROR:
 						errorString = S_BACKUP_CREATION_QUOTA_ERROR_STR;
 						break;
 

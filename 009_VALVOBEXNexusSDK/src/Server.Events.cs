@@ -31,7 +31,7 @@ namespace VALVOBEX.Nexus.SDK
             mode = (short)response.Parameters[0];
 
             if (response.ReturnCode != 0)
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -54,7 +54,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(TCPSocket, request, ref response, Timeout + 1000);
 
             if (response.ReturnCode != 0)
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -87,7 +87,7 @@ namespace VALVOBEX.Nexus.SDK
             certsvalidtext = (string)response.Parameters[6];
 
             if (response.ReturnCode != 0)
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -118,7 +118,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(TCPSocket, request, ref response, Timeout + 1000);
 
             if (response.ReturnCode != 0)
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 
         }
 
@@ -163,7 +163,7 @@ namespace VALVOBEX.Nexus.SDK
             reserved2 = (short)response.Parameters[12];
 
             if (response.ReturnCode != 0)
-                throw new SDKException((short)(response.ReturnCode + 600));
+                throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 
         }
 

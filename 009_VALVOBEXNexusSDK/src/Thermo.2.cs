@@ -354,7 +354,7 @@ namespace VALVOBEX.Nexus.SDK
       lastnmea = (string)msgResponse.Parameters[0];
 
       if (msgResponse.ReturnCode != 0)
-        throw new SDKException((short)(msgResponse.ReturnCode + 600));
+        throw new SDKException((short)(msgResponse.ReturnCode + SDKException.S_BASE));
     }
   }
 }

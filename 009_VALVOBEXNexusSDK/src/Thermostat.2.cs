@@ -83,7 +83,7 @@ namespace VALVOBEX.Nexus.SDK
 
       // Check if an error occurs
       if (msgResponse.ReturnCode != 0)
-        throw new SDKException((short)(msgResponse.ReturnCode + 600));
+        throw new SDKException((short)(msgResponse.ReturnCode + SDKException.S_BASE));
     }
 
   /// <summary>
@@ -113,7 +113,7 @@ namespace VALVOBEX.Nexus.SDK
 
       // Check if an error occurs
       if (msgResponse.ReturnCode != 0)
-        throw new SDKException((short)(msgResponse.ReturnCode + 600));
+        throw new SDKException((short)(msgResponse.ReturnCode + SDKException.S_BASE));
     }
 
     /// <summary>
@@ -143,7 +143,7 @@ namespace VALVOBEX.Nexus.SDK
 
       // Check if an error occurs
       if (msgResponse.ReturnCode != 0)
-        throw new SDKException((short)(msgResponse.ReturnCode + 600));
+        throw new SDKException((short)(msgResponse.ReturnCode + SDKException.S_BASE));
     }
 
     /// <summary>
@@ -170,7 +170,7 @@ namespace VALVOBEX.Nexus.SDK
 
       // Check if an error occurs
       if (msgResponse.ReturnCode != 0)
-        throw new SDKException((short)(msgResponse.ReturnCode + 600));
+        throw new SDKException((short)(msgResponse.ReturnCode + SDKException.S_BASE));
     }
 
     /// <summary>
@@ -201,7 +201,7 @@ namespace VALVOBEX.Nexus.SDK
 
       // Check if an error occurs
       if (msgResponse.ReturnCode != 0)
-        throw new SDKException((short)(msgResponse.ReturnCode + 600));
+        throw new SDKException((short)(msgResponse.ReturnCode + SDKException.S_BASE));
     }
 
     /// <summary>
@@ -231,7 +231,7 @@ namespace VALVOBEX.Nexus.SDK
 
       // Check if an error occurs
       if (msgResponse.ReturnCode != 0)
-        throw new SDKException((short)(msgResponse.ReturnCode + 600));
+        throw new SDKException((short)(msgResponse.ReturnCode + SDKException.S_BASE));
     }
 
     /// <summary>
@@ -263,7 +263,7 @@ namespace VALVOBEX.Nexus.SDK
 
       // Check if an error occurs
       if (msgResponse.ReturnCode != 0)
-        throw new SDKException((short)(msgResponse.ReturnCode + 600));
+        throw new SDKException((short)(msgResponse.ReturnCode + SDKException.S_BASE));
     }
 
     /// <summary>
@@ -295,7 +295,7 @@ namespace VALVOBEX.Nexus.SDK
 
       // Check if an error occurs
       if (msgResponse.ReturnCode != 0)
-        throw new SDKException((short)(msgResponse.ReturnCode + 600));
+        throw new SDKException((short)(msgResponse.ReturnCode + SDKException.S_BASE));
     }
 
     /// <summary>
@@ -326,7 +326,7 @@ namespace VALVOBEX.Nexus.SDK
 
       // Check if an error occurs
       if (msgResponse.ReturnCode != 0)
-        throw new SDKException((short)(msgResponse.ReturnCode + 600));
+        throw new SDKException((short)(msgResponse.ReturnCode + SDKException.S_BASE));
     }
 
     /// <summary>
@@ -354,7 +354,7 @@ namespace VALVOBEX.Nexus.SDK
 
       // Check if an error occurs
       if (msgResponse.ReturnCode != 0)
-        throw new SDKException((short)(msgResponse.ReturnCode + 600));
+        throw new SDKException((short)(msgResponse.ReturnCode + SDKException.S_BASE));
     }
 
     /// <summary>
@@ -386,7 +386,7 @@ namespace VALVOBEX.Nexus.SDK
 
       // Check if an error occurs
       if (msgResponse.ReturnCode != 0)
-        throw new SDKException((short)(msgResponse.ReturnCode + 600));
+        throw new SDKException((short)(msgResponse.ReturnCode + SDKException.S_BASE));
     }
 
     /// <summary>
@@ -416,7 +416,7 @@ namespace VALVOBEX.Nexus.SDK
 
       // Check if an error occurs
       if (msgResponse.ReturnCode != 0)
-        throw new SDKException((short)(msgResponse.ReturnCode + 600));
+        throw new SDKException((short)(msgResponse.ReturnCode + SDKException.S_BASE));
     }
 
     /// <summary>
@@ -447,7 +447,7 @@ namespace VALVOBEX.Nexus.SDK
 
       // Check if an error occurs
       if (msgResponse.ReturnCode != 0)
-        throw new SDKException((short)(msgResponse.ReturnCode + 600));
+        throw new SDKException((short)(msgResponse.ReturnCode + SDKException.S_BASE));
     }
   }
 }

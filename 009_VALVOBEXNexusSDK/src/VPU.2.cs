@@ -334,7 +334,7 @@ namespace VALVOBEX.Nexus.SDK
             number = (short)ret.Parameters[0];
 
             if (ret.ReturnCode != 0)
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
         }
 
 
@@ -380,7 +380,7 @@ namespace VALVOBEX.Nexus.SDK
             cameraid = (short)ret.Parameters[5];
 
             if (ret.ReturnCode != 0)
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -417,7 +417,7 @@ namespace VALVOBEX.Nexus.SDK
             height = (short)ret.Parameters[3];
 
             if (ret.ReturnCode != 0)
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -451,7 +451,7 @@ namespace VALVOBEX.Nexus.SDK
             transmission_type = (short)ret.Parameters[2];
 
             if (ret.ReturnCode != 0)
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -488,7 +488,7 @@ namespace VALVOBEX.Nexus.SDK
             type = (short)ret.Parameters[3];
 
             if (ret.ReturnCode != 0)
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -515,7 +515,7 @@ namespace VALVOBEX.Nexus.SDK
             profiles = (string)ret.Parameters[0];
 
             if (ret.ReturnCode != 0)
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -539,7 +539,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, message, ref ret, server.Timeout + 400);
 
             if (ret.ReturnCode != 0)
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -563,7 +563,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, message, ref ret, server.Timeout + 400);
 
             if (ret.ReturnCode != 0)
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -590,7 +590,7 @@ namespace VALVOBEX.Nexus.SDK
             profile = (string)ret.Parameters[0];
 
             if (ret.ReturnCode != 0)
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -614,7 +614,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, message, ref ret, server.Timeout + 400);
 
             if (ret.ReturnCode != 0)
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -636,7 +636,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, message, ref ret, server.Timeout + 400);
 
             if (ret.ReturnCode != 0)
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -655,7 +655,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, message, ref ret, server.Timeout + 400);
 
             if (ret.ReturnCode != 0)
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -674,7 +674,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(server.TCPSocket, message, ref ret, server.Timeout + 400);
 
             if (ret.ReturnCode != 0)
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -698,7 +698,7 @@ namespace VALVOBEX.Nexus.SDK
             bit_result = (short)ret.Parameters[0];
 
             if (ret.ReturnCode != 0)
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -722,7 +722,7 @@ namespace VALVOBEX.Nexus.SDK
             lastnmea = (string)ret.Parameters[0];
 
             if (ret.ReturnCode != 0)
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -747,7 +747,7 @@ namespace VALVOBEX.Nexus.SDK
             bitresult = (string)ret.Parameters[0];
 
             if (ret.ReturnCode != 0)
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -771,7 +771,7 @@ namespace VALVOBEX.Nexus.SDK
             rx_data = (string)ret.Parameters[0];
 
             if (ret.ReturnCode != 0)
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -795,7 +795,7 @@ namespace VALVOBEX.Nexus.SDK
             rx_data = (string)ret.Parameters[0];
 
             if (ret.ReturnCode != 0)
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>

@@ -194,9 +194,9 @@ namespace VALVOBEX.Nexus.SDK
       });
       // Input that is too short or has the wrong tag throws 101 before any state is touched.
       if (strArray == null)
-        throw new SDKException((short) 101);
+        throw new SDKException(101);
       if (strArray.Length < (int) WSGUI.EXPECTED_FIELDS || !(strArray[0] == "$WSGUI"))
-        throw new SDKException((short) 101);
+        throw new SDKException(101);
       // Fields that fail to parse are left as 0, just like in the WideEye parser.
       byte result1;
       byte.TryParse(strArray[1], NumberStyles.Any, (IFormatProvider) SDK.Culture, out result1);

@@ -386,7 +386,7 @@ namespace VALVOBEX.Nexus.SDK
       // A non-success reply is raised as SDKException with 600 added to the code, so server code 3
       // surfaces as 603.
       if (toRecv.ReturnCode != (Int16)SDK.ReturnCodes.Success)
-        throw new SDKException((Int16)(toRecv.ReturnCode + 600));    
+        throw new SDKException((Int16)(toRecv.ReturnCode + SDKException.S_BASE));    
 
       #endregion
 
@@ -425,7 +425,7 @@ namespace VALVOBEX.Nexus.SDK
       #region [ Failure ]
 
       if (toRecv.ReturnCode != (Int16)SDK.ReturnCodes.Success)
-        throw new SDKException((Int16)(toRecv.ReturnCode + 600));
+        throw new SDKException((Int16)(toRecv.ReturnCode + SDKException.S_BASE));
 
       #endregion
 
@@ -464,7 +464,7 @@ namespace VALVOBEX.Nexus.SDK
       #region [ Failure ]
 
       if (toRecv.ReturnCode != (Int16)SDK.ReturnCodes.Success)
-        throw new SDKException((Int16)(toRecv.ReturnCode + 600));
+        throw new SDKException((Int16)(toRecv.ReturnCode + SDKException.S_BASE));
 
       #endregion
 

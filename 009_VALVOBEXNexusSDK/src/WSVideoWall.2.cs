@@ -203,7 +203,7 @@ namespace VALVOBEX.Nexus.SDK
 
       // Server return codes are offset by 600 in the thrown SDKException.
       if (toRecv.ReturnCode != (Int16)SDK.ReturnCodes.Success)
-        throw new SDKException((Int16)(toRecv.ReturnCode + 600));    
+        throw new SDKException((Int16)(toRecv.ReturnCode + SDKException.S_BASE));    
 
       #endregion
 
@@ -242,7 +242,7 @@ namespace VALVOBEX.Nexus.SDK
       #region [ Failure ]
 
       if (toRecv.ReturnCode != (Int16)SDK.ReturnCodes.Success)
-        throw new SDKException((Int16)(toRecv.ReturnCode + 600));
+        throw new SDKException((Int16)(toRecv.ReturnCode + SDKException.S_BASE));
 
       #endregion
 

@@ -271,11 +271,11 @@ namespace VALVOBEX.Nexus.SDK
         ','
       });
       if (strArray == null)
-        throw new SDKException((short) 101);
+        throw new SDKException(101);
       // A message that is too short or has the wrong tag is rejected with result 101 before any
       // property is changed.
       if (strArray.Length < (int) WideEye.EXPECTED_FIELDS || !(strArray[0] == "$WIDEEYE"))
-        throw new SDKException((short) 101);
+        throw new SDKException(101);
       // None of the TryParse results are checked. A field that is empty, not numeric or out of
       // range leaves its value at 0. For example, "300" in a byte field such as the Id becomes 0.
       byte result1;
