@@ -84,8 +84,7 @@ namespace Pelnetor.Core.MachineLearning.TensorFlow
                 // The estimator is fitted on every call before transforming; the TensorFlow scorer
                 // carries no trainable state, so this only builds the transformer.
                 var transformedData = _pipeLine.Fit(data).Transform(data);
-                var outputData = _model.GetOutputScores(_mlContext, transformedData);
-                return outputData;
+                return _model.GetOutputScores(_mlContext, transformedData);
             }
             catch (Exception ex)
             {
@@ -109,8 +108,7 @@ namespace Pelnetor.Core.MachineLearning.TensorFlow
                 // kept, so one score comes back per track.
                 var data = _mlContext.Data.LoadFromEnumerable<TU>(input.Select(s => _model.NormaliseData(s)).Select(s => _model.GetTensorData(s)).Select(tensorDatum => tensorDatum.FirstOrDefault()).ToList());
                 var transformedData = _pipeLine.Fit(data).Transform(data);
-                var outputData = _model.GetOutputScores(_mlContext, transformedData);
-                return outputData;
+                return _model.GetOutputScores(_mlContext, transformedData);
             }
             catch (Exception ex)
             {

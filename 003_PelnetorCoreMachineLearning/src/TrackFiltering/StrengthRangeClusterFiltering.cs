@@ -96,8 +96,8 @@ namespace Pelnetor.Core.MachineLearning.TrackFiltering
             {
                 Logger.Log("Performing strength vs range cluster filtering model generation", this, LoggingLevel.Debug);
 
-                // Tracks on channel index 32768 are left out of training.
-                var filteredTracks = falseTracks.Where(t => t.ChannelIndex != 32768).ToList();
+                // Tracks on the debris channel are left out of training.
+                var filteredTracks = falseTracks.Where(t => t.ChannelIndex != CommonConsts.DebrisChannel).ToList();
                 _mlContext = new MLContext();
 
                 var allSightings = new List<MongoDbTrackSighting>();

@@ -12,8 +12,7 @@ namespace Pelnetor.SDK.Common.Core
 
         public object Clone()
         {
-            var result = MemberwiseClone();
-            return result;
+            return MemberwiseClone();
         }
     }
 }

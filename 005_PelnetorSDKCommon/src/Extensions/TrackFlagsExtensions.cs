@@ -22,8 +22,7 @@ namespace Pelnetor.SDK.Common.Extensions
 				value = (TrackFlags)((uint)value & (~(uint)flags));
 			}
 
-			var newFlags = value;
-			return newFlags;
+			return value;
 		}
 
 		public static string ToSentenceCase(this TrackFlags value)

@@ -21,8 +21,7 @@ namespace Pelnetor.SDK.Common.Extensions
 				value = (TrackSettings)((int)value & ~(int)flags);
 			}
 
-			var newFlags = value;
-			return newFlags;
+			return value;
 		}
 	}
 }
