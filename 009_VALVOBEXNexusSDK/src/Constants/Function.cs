@@ -2,7 +2,7 @@
 // otherwise numbered 1..n per Function in code order (Get = Set + 1).
 namespace VALVOBEX.Nexus.SDK
 {
-	// Server (SDK.Server.cs), DLTV (DLTV.PictureAndPower.cs), GEO and VideoTracker functions.
+	// Server (Server.DeviceCommands.cs), DLTV (DLTV.PictureAndPower.cs), GEO and VideoTracker functions.
 	public enum Function : short
 	{
 		Notification = 1,

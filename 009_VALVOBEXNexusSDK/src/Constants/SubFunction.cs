@@ -2,7 +2,7 @@
 // otherwise numbered 1..n per Function in code order (Get = Set + 1).
 namespace VALVOBEX.Nexus.SDK
 {
-	// Server sub-functions of Function.Notification, Device and LongOperation (SDK.Server.cs).
+	// Server sub-functions of Function.Notification, Device and LongOperation (Server.DeviceCommands.cs).
 	public enum SubFunction : short
 	{
 		DeviceConfig = 1,
