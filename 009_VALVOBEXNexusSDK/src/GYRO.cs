@@ -156,7 +156,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, pMessage, ref pReturnValuesMessage, this.server.Timeout + 400);
 
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, pMessage, ref pReturnValuesMessage, this.server.Timeout + 400);
 
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace VALVOBEX.Nexus.SDK
             noisescore = (float)pReturnValuesMessage.Parameters[0];
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -247,7 +247,7 @@ namespace VALVOBEX.Nexus.SDK
             rx_data = (string)pReturnValuesMessage.Parameters[0];
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -287,7 +287,7 @@ namespace VALVOBEX.Nexus.SDK
             rx_data = (string)pReturnValuesMessage.Parameters[0];
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace VALVOBEX.Nexus.SDK
             health = (short)pReturnValuesMessage.Parameters[0];
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -336,7 +336,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, pMessage, ref pReturnValuesMessage, this.server.Timeout + 400);
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -355,7 +355,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.server.TCPSocket, pMessage, ref pReturnValuesMessage, this.server.Timeout + 400);
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -383,7 +383,7 @@ namespace VALVOBEX.Nexus.SDK
             bit_result = (short)pReturnValuesMessage.Parameters[0];
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -409,7 +409,7 @@ namespace VALVOBEX.Nexus.SDK
             lastnmea = (string)pReturnValuesMessage.Parameters[0];
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -437,7 +437,7 @@ namespace VALVOBEX.Nexus.SDK
             bitresult = (string)pReturnValuesMessage.Parameters[0];
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -463,7 +463,7 @@ namespace VALVOBEX.Nexus.SDK
             rx_data = (string)pReturnValuesMessage.Parameters[0];
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
 
         /// <summary>
@@ -489,7 +489,7 @@ namespace VALVOBEX.Nexus.SDK
             rx_data = (string)pReturnValuesMessage.Parameters[0];
         
             if (pReturnValuesMessage.ReturnCode != 0)
-                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + 600));
+                throw new SDKException((short)(pReturnValuesMessage.ReturnCode + SDKException.S_BASE));
         }
     }
 }

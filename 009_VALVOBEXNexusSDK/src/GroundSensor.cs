@@ -224,7 +224,7 @@ namespace VALVOBEX.Nexus.SDK
 			state = (short) response.Parameters[0];
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -246,7 +246,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, message, ref response, this.server.Timeout + 400);
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -268,7 +268,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, message, ref response, this.server.Timeout + 400);
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -290,7 +290,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, message, ref response, this.server.Timeout + 400);
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -314,7 +314,7 @@ namespace VALVOBEX.Nexus.SDK
 			state = (short) response.Parameters[0];
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -349,7 +349,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -371,7 +371,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, message, ref response, this.server.Timeout + 400);
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -395,7 +395,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, message, ref response, this.server.Timeout + 400);
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -417,7 +417,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, message, ref response, this.server.Timeout + 400);
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -440,7 +440,7 @@ namespace VALVOBEX.Nexus.SDK
 			configuration = (short) response.Parameters[0];
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -464,7 +464,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, message, ref response, this.server.Timeout + 400);
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -489,7 +489,7 @@ namespace VALVOBEX.Nexus.SDK
 			configuration = (short) response.Parameters[0];
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -517,7 +517,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, message, ref response, this.server.Timeout + 400);
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -549,7 +549,7 @@ namespace VALVOBEX.Nexus.SDK
 
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -579,7 +579,7 @@ namespace VALVOBEX.Nexus.SDK
 			rx_data = (string)response.Parameters[0];
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -609,7 +609,7 @@ namespace VALVOBEX.Nexus.SDK
 			rx_data = (string)response.Parameters[0];
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -633,7 +633,7 @@ namespace VALVOBEX.Nexus.SDK
 			health = (short) response.Parameters[0];
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -653,7 +653,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, message, ref response, this.server.Timeout + 400);
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -673,7 +673,7 @@ namespace VALVOBEX.Nexus.SDK
 			SDK.SendCommand(this.server.TCPSocket, message, ref response, this.server.Timeout + 400);
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -697,7 +697,7 @@ namespace VALVOBEX.Nexus.SDK
 			bit_result = (short) response.Parameters[0];
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -721,7 +721,7 @@ namespace VALVOBEX.Nexus.SDK
 			lastnmea = (string) response.Parameters[0];
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -745,7 +745,7 @@ namespace VALVOBEX.Nexus.SDK
 			bitresult = (string) response.Parameters[0];
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -769,7 +769,7 @@ namespace VALVOBEX.Nexus.SDK
 			rx_data = (string) response.Parameters[0];
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 
@@ -793,7 +793,7 @@ namespace VALVOBEX.Nexus.SDK
 			rx_data = (string) response.Parameters[0];
 			if (response.ReturnCode != 0)
 			{
-				throw new SDKException((short)(response.ReturnCode + 600));
+				throw new SDKException((short)(response.ReturnCode + SDKException.S_BASE));
 			}
 		}
 

@@ -406,7 +406,7 @@ namespace VALVOBEX.Nexus.SDK
                 // A nonzero device return code is shifted into the 600 range before being raised.
                 // For example, return code 5 becomes SDKException 605. The sum is cast to short,
                 // so very large codes would wrap.
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -438,7 +438,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -465,7 +465,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -492,7 +492,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
 
@@ -517,7 +517,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -541,7 +541,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -569,7 +569,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -595,7 +595,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -623,7 +623,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -650,7 +650,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -674,7 +674,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -698,7 +698,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -722,7 +722,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -746,7 +746,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -770,7 +770,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -794,7 +794,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -820,7 +820,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -846,7 +846,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -872,7 +872,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -898,7 +898,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -922,7 +922,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -946,7 +946,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -972,7 +972,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -998,7 +998,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -1024,7 +1024,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -1050,7 +1050,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -1076,7 +1076,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -1102,7 +1102,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -1128,7 +1128,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -1154,7 +1154,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -1178,7 +1178,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -1202,7 +1202,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -1226,7 +1226,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -1259,7 +1259,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -1288,7 +1288,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -1314,7 +1314,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         #region  DISCOVERY COMMANDS
@@ -1339,7 +1339,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -1363,7 +1363,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -1389,7 +1389,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -1415,7 +1415,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -1443,7 +1443,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -1470,7 +1470,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         /// <summary>
@@ -1499,7 +1499,7 @@ namespace VALVOBEX.Nexus.SDK
             //catch any warnings or backup errors
             if (ret.ReturnCode != 0)
             {
-                throw new SDKException((short)(ret.ReturnCode + 600));
+                throw new SDKException((short)(ret.ReturnCode + SDKException.S_BASE));
             }
         }
         #endregion

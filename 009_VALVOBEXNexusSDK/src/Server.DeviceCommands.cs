@@ -286,7 +286,7 @@ namespace VALVOBEX.Nexus.SDK
            {
               // Server return codes map to SDK error codes by adding 600. For example, a return
               // code of 5 becomes error 605.
-              throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+              throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
               //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
            }
         }
@@ -311,7 +311,7 @@ namespace VALVOBEX.Nexus.SDK
             SDK.SendCommand(this.myTCPSocket, msg, ref rxMsg, this.Timeout + 400);
             if (rxMsg.ReturnCode != 0) 
             {
-                throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+                throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
                 //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.
             }
         }
@@ -335,7 +335,7 @@ namespace VALVOBEX.Nexus.SDK
 
            if (rxMsg.ReturnCode != 0) 
            {
-              throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+              throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
               //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
            }
         }
@@ -369,7 +369,7 @@ namespace VALVOBEX.Nexus.SDK
 
            if (rxMsg.ReturnCode != 0) 
            {
-              throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+              throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
               //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
            }
         }
@@ -397,7 +397,7 @@ namespace VALVOBEX.Nexus.SDK
 
            if (rxMsg.ReturnCode != 0) 
            {
-              throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+              throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
               //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
            }
         }
@@ -438,7 +438,7 @@ namespace VALVOBEX.Nexus.SDK
 
            if (rxMsg.ReturnCode != 0) 
            {
-              throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+              throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
               //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
            }
         }
@@ -487,7 +487,7 @@ namespace VALVOBEX.Nexus.SDK
 
            if (rxMsg.ReturnCode != 0) 
            {
-              throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+              throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
               //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
            }
         }
@@ -524,7 +524,7 @@ namespace VALVOBEX.Nexus.SDK
 
            if (rxMsg.ReturnCode != 0) 
            {
-              throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+              throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
               //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
            }
         }
@@ -554,7 +554,7 @@ namespace VALVOBEX.Nexus.SDK
 
            if (rxMsg.ReturnCode != 0) 
            {
-              throw new SDKException((short)((short)(rxMsg.ReturnCode + 600)));  
+              throw new SDKException((short)((short)(rxMsg.ReturnCode + SDKException.S_BASE)));  
               //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
            }
         }
@@ -579,7 +579,7 @@ namespace VALVOBEX.Nexus.SDK
 
            if (rxMsg.ReturnCode != 0) 
            {
-              throw new SDKException((short)((short)(rxMsg.ReturnCode + 600)));  
+              throw new SDKException((short)((short)(rxMsg.ReturnCode + SDKException.S_BASE)));  
               //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
            }
         }
@@ -601,7 +601,7 @@ namespace VALVOBEX.Nexus.SDK
 
            if (rxMsg.ReturnCode != 0) 
            {
-              throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+              throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
               //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
            }
         }
@@ -627,7 +627,7 @@ namespace VALVOBEX.Nexus.SDK
 
            if (rxMsg.ReturnCode != 0) 
            {
-              throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+              throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
               //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
            }
         }
@@ -653,7 +653,7 @@ namespace VALVOBEX.Nexus.SDK
 
            if (rxMsg.ReturnCode != 0) 
            {
-              throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+              throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
               //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
            }
         }
@@ -677,7 +677,7 @@ namespace VALVOBEX.Nexus.SDK
 
            if (rxMsg.ReturnCode != 0) 
            {
-              throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+              throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
               //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
            }
         }
@@ -700,7 +700,7 @@ namespace VALVOBEX.Nexus.SDK
 
            if (rxMsg.ReturnCode != 0) 
            {
-              throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+              throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
               //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
            }
         }
@@ -727,7 +727,7 @@ namespace VALVOBEX.Nexus.SDK
 
            if (rxMsg.ReturnCode != 0) 
            {
-              throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+              throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
               //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
            }
         }
@@ -754,7 +754,7 @@ namespace VALVOBEX.Nexus.SDK
 
            if (rxMsg.ReturnCode != 0)
            {
-              throw new SDKException((short)(rxMsg.ReturnCode + 600));
+              throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
               //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
            }
         }
@@ -781,7 +781,7 @@ namespace VALVOBEX.Nexus.SDK
 
            if (rxMsg.ReturnCode != 0) 
            {
-              throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+              throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
               //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
            }
         }
@@ -812,7 +812,7 @@ namespace VALVOBEX.Nexus.SDK
 
            if (rxMsg.ReturnCode != 0) 
            {
-              throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+              throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
               //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
            }
         }
@@ -846,7 +846,7 @@ namespace VALVOBEX.Nexus.SDK
 
            if (rxMsg.ReturnCode != 0) 
            {
-              throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+              throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
               //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
            }
         }
@@ -873,7 +873,7 @@ namespace VALVOBEX.Nexus.SDK
 
            if (rxMsg.ReturnCode != 0) 
            {
-              throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+              throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
               //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
            }
         }
@@ -900,7 +900,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0)
         {
-           throw new SDKException((short)(rxMsg.ReturnCode + 600));
+           throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));
            //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -936,7 +936,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -976,7 +976,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1000,7 +1000,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1026,7 +1026,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1049,7 +1049,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1071,7 +1071,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1098,7 +1098,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1125,7 +1125,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1152,7 +1152,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1179,7 +1179,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1214,7 +1214,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1239,7 +1239,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1261,7 +1261,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1299,7 +1299,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1321,7 +1321,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1348,7 +1348,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-           throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+           throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
            //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1372,7 +1372,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1394,7 +1394,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1420,7 +1420,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1451,7 +1451,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1478,7 +1478,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1501,7 +1501,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1526,7 +1526,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1553,7 +1553,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1581,7 +1581,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1603,7 +1603,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1625,7 +1625,7 @@ namespace VALVOBEX.Nexus.SDK
 
         if (rxMsg.ReturnCode != 0) 
         {
-            throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+            throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
             //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
         }
     }
@@ -1652,7 +1652,7 @@ namespace VALVOBEX.Nexus.SDK
 
        if (rxMsg.ReturnCode != 0) 
        {
-          throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+          throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
           //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
        }
     }
@@ -1677,7 +1677,7 @@ namespace VALVOBEX.Nexus.SDK
 
        if (rxMsg.ReturnCode != 0) 
        {
-          throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+          throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
           //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
        }
     }
@@ -1705,7 +1705,7 @@ namespace VALVOBEX.Nexus.SDK
 
        if (rxMsg.ReturnCode != 0) 
        {
-          throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+          throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
           //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
        }
     }
@@ -1732,7 +1732,7 @@ namespace VALVOBEX.Nexus.SDK
 
        if (rxMsg.ReturnCode != 0) 
        {
-          throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+          throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
           //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
        }
     }
@@ -1763,7 +1763,7 @@ namespace VALVOBEX.Nexus.SDK
 
        if (rxMsg.ReturnCode != 0) 
        {
-          throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+          throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
           //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
        }
     }
@@ -1799,7 +1799,7 @@ namespace VALVOBEX.Nexus.SDK
 
        if (rxMsg.ReturnCode != 0) 
        {
-          throw new SDKException((short)(rxMsg.ReturnCode + 600));  
+          throw new SDKException((short)(rxMsg.ReturnCode + SDKException.S_BASE));  
           //600 ~ 632: Error from Nexus UI. ReturnCode value get added to 600.  
        }
     }

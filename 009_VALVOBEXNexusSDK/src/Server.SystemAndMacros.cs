@@ -44,7 +44,7 @@ namespace VALVOBEX.Nexus.SDK
         // Server return codes are shifted by 600 to form the SDK error number. For example, a
         // reply code of 5 raises SDKException 605. The sum is cast to Int16, so it must fit in the
         // Int16 range.
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -71,7 +71,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -96,7 +96,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -128,7 +128,7 @@ namespace VALVOBEX.Nexus.SDK
       config = (string) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -151,7 +151,7 @@ namespace VALVOBEX.Nexus.SDK
       status = (string) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -178,7 +178,7 @@ namespace VALVOBEX.Nexus.SDK
       sensortype = (Int16) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -202,7 +202,7 @@ namespace VALVOBEX.Nexus.SDK
       hosttype = (Int16) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -232,7 +232,7 @@ namespace VALVOBEX.Nexus.SDK
       name = (string) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -260,7 +260,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -289,7 +289,7 @@ namespace VALVOBEX.Nexus.SDK
       id = (Int16) response.Parameters[ 1 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -310,7 +310,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -333,7 +333,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -358,7 +358,7 @@ namespace VALVOBEX.Nexus.SDK
       id = (Int16) response.Parameters[ 1 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -379,7 +379,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -409,7 +409,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -432,7 +432,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -457,7 +457,7 @@ namespace VALVOBEX.Nexus.SDK
       id = (Int16) response.Parameters[ 1 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -485,7 +485,7 @@ namespace VALVOBEX.Nexus.SDK
       drives = (string) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -511,7 +511,7 @@ namespace VALVOBEX.Nexus.SDK
       statistics = (string) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -535,7 +535,7 @@ namespace VALVOBEX.Nexus.SDK
       usage = (string) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -563,7 +563,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -592,7 +592,7 @@ namespace VALVOBEX.Nexus.SDK
       servers = (string) response.Parameters[ 2 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -620,7 +620,7 @@ namespace VALVOBEX.Nexus.SDK
       commandreturn = (string) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -644,7 +644,7 @@ namespace VALVOBEX.Nexus.SDK
       uptime = (string) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -672,7 +672,7 @@ namespace VALVOBEX.Nexus.SDK
       info = (string) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -697,7 +697,7 @@ namespace VALVOBEX.Nexus.SDK
       info = (string) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -725,7 +725,7 @@ namespace VALVOBEX.Nexus.SDK
       uptime = (Int32) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -749,7 +749,7 @@ namespace VALVOBEX.Nexus.SDK
       uptime = (Int32) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -773,7 +773,7 @@ namespace VALVOBEX.Nexus.SDK
       info = (string) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -809,7 +809,7 @@ namespace VALVOBEX.Nexus.SDK
       list = (string) response.Parameters[ 1 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -833,7 +833,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -860,7 +860,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -886,7 +886,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -908,7 +908,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -933,7 +933,7 @@ namespace VALVOBEX.Nexus.SDK
       parameters = (string) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -958,7 +958,7 @@ namespace VALVOBEX.Nexus.SDK
       parameters = (string) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -985,7 +985,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1012,7 +1012,7 @@ namespace VALVOBEX.Nexus.SDK
       status = (Int16) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1033,7 +1033,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1054,7 +1054,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1078,7 +1078,7 @@ namespace VALVOBEX.Nexus.SDK
       list = (string) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1100,7 +1100,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1124,7 +1124,7 @@ namespace VALVOBEX.Nexus.SDK
       name = (string) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1154,7 +1154,7 @@ namespace VALVOBEX.Nexus.SDK
       response = (string) response1.Parameters[ 0 ];
       if ( response1.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response1.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response1.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1187,7 +1187,7 @@ namespace VALVOBEX.Nexus.SDK
       fileoutput = (string) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1223,7 +1223,7 @@ namespace VALVOBEX.Nexus.SDK
       info = (string) response.Parameters[ 3 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1251,7 +1251,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1274,7 +1274,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1305,7 +1305,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1331,7 +1331,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1354,7 +1354,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1377,7 +1377,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1401,7 +1401,7 @@ namespace VALVOBEX.Nexus.SDK
       action = (Int16) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1423,7 +1423,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1447,7 +1447,7 @@ namespace VALVOBEX.Nexus.SDK
       action = (string) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1471,7 +1471,7 @@ namespace VALVOBEX.Nexus.SDK
       name = (string) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1497,7 +1497,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1519,7 +1519,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1545,7 +1545,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1568,7 +1568,7 @@ namespace VALVOBEX.Nexus.SDK
       onoff = (Int16) response.Parameters[ 0 ];
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
 
@@ -1592,7 +1592,7 @@ namespace VALVOBEX.Nexus.SDK
 
       if ( response.ReturnCode != 0 )
         {
-        throw new SDKException( (Int16) ( response.ReturnCode + 600 ) );
+        throw new SDKException( (Int16) ( response.ReturnCode + SDKException.S_BASE ) );
         }
       }
     }

@@ -130,8 +130,7 @@ namespace Pelnetor.Core.MachineLearning.MLClassification
             lock (_samplesLock)
             {
                 // Returns a shallow copy of the outer list; the inner rows are shared.
-                var samples = _sampleData.ToList();
-                return samples;
+                return _sampleData.ToList();
             }
         }
 

@@ -165,9 +165,9 @@ namespace Pelnetor.Core.MachineLearning.TrackClassification
 
         public (ClassificationTypes, float) MapOutputScores(IEnumerable<IOutputData> outputData, ITrackSighting sighting)
         {
-            // ChannelIndex 32768 marks a debris sighting. Only truth vectors with the same debris
+            // The debris channel marks a debris sighting. Only truth vectors with the same debris
             // flag are compared against.
-            if (TruthDataVectors.Count(t => t.IsDebris == (sighting.ChannelIndex == 32768u)) < 1)
+            if (TruthDataVectors.Count(t => t.IsDebris == (sighting.ChannelIndex == CommonConsts.DebrisChannel)) < 1)
             {
                 _logger.Log("No truth data vectors exist", this, LoggingLevel.Warning);
                 return (ClassificationTypes.Unclassified, 0f);
@@ -179,7 +179,7 @@ namespace Pelnetor.Core.MachineLearning.TrackClassification
 
                 // Takes the closest truth vector for each classification, then orders the
                 // classifications by that distance.
-                var vectors = TruthDataVectors.Where(t => t.IsDebris == (sighting.ChannelIndex == 32768u)).Select(vector => new { Classification = vector.Classification, Distance = GetEuclideanDistance(ov, vector.ScoredData) }).GroupBy(o => o.Classification).Select(st => st.OrderBy(o => o.Distance).First()).OrderBy(o => o.Distance).ToList();
+                var vectors = TruthDataVectors.Where(t => t.IsDebris == (sighting.ChannelIndex == CommonConsts.DebrisChannel)).Select(vector => new { Classification = vector.Classification, Distance = GetEuclideanDistance(ov, vector.ScoredData) }).GroupBy(o => o.Classification).Select(st => st.OrderBy(o => o.Distance).First()).OrderBy(o => o.Distance).ToList();
 
                 var model = vectors.First();
                 // The score is 1 minus the winner's share of the summed per-class distances.
