@@ -10,7 +10,7 @@ using Pelnetor.SDK.Common.Tracks;
 using Pelnetor.SDK.Interfaces.Enums;
 using Pelnetor.Stubs.Devices;
 
-namespace Pelnetor.CameraProvider.Common.Part2.Tests
+namespace Pelnetor.CameraProvider.Common.Drivers.Tests
 {
     public class SightLogixTests : Harness
     {

@@ -7,7 +7,7 @@ using Pelnetor.SDK.Common.Core;
 using Pelnetor.SDK.Common.General;
 using Pelnetor.SDK.Common.Models;
 
-namespace Pelnetor.CameraProvider.Common.Part2.Tests
+namespace Pelnetor.CameraProvider.Common.Drivers.Tests
 {
     /// <summary>A message bus with what the cameras published, and the start of a camera on it.</summary>
     public abstract class Harness

@@ -5,7 +5,7 @@ using Pelnetor.CameraProvider.Common.HyperSpike.Models;
 using Pelnetor.SDK.Messaging.Messages;
 using Pelnetor.Stubs.Devices;
 
-namespace Pelnetor.CameraProvider.Common.Part2.Tests
+namespace Pelnetor.CameraProvider.Common.Drivers.Tests
 {
     public class HyperSpikeTests : Harness
     {

@@ -7,7 +7,7 @@ using Pelnetor.SDK.Messaging.Messages;
 using Pelnetor.Stubs.Devices;
 using VALVOBEX.Nexus.SDK;
 
-namespace Pelnetor.CameraProvider.Common.Part2.Tests
+namespace Pelnetor.CameraProvider.Common.Drivers.Tests
 {
     public class FlirTests : Harness
     {

@@ -7,7 +7,7 @@ using Pelnetor.SDK.Common.Core;
 using Pelnetor.SDK.Messaging.Messages;
 using Pelnetor.Stubs.Devices;
 
-namespace Pelnetor.CameraProvider.Common.Part2.Tests
+namespace Pelnetor.CameraProvider.Common.Drivers.Tests
 {
     public class Vision360Tests : Harness
     {
