@@ -8,7 +8,6 @@ namespace Pelnetor.SDK.Common.Core
         // class level
         private Timer _timer;
         private object _state;
-        private bool _callbackExecuting;
         private readonly object _callbackLock = new object();
 
         public GalvazaTimer()
@@ -70,14 +69,11 @@ namespace Pelnetor.SDK.Common.Core
                 // leave it running with the configured interval; ticks that
                 // arrive while the callback is still running are skipped
 
-                _callbackExecuting = true;
-
                 // execute the actual callback
                 Callback?.Invoke(_state);
             }
             finally
             {
-                _callbackExecuting = false;
                 Monitor.Exit(_callbackLock);
             }
         }
