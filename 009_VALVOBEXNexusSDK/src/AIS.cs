@@ -1060,10 +1060,9 @@ namespace VALVOBEX.Nexus.SDK
                     {
                         //New target with alarm
                         newAlarm = this.tracksHistory.Tracks[i][0].LastAlarm;
-                        // For a new target, the previous and new alarm are the same object.
-                        // Setting State to 0 therefore also changes the alarm passed as the new
-                        // one.
-                        prevAlarm = this.tracksHistory.Tracks[i][0].LastAlarm;
+                        // A new target has no previous alarm: a copy of the new one in state 0
+                        // stands for it, so the new alarm keeps its state.
+                        prevAlarm = (Alarm)this.tracksHistory.Tracks[i][0].LastAlarm.Clone();
                         prevAlarm.State = 0;
                     }
                     else if (
