@@ -144,7 +144,7 @@ namespace Pelnetor.CameraProvider.Common.Generic
     }
 
     /// <summary>
-    /// Fixed-view test camera: it works in surveillance mode with latching off and a 120 degree
+    /// Fixed-view test camera: it works in static mode with latching off and a 120 degree
     /// field of view.
     /// </summary>
     public class FakeStaticONVIF : FakeONVIF
@@ -152,6 +152,14 @@ namespace Pelnetor.CameraProvider.Common.Generic
         public const string Model = "Fake Static ONVIF";
 
         public static Guid EntityType = Guid.Parse("{D6C5F397-9251-4DA0-8630-652C03F03742}");
+
+        public override string ModelName
+        {
+            get
+            {
+                return Model;
+            }
+        }
 
         /// <summary>
         /// It inherits the fake address and control binding and sets its own name, entity type
