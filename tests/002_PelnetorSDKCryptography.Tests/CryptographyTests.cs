@@ -38,6 +38,7 @@ public class AeadCryptographyTests
 
         Assert.Throws<CryptographicException>(() => _aead.Decrypt(tampered, nonce, key));
         Assert.Throws<CryptographicException>(() => _aead.Decrypt(cipher, nonce, _aead.GenerateKey()));
+        Assert.Throws<CryptographicException>(() => _aead.Decrypt(_aead.Encrypt(_plain, nonce, _aead.SymmetricKey), nonce, new byte[32]));
     }
 }
 

@@ -7,7 +7,9 @@ namespace Pelnetor.SDK.Cryptography.Core;
 
 public sealed class AeadCryptography : ISymmetricCryptography
 {
-    public byte[] SymmetricKey => Utilities.HexToBinary("0000000000000000000000000000000000000000000000000000000000000000");
+    private static readonly byte[] ProcessKey = SecretBox.GenerateKey();
+
+    public byte[] SymmetricKey => (byte[])ProcessKey.Clone();
     public byte[] Encrypt(byte[] plainText, byte[] nonce, byte[] key, byte[] additionalData)
     {
         try
