@@ -65,6 +65,15 @@ namespace Pelnetor.Core.MachineLearning.Tests
         }
 
         [Fact]
+        public void TheDirectionChangeFilterLearnedWithoutAFolderScoresATurn()
+        {
+            var filter = new DirectionChangeFiltering(Logger);
+            filter.GenerateModel(FalseTracks(), null);
+            Assert.True(filter.Loaded);
+            Assert.Equal(100, filter.ProcessTrack(Near()));
+        }
+
+        [Fact]
         public async Task TheFilterManagerLearnsAllModelsAndMarksFalseTracks()
         {
             Assert.True(await new TrackFilterManager(Logger, FalseTracks, _folder).GenerateFilterModels());

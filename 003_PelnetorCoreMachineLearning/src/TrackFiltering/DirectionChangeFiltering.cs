@@ -162,9 +162,11 @@ namespace Pelnetor.Core.MachineLearning.TrackFiltering
                 Loaded = true;
 
                 Logger.Log("Direction change filtering model generation complete", this);
-                // A new, empty model replaces the current one here. The cluster is added only when
-                // the model is saved, so with a null folder ProcessTrack always scores 0.
+                // A new model holding the learned threshold replaces the current one here. A null
+                // folder keeps it in memory only.
                 _modelData = new DirectionChangeFilteringModel();
+                _modelData.Cluster.Add(new DirectionChangeFilteringData(stdDirectionChange,
+                    stdDirectionChangeCount));
 
                 if (machineFolderName == null)
                 {
@@ -173,8 +175,6 @@ namespace Pelnetor.Core.MachineLearning.TrackFiltering
 
                 try
                 {
-                    _modelData.Cluster.Add(new DirectionChangeFilteringData(stdDirectionChange,
-                        stdDirectionChangeCount));
                     _modelData.SaveToXmlFile(Path.Combine(FilePathHelper.GetMachineFolder(machineFolderName), ModelName));
                 }
                 catch (Exception e)
