@@ -93,10 +93,11 @@ namespace Pelnetor.Core.MachineLearning.Tests
         {
             var centroids = Clustering.GetClusterCentroids(new List<double> { 0, 1, 0, 100, 101 }, new List<double> { 0, 0, 1, 100, 100 }, 5);
             Assert.Equal(2, centroids.Count);
-            Assert.Equal(1 / 3.0, centroids.Keys.First(), 6);
-            Assert.Equal(1 / 3.0, centroids.Values.First(), 6);
-            Assert.Equal(100, centroids[100.5]);
+            Assert.Equal(1 / 3.0, centroids[0].Key, 6);
+            Assert.Equal(1 / 3.0, centroids[0].Value, 6);
+            Assert.Equal(new KeyValuePair<double, double>(100.5, 100), centroids[1]);
 
+            Assert.Equal(2, Clustering.GetClusterCentroids(new List<double> { 0, 0, 0, 0 }, new List<double> { 0, 1, 100, 101 }, 5).Count);
             Assert.Empty(Clustering.GetClusterCentroids(new List<double> { 0, 1 }, new List<double> { 0 }, 5));
         }
     }

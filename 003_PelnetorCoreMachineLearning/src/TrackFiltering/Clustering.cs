@@ -15,12 +15,12 @@ namespace Pelnetor.Core.MachineLearning.TrackFiltering
         }
 
         /// <summary>
-        /// Returns a map from centroid x to centroid y. Both lists are emptied in place, and two
-        /// centroids that share an x would make Add throw.
+        /// Returns the centroids as (x, y) pairs, in the order found; two may share an x. Both lists
+        /// are emptied in place.
         /// </summary>
-        public static Dictionary<double, double> GetClusterCentroids(List<double> xData, List<double> yData, double threshold)
+        public static List<KeyValuePair<double, double>> GetClusterCentroids(List<double> xData, List<double> yData, double threshold)
         {
-            var clusterCentroids = new Dictionary<double, double>();
+            var clusterCentroids = new List<KeyValuePair<double, double>>();
 
             // Empty lists or lists of unequal length give an empty result.
             if (xData.Count < 1 || yData.Count < 1 || xData.Count != yData.Count) return clusterCentroids;
@@ -59,7 +59,7 @@ namespace Pelnetor.Core.MachineLearning.TrackFiltering
                     j++;
                 }
 
-                clusterCentroids.Add(xPoints.Average(), yPoints.Average());
+                clusterCentroids.Add(new KeyValuePair<double, double>(xPoints.Average(), yPoints.Average()));
 
                 // Points are removed from the highest index down so that earlier indices stay
                 // valid.
