@@ -5,6 +5,7 @@ using Google.Protobuf;
 using Pelnetor.SDK.Common.Core;
 using Pelnetor.SDK.Common.Extensions;
 using Pelnetor.SDK.Common.General;
+using Pelnetor.SDK.Interfaces.Interfaces;
 
 namespace Pelnetor.SDK.Common.Tests;
 
@@ -19,6 +20,16 @@ public class GeoTests
         Assert.Equal(Math.Sqrt(2), V(2, 0).PointToPolylineDistance(new[] { V(0, 0), V(2, 2) }), 6);
         Assert.Equal(1, V(5, 1).PointToPolylineDistance(new[] { V(0, 0), V(4, 0), V(8, 0) }), 6);
         Assert.Equal(5, V(3, 4).PointToPolylineDistance(new[] { V(0, 0) }), 6);
+    }
+
+    [Fact]
+    public void IntersectsArea_IsTrueWhenTheCircleTouchesTheRing()
+    {
+        var square = new List<IVector3> { V(0, 0), V(10, 0), V(10, 10), V(0, 10) };
+        Assert.True(V(5, 11).IntersectsArea(2, square));
+        Assert.True(V(50, 50).IntersectsArea(5, new List<IVector3> { V(0, 0), V(100, 0), V(100, 100), V(0, 100) }));
+        Assert.True(V(9, 11).IntersectsArea(2, new List<IVector3> { V(0, 0), V(0, 10), V(10, 10), V(10, 0) }));
+        Assert.False(V(20, 5).IntersectsArea(2, square));
     }
 
     [Fact]

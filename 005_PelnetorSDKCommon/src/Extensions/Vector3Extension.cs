@@ -226,7 +226,7 @@ namespace Pelnetor.SDK.Common.Extensions
 
         /// <summary>
         /// Tests whether the circle of radius around centre touches the polygon in X/Y. An empty
-        /// list throws at points[^1]. No vertex strictly within radius returns false straight away.
+        /// list throws at points[^1]. Any vertex strictly within radius returns true straight away.
         /// </summary>
         public static bool IntersectsArea(this IVector3 centre, double radius, List<IVector3> points)
         {
@@ -237,9 +237,9 @@ namespace Pelnetor.SDK.Common.Extensions
             int nearestIndex = -1;
             bool bPreviousPointInside = false;
 
-            if (!points.Any(p => DistanceTo(p, centre) < radius))
+            if (points.Any(p => DistanceTo(p, centre) < radius))
             {
-                return false;
+                return true;
             }
 
             for (int i = 0; i < points.Count; i++)
