@@ -33,6 +33,18 @@ public class GeoTests
     }
 
     [Fact]
+    public void Area_Move_ShiftsAnAreaWithoutAPreset()
+    {
+        var area = new Area { Points = new List<Vector3> { V(0, 0), V(10, 0), V(0, 10) } };
+        area.Move(V(1, 2));
+        Assert.Equal(V(1, 2), area.Position);
+        Assert.Equal(V(1, 2), area.Ui.LabelPosition);
+        Assert.Equal(new[] { V(1, 2), V(11, 2), V(1, 12) }, area.Points);
+        Assert.Null(area.PresetPosition);
+        Assert.True(area.ContainsPoint(V(2, 3)));
+    }
+
+    [Fact]
     public void LatLon_RoundTripsThroughUtm_AndLocalVectors()
     {
         var london = new GeoCoordinate(51.5007, -0.1246);

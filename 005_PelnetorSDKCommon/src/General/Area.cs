@@ -63,13 +63,13 @@ namespace Pelnetor.SDK.Common.General
     }
 
     /// <summary>
-    /// Moves the position, preset, label and every vertex by the same offset. PresetPosition must
-    /// not be null here.
+    /// Moves the position, preset, label and every vertex by the same offset. An area without a
+    /// preset keeps none.
     /// </summary>
     public virtual void Move(IVector3 offset)
     {
       Position = (IVector3)Position.Plus(offset) as Vector3;
-      PresetPosition = (IVector3)PresetPosition.Plus(offset) as Vector3;
+      PresetPosition = (IVector3)PresetPosition?.Plus(offset) as Vector3;
       Ui.LabelPosition = (IVector3)Ui.LabelPosition.Plus(offset) as Vector3;
       Points = Points.Select(p => (IVector3)p.Plus(offset) as Vector3).ToList();
     }
