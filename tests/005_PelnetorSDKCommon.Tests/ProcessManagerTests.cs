@@ -44,4 +44,21 @@ public class ProcessManagerTests
 
         Assert.False(new ProcessManager(logger, "missing.sh", Path.GetTempPath(), "evt").Start());
     }
+
+    [Fact]
+    public void ChildWritingMuchToItsErrorStream_RunsToItsEnd_AndTheErrorTextIsNotLogged()
+    {
+        var logger = new TestLogger();
+        var manager = new ProcessManager(logger, "child.sh", Script("head -c 200000 /dev/zero | tr '\\0' e >&2\nexit 0"), "evt");
+        Assert.True(manager.Start());
+        try
+        {
+            Assert.True(logger.WaitFor(l => l.Contains("exited with code [0]"), 10000));
+            Assert.DoesNotContain(logger.All, l => l.Contains("eeee"));
+        }
+        finally
+        {
+            manager.Stop();
+        }
+    }
 }

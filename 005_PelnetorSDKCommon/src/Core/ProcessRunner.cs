@@ -43,11 +43,14 @@ namespace Pelnetor.SDK.Common.Core
         public void BeginOutputReadLine()
         {
             _process.BeginOutputReadLine();
+            // The error stream is read and dropped, so a child that writes much to it never blocks.
+            _process.BeginErrorReadLine();
         }
 
         public void CancelOutputRead()
         {
             _process.CancelOutputRead();
+            _process.CancelErrorRead();
         }
 
         public void Kill()
