@@ -114,6 +114,16 @@ namespace Pelnetor.SDK.Common.Core
 
             _logger.Log($"Process stopping [{_processName}:{_processId}] [{_arguments}]...", this, LoggingLevel.Info);
 
+            try
+            {
+                // The event asks the child to quit; it is named, so the child can open it, only on
+                // Windows. The Exited handler has closed it if the child has already exited.
+                _eventWaitHandle?.Set();
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+
             var count = 0;
             // The wait is polled every 500 ms up to _stopExitCount times. With the default of 10
             // that is about 5 seconds before the process is killed.
