@@ -61,4 +61,16 @@ public class ProcessManagerTests
             manager.Stop();
         }
     }
+
+    [Fact]
+    public void StopWhileWaitingToRestart_StartsNoNewChild()
+    {
+        var logger = new TestLogger();
+        var manager = new ProcessManager(logger, "child.sh", Script("exit 3"), "evt", restartDelay: 1000);
+        Assert.True(manager.Start());
+        Assert.True(logger.WaitFor(l => l.Contains("exited with code [3]")));
+        manager.Stop();
+        Thread.Sleep(1500);
+        Assert.Equal(1, logger.All.Count(l => l.StartsWith("Process Started")));
+    }
 }

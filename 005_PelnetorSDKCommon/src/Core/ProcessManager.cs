@@ -245,6 +245,10 @@ namespace Pelnetor.SDK.Common.Core
             // This blocks the Exited callback thread for _restartDelay ms, 5000 by default.
             Thread.Sleep(_restartDelay);
 
+            // Stop may have been called during the delay.
+            if (!_running)
+                return;
+
             _logger.Log($"Process restarting [{_processName}:{_processId}] [{_arguments}] [{_processRestartCount}/{_processRestartMaxAttempts}]", this, LoggingLevel.Info);
             StartProcess();
 
