@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Concurrent;
 using System.Threading;
 using Pelnetor.SDK.Common.Core;
@@ -20,5 +21,19 @@ public class ThreadedQueueTests
         Assert.True(queue.EnqueueTask("b"));
         Assert.True(done.TryTake(out var s, 5000));
         Assert.Equal("b", s);
+    }
+
+    [Fact]
+    public void HandlerThrowingInvalidOperation_LeavesTheWorkerTakingLaterItems()
+    {
+        var done = new BlockingCollection<string>();
+        var queue = new ThreadedQueue<string>(10) { WorkOnTask = s => s == "bad" ? throw new InvalidOperationException("bad item") : done.TryAdd(s) };
+        queue.Start();
+        Assert.True(queue.EnqueueTask("bad"));
+        Assert.True(queue.EnqueueTask("next"));
+        Assert.True(done.TryTake(out var s, 5000));
+        Assert.Equal("next", s);
+        Assert.True(queue.IsRunning);
+        queue.Stop(true);
     }
 }

@@ -129,8 +129,18 @@ namespace Pelnetor.SDK.Common.Core
                     }
 
                     _workOnTaskTimerCounter?.Start();
-                    // With no handler the item counts as done.
-                    var result = WorkOnTask?.Invoke(t) ?? true;
+                    bool result;
+                    try
+                    {
+                        // With no handler the item counts as done.
+                        result = WorkOnTask?.Invoke(t) ?? true;
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The handler's own failure fails this item only; the catch below is for
+                        // the queue itself.
+                        result = false;
+                    }
 
                     if (_tryTask)
                     {
