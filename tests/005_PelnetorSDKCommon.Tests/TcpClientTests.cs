@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Security;
 using System.Net.Sockets;
@@ -137,6 +138,26 @@ public class TcpClientTests
         {
             client.Disconnect();
             listener.Stop();
+        }
+    }
+
+    [Fact]
+    public void ConnectAfterTheRetryLimitWasReached_RetriesAgain()
+    {
+        var port = (ushort)TcpServerTests.FreePort();
+
+        var client = new LineClient();
+        try
+        {
+            client.Connect("127.0.0.1", port, 500, 5000, 100, 2);
+            Assert.True(SpinWait.SpinUntil(() => client.Trace.Count(l => l.Contains("Stop,_retryLimit")) == 1, 5000));
+            client.Connect("127.0.0.1", port, 500, 5000, 100, 2);
+            Assert.True(SpinWait.SpinUntil(() => client.Trace.Count(l => l.Contains("Stop,_retryLimit")) == 2, 5000));
+            Assert.Equal(4, client.Trace.Count(l => l.EndsWith("RetryTimerHandler")));
+        }
+        finally
+        {
+            client.Disconnect();
         }
     }
 }

@@ -97,6 +97,7 @@ public abstract class ConnectionHandler
 	{
 		_retryTimeout = retryTimeout;
 		_retryLimit = retryLimit;
+		_retryCount = 0;
 		_disconnect = false;
 
 		_stateMachine.Fire(Events.Connect);
