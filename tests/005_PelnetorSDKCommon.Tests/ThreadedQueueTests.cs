@@ -12,10 +12,11 @@ public class ThreadedQueueTests
     {
         var busy = new ManualResetEventSlim();
         var done = new BlockingCollection<string>();
-        var queue = new ThreadedQueue<string>(10) { WorkOnTask = s => { busy.Set(); if (s == "a") Thread.Sleep(300); done.Add(s); return true; } };
+        var queue = new ThreadedQueue<string>(10) { WorkOnTask = s => { busy.Set(); if (s == "a") Thread.Sleep(1000); done.Add(s); return true; } };
         queue.Start();
         queue.EnqueueTask("a");
         Assert.True(busy.Wait(5000));
+        Thread.Sleep(100); // the worker is asleep in "a" when Stop comes
         queue.Stop(false);
         queue.Start();
         Assert.True(queue.EnqueueTask("b"));
